@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using LanviriaAsn1InternalComparer = Lanviria.Asn1.Internal.Comparer;
+using LanviriaAsn1InternalCopyUtil = Lanviria.Asn1.Internal.CopyUtil;
+using LanviriaAsn1Asn1Exception = Lanviria.Asn1.Asn1Exception;
+using LanviriaAsn1Asn1ConstraintException = Lanviria.Asn1.Asn1ConstraintException;
+using LanviriaAsn1InternalExceptionDescriptor = Lanviria.Asn1.Internal.ExceptionDescriptor;
+using LanviriaAsn1InternalValueNotationHelper = Lanviria.Asn1.Internal.ValueNotationHelper;
+using LanviriaAsn1InternalPerEncoder = Lanviria.Asn1.Internal.PerEncoder;
+using LanviriaAsn1InternalPerDecoder = Lanviria.Asn1.Internal.PerDecoder;
+using LanviriaAsn1InternalXerEncoder = Lanviria.Asn1.Internal.XerEncoder;
+using LanviriaAsn1InternalXerDecoder = Lanviria.Asn1.Internal.XerDecoder;
+
+namespace ITS_Application
+{
+  namespace DSRC
+  {
+    [Serializable]
+    [CollectionDataContract(Namespace = "DSRC", Name = "SignalStatusList")]
+    public class SignalStatusList : List<SignalStatus>
+    {
+      public SignalStatusList() { }
+
+      //-----------------------------------------------------------------------
+      public SignalStatusList(IEnumerable<SignalStatus> collection) : base(collection) { }
+
+      //-----------------------------------------------------------------------
+      public SignalStatusList(int capacity) : base(capacity) { }
+
+      //-----------------------------------------------------------------------
+      public override bool Equals(object right)
+      {
+        if (right == null) return false;
+        if (this == right) return true;
+        // The exact runtime type must match, so a subclass holding the same entries is not equal.
+        // This keeps Equals consistent with GetHashCode, which mixes in the type.
+        if (GetType() != right.GetType()) return false;
+
+        SignalStatusList casted_right = right as SignalStatusList;
+        return LanviriaAsn1InternalComparer.CompareSeqOf(this, casted_right);
+      }
+
+      //-----------------------------------------------------------------------
+      public override int GetHashCode()
+      {
+        return GetType().GetHashCode() ^
+               LanviriaAsn1InternalComparer.HashSeqOf(this);
+      }
+
+      //-----------------------------------------------------------------------
+      public override string ToString()
+      {
+        return Lanviria.Asn1.BaseType.ToString(PrintAsn1ValueNotation);
+      }
+
+      //-----------------------------------------------------------------------
+      public void Validate()
+      {
+        try
+        {
+          // Elements are checked before the size, so a bad entry in a list of 40 reports that
+          // entry's error, not the size violation.
+          for (int i = 0; i < Count; i++)
+          {
+            try
+            {
+              this[i].Validate();
+            }
+            catch (Exception sx)
+            {
+              // The index is added at this level and the list name at the outer catch, so the
+              // error path for entry 3 reads as SignalStatusList then [3].
+              LanviriaAsn1Asn1Exception.AppendContext(sx
+                                                     , string.Format("[{0}]", i)
+                                                     , "SignalStatus"
+                                                     , "#" + i.ToString()
+                                                     , "SignalStatus");
+              throw;
+            }
+          }
+          // The size limit is 1 to 32 entries. An empty list fails Validate and EncodePer.
+          if (Count < 1)
+            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint);
+          if (Count > 32)
+            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint);
+        }
+        catch (Exception sx)
+        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+      }
+
+      //-----------------------------------------------------------------------
+      public object Copy()
+      {
+        SignalStatusList item = new SignalStatusList();
+        // Each entry is copied through CopyType instead of sharing references, so changing an
+        // element in the copy leaves this list unaffected.
+        for (int i = 0; i < Count; i++)
+          item.Add(LanviriaAsn1InternalCopyUtil.CopyType<SignalStatus>(this[i]));
+        return item;
+      }
+
+      //-----------------------------------------------------------------------
+      public void PrintAsn1ValueNotation(LanviriaAsn1InternalValueNotationHelper prt)
+      {
+        try
+        {
+          prt.BeginConstructedValue();
+
+          for (int xi = 0; xi < Count; xi++)
+          {
+            if (xi != 0)
+              prt.Write(",");
+            // Null entries print as a marker instead of throwing, so ToString still works on lists
+            // that would fail Validate.
+            if (this[xi] == null)
+              prt.Write("<<<NULL>>>");
+            else
+              prt.PrintContent(this[xi]);
+          }
+
+          prt.EndConstructedValue();
+        }
+        catch (Exception)
+        {
+          // The indent is reset before rethrowing, so a failure partway through a nested value
+          // does not leave the helper's indentation offset for later printing.
+          prt.ResetIndent();
+          throw;
+        }
+      }
+
+      //-----------------------------------------------------------------------
+      public void EncodePer(LanviriaAsn1InternalPerEncoder enc)
+      {
+        try
+        {
+          // The count is checked before any bits are written, so an out-of-range list leaves
+          // nothing from this list in the encoder.
+          if (Count < 1 || Count > 32)
+            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint,
+                                                      ", length of value = " + Count.ToString());
+          // The length is written relative to the lower bound of 1, so 32 possible counts fit a
+          // fixed-width field. For example, a count of 5 is sent as the offset 4.
+          enc.EncodeConstrainedLength(Count, 1, 32);
+          for (int item0 = 0; item0 < Count; item0++)
+          {
+            try
+            {
+              enc.EncodeType(this[item0]);
+            }
+            catch (Exception sx)
+            {
+              LanviriaAsn1Asn1Exception.AppendContext(sx
+                                                     , string.Format("[{0}]", item0)
+                                                     , "SignalStatus"
+                                                     , "#" + item0.ToString()
+                                                     , "SignalStatus");
+              throw;
+            }
+          }
+        }
+        catch (Exception sx)
+        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+      }
+
+      //-----------------------------------------------------------------------
+      public void DecodePer(LanviriaAsn1InternalPerDecoder dec)
+      {
+        try
+        {
+          int count0;
+          bool tmp000001;
+          {
+            // A single chunk is read when the decoder reports the length as final. Otherwise each
+            // chunk's items are appended and another length is read, so the list grows across
+            // passes without being cleared first.
+            do
+            {
+              count0 = dec.DecodeConstrainedLength(1, 32, out tmp000001);
+              for (int item0 = 0; item0 < count0; item0++)
+              {
+                try
+                {
+                  SignalStatus item = new SignalStatus();
+                  dec.DecodeType(item);
+                  // The item is added only after DecodeType succeeds, so a failed element never
+                  // enters the list. The entries decoded before it stay.
+                  Add(item);
+                }
+                catch (Exception sx)
+                {
+                  // item0 restarts at zero for each chunk, so in a multi-chunk decode the reported
+                  // index is relative to the current chunk, not the whole list.
+                  LanviriaAsn1Asn1Exception.AppendContext(sx
+                                                         , string.Format("[{0}]", item0)
+                                                         , "SignalStatus"
+                                                         , "#" + item0.ToString()
+                                                         , "SignalStatus");
+                  throw;
+                }
+              }
+            } while (!tmp000001);
+          }
+        }
+        catch (Exception sx)
+        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+      }
+
+      //-----------------------------------------------------------------------
+      public void EncodeXer(LanviriaAsn1InternalXerEncoder enc, bool encodeContentOnly)
+      {
+        try
+        {
+          int count0 = Count;
+          int item0 = 0;
+          if (!encodeContentOnly)
+            enc.StartTag("SignalStatusList");
+          for (; item0 < count0; item0++)
+          {
+            try
+            {
+              enc.StartTag("SignalStatus");
+              enc.EncodeType(this[item0], true);
+              enc.EndTag("SignalStatus");
+            }
+            catch (Exception sx)
+            {
+              LanviriaAsn1Asn1Exception.AppendContext(sx
+                                                     , string.Format("[{0}]", item0)
+                                                     , "SignalStatus"
+                                                     , "#" + item0.ToString()
+                                                     , "SignalStatus");
+              throw;
+            }
+          }
+          if (!encodeContentOnly)
+            enc.EndTag("SignalStatusList");
+        }
+        catch (Exception sx)
+        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+      }
+
+      //-----------------------------------------------------------------------
+      public void DecodeXer(LanviriaAsn1InternalXerDecoder dec, bool decodeContentOnly)
+      {
+        try
+        {
+          // With decodeContentOnly set, the caller has already consumed the outer SignalStatusList
+          // tag, so only the items are read here and the closing tag is left to the caller as
+          // well.
+          if (!decodeContentOnly)
+            dec.StartTag("SignalStatusList");
+          try
+          {
+            // The XML path applies no count check, so a decoded list can hold zero or more than 32
+            // entries until Validate is called.
+            while (dec.HasMoreItems())
+            {
+              SignalStatus item = new SignalStatus();
+              dec.StartTag("SignalStatus");
+              dec.DecodeType(item, true);
+              Add(item);
+              dec.EndTag("SignalStatus");
+            }
+          }
+          catch (Exception sx)
+          {
+            // Count is the number of items already added, so it is the index of the item that
+            // failed. Unlike the PER path, no separate counter is needed.
+            LanviriaAsn1Asn1Exception.AppendContext(sx
+                                                   , string.Format("[{0}]", Count)
+                                                   , "SignalStatus"
+                                                   , "#" + Count.ToString()
+                                                   , "SignalStatus");
+            throw;
+          }
+          if (!decodeContentOnly)
+            dec.EndTag("SignalStatusList");
+        }
+        catch (LanviriaAsn1Asn1Exception sx)
+        {
+          LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList");
+          throw;
+        }
+      }
+    } // SignalStatusList
+  } // DSRC
+} // ITS_Application
