@@ -73,7 +73,7 @@ namespace BelbeTra.Proto3 {
 
         /// <summary>Field number for the "speed_limit_unit" field.</summary>
         public const int SpeedLimitUnitFieldNumber = 3;
-        private global::BelbeTra.Proto3.MeasurementUnit speedLimitUnit_ = global::BelbeTra.Proto3.MeasurementUnit.NotUsed;
+        private global::BelbeTra.Proto3.MeasurementUnit speedLimitUnit_ = global::BelbeTra.Proto3.MeasurementUnit.Unknown;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public global::BelbeTra.Proto3.MeasurementUnit SpeedLimitUnit {
           get { return speedLimitUnit_; }
@@ -112,7 +112,7 @@ namespace BelbeTra.Proto3 {
           // still hash alike.
           if (MaximumSpeedLimit != 0) hash ^= MaximumSpeedLimit.GetHashCode();
           if (OptimalSpeed != 0) hash ^= OptimalSpeed.GetHashCode();
-          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.NotUsed) hash ^= SpeedLimitUnit.GetHashCode();
+          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.Unknown) hash ^= SpeedLimitUnit.GetHashCode();
           if (_unknownFields != null) {
             hash ^= _unknownFields.GetHashCode();
           }
@@ -142,9 +142,9 @@ namespace BelbeTra.Proto3 {
             output.WriteRawTag(16);
             output.WriteInt32(OptimalSpeed);
           }
-          // NotUsed is the zero member of MeasurementUnit, so it is treated as unset just like 0
+          // Unknown is the zero member of MeasurementUnit, so it is treated as unset just like 0
           // for the integer fields.
-          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.NotUsed) {
+          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.Unknown) {
             output.WriteRawTag(24);
             output.WriteEnum((int) SpeedLimitUnit);
           }
@@ -167,7 +167,7 @@ namespace BelbeTra.Proto3 {
           if (OptimalSpeed != 0) {
             size += 1 + pb::CodedOutputStream.ComputeInt32Size(OptimalSpeed);
           }
-          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.NotUsed) {
+          if (SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.Unknown) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) SpeedLimitUnit);
           }
           if (_unknownFields != null) {
@@ -182,7 +182,7 @@ namespace BelbeTra.Proto3 {
           if (other == null) {
             return;
           }
-          // Only non-default values overwrite, so merging can never reset a field to 0 or NotUsed.
+          // Only non-default values overwrite, so merging can never reset a field to 0 or Unknown.
           // To do that, assign the property directly.
           if (other.MaximumSpeedLimit != 0) {
             MaximumSpeedLimit = other.MaximumSpeedLimit;
@@ -190,7 +190,7 @@ namespace BelbeTra.Proto3 {
           if (other.OptimalSpeed != 0) {
             OptimalSpeed = other.OptimalSpeed;
           }
-          if (other.SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.NotUsed) {
+          if (other.SpeedLimitUnit != global::BelbeTra.Proto3.MeasurementUnit.Unknown) {
             SpeedLimitUnit = other.SpeedLimitUnit;
           }
           // Unknown fields from both messages are combined, not replaced.
