@@ -144,13 +144,13 @@ public class AuthClient : IAuthClient
     #endregion
 
     /// <summary>
-    /// Refreshes when the access token expires within five minutes, e.g. expiry 10:04 is refreshed
-    /// at 10:00 while 10:06 is not.
+    /// Refreshes when the access token expires within RefreshExpiryClockSkewInMinutes (five by default),
+    /// e.g. with five, expiry 10:04 is refreshed at 10:00 while 10:06 is not.
     /// </summary>
     private async Task<Tokens?> GetAuthenticationAsync()
     {
         var tokens = await GetOrAddTokensFromCache();
-        if (tokens.AccessTokenExpiration < DateTimeOffset.Now.AddMinutes(5))
+        if (tokens.AccessTokenExpiration < DateTimeOffset.Now.AddMinutes(_options.RefreshExpiryClockSkewInMinutes))
         {
             tokens = await RefreshTokensAsync(tokens).ConfigureAwait(false);
         }
