@@ -45,14 +45,14 @@ public class SignInTests : IAsyncLifetime
         Directory.Delete(_phoneDir, true);
     }
 
-    private ServiceProvider Services(int refreshSkewMinutes = 5)
+    private ServiceProvider Services(int refreshSkewMinutes = 5, string? clientId = null)
     {
         var services = new ServiceCollection();
         services.AddSingleton<IClaimsTransformation, KeycloakRolesClaimsTransformation>();
         services.AddMauiBlazorOidc(options =>
         {
             options.Authority = $"{_provider.Urls.First()}/realms/{Settings["Realm"]}";
-            options.ClientId = Settings["ClientId"];
+            options.ClientId = clientId ?? Settings["ClientId"];
             options.RedirectUri = Settings["RedirectUris:0"];
             options.Scope = "openid profile email offline_access";
             options.LogoutUrl = "/protocol/openid-connect/logout";
@@ -83,6 +83,15 @@ public class SignInTests : IAsyncLifetime
         var tokens = (await store.GetTokensAsync())!;
         Assert.All(new[] { tokens.AccessToken, tokens.IdentityToken, tokens.RefreshToken }, t => Assert.False(string.IsNullOrEmpty(t)));
         Assert.Equal(roles, (await store.GetClaimsAsync()).Where(c => c.Type == "role").Select(c => c.Value));
+    }
+
+    [Fact]
+    public async Task ASignInTheProviderRefusesLeavesTheUserSignedOut()
+    {
+        using var services = Services(clientId: "unknown-app");
+
+        Assert.False((await LogIn(services)).Identity!.IsAuthenticated);
+        Assert.Null((await services.GetRequiredService<ITokenStore>().GetTokensAsync())!.AccessToken);
     }
 
     [Theory]
