@@ -52,7 +52,7 @@ namespace Geo.Common.Lib
                 // which points the heading along the direction of travel towards the stop line,
                 // assuming nodes are listed outwards from it.
                 nodeSegment.Heading = isApproachNode ? GeoHelper.GetHeading(nodeSegment.P2, nodeSegment.P1) : GeoHelper.GetHeading(nodeSegment.P1, nodeSegment.P2);
-                nodeSegment.ApproachType = isApproachNode ? ApproachType.Approach : ApproachType.Egress;
+                nodeSegment.ApproachType = isApproachNode ? ApproachType.Ingress : ApproachType.Egress;
                 nodeSegment.HalfSegmentWidthMeters = LaneWidth / 2;
                 
                 NodeSegments.Add(nodeSegment);

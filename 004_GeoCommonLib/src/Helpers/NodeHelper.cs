@@ -253,7 +253,7 @@ namespace Geo.Common.Lib.Helpers
             if (attributes?.localNode == null)
                 return false;
 
-            return attributes.localNode.Any(a => a == NodeAttributeXY.merge_point || a == NodeAttributeXY.diverge_point);
+            return attributes.localNode.Any(a => a == NodeAttributeXY.mergePoint || a == NodeAttributeXY.divergePoint);
         }
 
         public static bool isStopLine(this NodeAttributeSetXY attributes)
@@ -261,7 +261,7 @@ namespace Geo.Common.Lib.Helpers
             if (attributes?.localNode == null)
                 return false;
 
-            return attributes.localNode.Any(a => a == NodeAttributeXY.stop_line);
+            return attributes.localNode.Any(a => a == NodeAttributeXY.stopLine);
         }
         #endregion
     }
