@@ -1,5 +1,4 @@
 using BelbeTra.Proto3;
-using Microsoft.Maui.Graphics;
 using Priotalker.Model;
 using System;
 using System.ComponentModel;

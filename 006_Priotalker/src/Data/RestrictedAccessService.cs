@@ -48,13 +48,13 @@ namespace Priotalker.Data
 
             switch (_direction)
             {
-                case Maneuver.Types.Direction.KeepStraight:
+                case Maneuver.Types.Direction.Straight:
                     _tmp = "keep_straight";
                     break;
-                case Maneuver.Types.Direction.TurnLeft:
+                case Maneuver.Types.Direction.Left:
                     _tmp = "turn_left";
                     break;
-                case Maneuver.Types.Direction.TurnRight:
+                case Maneuver.Types.Direction.Right:
                     _tmp = "turn_right";
                     break;
                 default:

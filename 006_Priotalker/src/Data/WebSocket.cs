@@ -12,15 +12,11 @@ using System.Threading;
 using Geo.Common.Lib.Helpers;
 using BelbeTra.Proto3;
 using Geo.Common.Lib;
-using Priotalker.Constants;
 using Google.Protobuf.WellKnownTypes;
 using Priotalker.Shared;
-using Microsoft.Maui.Media;
-using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
 using Google.Protobuf;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.WebView.Maui;
 using System.Text.Json;
 
 #if ANDROID29_0_OR_GREATER
@@ -217,7 +213,7 @@ namespace Priotalker.Data
             {
                 switch (message.MessageType)
                 {
-                    case BelbeTra.Proto3.MessageType.TimeRequest:
+                    case BelbeTra.Proto3.MessageType.TimestampMessage:
                         if (message.Container.TimestampMessage.RequestTransmission != null)
                         {
                             message.Container.TimestampMessage.RequestReception = Timestamp.FromDateTime(DateTime.UtcNow);
@@ -226,12 +222,12 @@ namespace Priotalker.Data
                             await this.ResponseMessage(ws, message);
                         }
                         break;
-                    case BelbeTra.Proto3.MessageType.Location:
+                    case BelbeTra.Proto3.MessageType.LocationUpdate:
                         break;
-                    case BelbeTra.Proto3.MessageType.Event:
+                    case BelbeTra.Proto3.MessageType.EventMessage:
                         EventHandler(ws, message);
                         break;
-                    case BelbeTra.Proto3.MessageType.Request:
+                    case BelbeTra.Proto3.MessageType.ErrorMessage:
                         break;
                 }
             }
@@ -267,7 +263,7 @@ namespace Priotalker.Data
                 case InfoContainer.Types.MessageType.Update:
                     this.MessageTypeHandler(ws, message, messageType);
                     break;
-                case InfoContainer.Types.MessageType.Cancel:
+                case InfoContainer.Types.MessageType.Delete:
                     this.MessageTypeHandler(ws, message, messageType);
                     break;
             }
@@ -394,40 +390,40 @@ namespace Priotalker.Data
                 var eventContainer = message.Container;
                 switch (eventContainer.ContentContainer.ItsEventCode)
                 {
-                    case ItsEventCode.EscEmptyRecord:
+                    case ItsEventCode.UnknownItsEventCode:
                         break;
-                    case ItsEventCode.iRecommendedSpeed:
+                    case ItsEventCode.ChangedFrequencyRequest:
                         StopTimer();
                         TimeSpan timeSpanDuration = TimeSpan.FromSeconds(eventContainer.InfoContainer.DesiredInterval);
                         timer = new PeriodicTimer(timeSpanDuration);
                         StartTimer(ws);
                         break;
-                    case ItsEventCode.sMaximumSpeedLimit:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.MaximumSpeed:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             LocationData.MaximumSpeed = 0;
                             break;
                         }
                         LocationData.MaximumSpeed = eventContainer.ContentContainer.EventInfo.StaticEventMetadata.SpeedInfo.MaximumSpeedLimit;
                         break;
-                    case ItsEventCode.iAdvisorySpeed:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.AdvisorySpeed:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             LocationData.AdvisorySpeed = 0;
                             break;
                         }
                         LocationData.AdvisorySpeed = eventContainer.ContentContainer.EventInfo.StaticEventMetadata.SpeedInfo.OptimalSpeed;
                         break;
-                    case ItsEventCode.sLaneConfigurationVRI:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.LaneConfiguration:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             var staticEventMetadata = eventContainer.ContentContainer.EventInfo.StaticEventMetadata;
                             int keyId = staticEventMetadata.LaneInfo.LaneId;
-                            if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.Appoaching)
+                            if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationUpstream)
                             {
                                 MatrixSignsFuture.SignStatus.Remove(keyId);
                             }
-                            else if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.StopLine)
+                            else if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationDownstream)
                             {
                                 MatrixSignsCurrent.SignStatus.Remove(keyId);
                             }
@@ -438,12 +434,12 @@ namespace Priotalker.Data
                             //Create new trafficlightinformation object for each sign
                             MatrixSign trafficLightInformation = new MatrixSign();
                             //To which signboard does it belong
-                            if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.Appoaching)
+                            if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationUpstream)
                             {
                                 trafficLightInformation = MatrixSignsFuture;
 
                             }
-                            else if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.StopLine)
+                            else if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationDownstream)
                             {
                                 trafficLightInformation = MatrixSignsCurrent;
                             }
@@ -454,7 +450,7 @@ namespace Priotalker.Data
                             }
                             string img = MatrixService.GetMatrixSignImage(trafficLightInformation, message);
                             var keyId = staticEventMetadata.LaneInfo.LaneId;
-                            trafficLightInformation.SignStatus.Add(keyId, img);
+                            trafficLightInformation.SignStatus[keyId] = img;
                             trafficLightInformation.AmountMatrixSigns = staticEventMetadata.LaneInfo.MaxLaneId;
                             trafficLightInformation.Location = eventContainer.ContentContainer.EventInfo.Location;
                         }
@@ -465,8 +461,8 @@ namespace Priotalker.Data
                         Update?.Invoke();
                         break;
 
-                    case ItsEventCode.sOvertakingBan:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.OvertakingBan:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             OvertakingBan.Active = false;
                         }
@@ -475,8 +471,8 @@ namespace Priotalker.Data
                             OvertakingBan.Active = true;
                         }
                         break;
-                    case ItsEventCode.iPriorityMessages:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.Priority:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                         }
                         else if (messageType == InfoContainer.Types.MessageType.New || messageType == InfoContainer.Types.MessageType.Update)
@@ -492,8 +488,8 @@ namespace Priotalker.Data
                         }
                         Update?.Invoke();
                         break;
-                    case ItsEventCode.iRestrictedZone:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.RestrictedAccess:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             RestrictedAccess.restrictedDirection = null;
                             RestrictedAccess.suggestedDirection = null;
@@ -546,8 +542,8 @@ namespace Priotalker.Data
                         }
                         Update?.Invoke();
                         break;
-                    case ItsEventCode.sTrafficLight://trafficlightstatus and trafficlightpriority
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.TrafficLightStatus://trafficlightstatus and trafficlightpriority
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             var staticMetadata = eventContainer.ContentContainer.EventInfo.StaticEventMetadata;
                             var newTrafficLight = eventContainer.ContentContainer.EventInfo.EventText.Replace("Traffic Light Status", string.Empty);
@@ -620,8 +616,8 @@ namespace Priotalker.Data
                             }
                         }
                         break;
-                    case ItsEventCode.sTrafficLightTimingVRI:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.TrafficLightTiming:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             var newTrafficLightTiming = eventContainer.ContentContainer.EventInfo.EventText.Replace("Traffic Light Timing", string.Empty);
                             var keyMan = eventContainer.ContentContainer.EventInfo.StaticEventMetadata.LaneInfo.LaneId;
@@ -662,8 +658,8 @@ namespace Priotalker.Data
                             }
                         }
                         break;
-                    case ItsEventCode.sTrafficLightInformation://trafficlight type
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.TrafficLightInfo://trafficlight type
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             TrafficLights.TrafficLightInformation = null;
                         }
@@ -679,8 +675,8 @@ namespace Priotalker.Data
                             TrafficLights.TrafficLightInformation = eventMetaData.IvriContainer.TrafficLightInfo;
                         }
                         break;
-                    case ItsEventCode.sWildLifeCrossing:
-                        if (messageType == InfoContainer.Types.MessageType.Cancel)
+                    case ItsEventCode.WildlifeCrossing:
+                        if (messageType == InfoContainer.Types.MessageType.Delete)
                         {
                             WildlifeCrossing.Active = false;
                         }
@@ -744,7 +740,7 @@ namespace Priotalker.Data
         }
 
         private string GetWebsocketUrl(){
-            return "wss://traffic-gateway.example/priotalker/otm/ws";
+            return Preferences.Get("WebsocketUrl", "wss://traffic-gateway.example/priotalker/otm/ws");
         }
 
        
