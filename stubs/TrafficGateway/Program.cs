@@ -1,0 +1,2 @@
+// Stands in for the traffic gateway: see Gateway.cs.
+TrafficGateway.Gateway.Create(args).Run();
