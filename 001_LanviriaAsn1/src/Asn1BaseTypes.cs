@@ -49,6 +49,64 @@ namespace Lanviria.Asn1
         /// </param>
         protected internal abstract void PrintAsn1ValueNotation(ValueNotationHelper prt);
 
+        // Per-encoding hooks that the encoders and decoders call. A generated type overrides the
+        // rules it was generated for; the others answer with _missing_rules_opt.
+
+        protected internal virtual int EncodeBer(BerArrayEncoder enc, bool encodeContentOnly)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual int EncodeDer(DerArrayEncoder enc, bool encodeContentOnly)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void DecodeBer(BerDecoder dec, bool decodeContentOnly)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void EncodeOer(OerArrayEncoder enc)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void EncodeCoer(CoerArrayEncoder enc)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void EncodePer(PerEncoder enc)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void DecodePer(PerDecoder dec)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void EncodeXer(XerEncoder enc, bool encodeContentOnly)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void DecodeXer(XerDecoder dec, bool decodeContentOnly)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void EncodeJson(JsonEncoder enc)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
+        protected internal virtual void DecodeJson(JsonDecoder dec)
+        {
+            throw new Asn1InvalidDataException(ExceptionDescriptor._missing_rules_opt);
+        }
+
 		/// <summary>
 		/// Returns string that represents the actual ASN.1 type instance in string format.
 		/// 

@@ -175,7 +175,7 @@ namespace Lanviria.Asn1.Internal
 		internal Double DecodeDouble(int firstOctet, BinaryParser.ByteIterator nextByte)
 		{
 			var format = BinaryParser.BeginParse(this.Length, firstOctet);
-			var parserMode = this.Options.RelaxedDecoding ? BinaryParser.ParseMode.Parse_Relaxed : BinaryParser.ParseMode.Parse_Regular;
+			var parserMode = this.Options.RelaxedDecoding ? BinaryParser.ParseMode.Relaxed : BinaryParser.ParseMode.Normal;
 			switch (format)
 			{
 				case BinaryParser.RealKind.Binary:
@@ -233,7 +233,7 @@ namespace Lanviria.Asn1.Internal
 		internal Decimal DecodeDecimal(int firstOctet, BinaryParser.ByteIterator nextByte)
 		{
 			var format = BinaryParser.BeginParse(this.Length, firstOctet);
-			var parserMode = this.Options.RelaxedDecoding ? BinaryParser.ParseMode.Parse_Relaxed : BinaryParser.ParseMode.Parse_Regular;
+			var parserMode = this.Options.RelaxedDecoding ? BinaryParser.ParseMode.Relaxed : BinaryParser.ParseMode.Normal;
 			string badValue = "";
 			switch (format)
 			{

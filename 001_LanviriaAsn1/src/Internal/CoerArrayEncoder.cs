@@ -24,7 +24,7 @@ namespace Lanviria.Asn1.Internal
         /// </summary>
         public int EncodePdu(BasePdu pdu, Stream stream)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             if (Validate)
             {
                 pdu.Validate();
@@ -71,7 +71,7 @@ namespace Lanviria.Asn1.Internal
         /// </summary>
         public int EncodePdu(BasePdu pdu, byte[] buffer, int index)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             if (Validate)
             {
                 pdu.Validate();
@@ -101,7 +101,7 @@ namespace Lanviria.Asn1.Internal
 
         public byte[] EncodePdu(BasePdu pdu)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             if (Validate)
             {
                 pdu.Validate();

@@ -20,7 +20,7 @@ namespace Lanviria.Asn1.Internal
 
         public int EncodePdu(BasePdu pdu, Stream stream)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             AllocBuffer();
             if (Validate)
             {
@@ -58,7 +58,7 @@ namespace Lanviria.Asn1.Internal
 
         public int EncodePdu(BasePdu pdu, byte[] buffer, int index)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             // Writing starts at the array's end and moves down. The result is then moved to index
             // by BlockCopy.
             Index = End = (Buffer = buffer).Length;
@@ -92,7 +92,7 @@ namespace Lanviria.Asn1.Internal
 
         public byte[] EncodePdu(BasePdu pdu)
         {
-            InitContext(this);
+            BaseCodec.InitContext(this);
             AllocBuffer();
             if (Validate)
             {

@@ -109,7 +109,7 @@ namespace Lanviria.Asn1.Internal
 
         private void Expect(JsonReader.Token token)
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             if (t != token)
                 throw new Asn1InvalidEncodingException(ExceptionDescriptor._json_unexpected_token, $": expecting '{token}', having '{t}'");
         }
@@ -151,7 +151,7 @@ namespace Lanviria.Asn1.Internal
 
         public bool HasNull()
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             if (t == JsonReader.Token.NULL)
             {
                 return true;
@@ -162,7 +162,7 @@ namespace Lanviria.Asn1.Internal
 
         public bool HasMoreProperties(bool first)
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             if (t == JsonReader.Token.END_OBJECT)
             {
                 return false;
@@ -223,7 +223,7 @@ namespace Lanviria.Asn1.Internal
 
         public void SkipValue()
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             switch (t)
             {
                 case JsonReader.Token.BEGIN_OBJECT:
@@ -365,7 +365,7 @@ namespace Lanviria.Asn1.Internal
 
         private string DecodeReal(int format)
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             switch(t)
             {
                 case JsonReader.Token.BEGIN_OBJECT:
@@ -426,7 +426,7 @@ namespace Lanviria.Asn1.Internal
 
         private byte[] DecodeBits(ref int length)
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             switch (t)
             {
                 case JsonReader.Token.BEGIN_OBJECT:
@@ -495,7 +495,7 @@ namespace Lanviria.Asn1.Internal
         /// </summary>
         public bool DecodeBoolean()
         {
-            JsonReader.Token t = _reader.NextToken(valuesOnly: true);
+            JsonReader.Token t = _reader.NextToken(eof: true);
             switch (t)
             {
                 case JsonReader.Token.TRUE:

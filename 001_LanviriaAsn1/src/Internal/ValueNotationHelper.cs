@@ -338,7 +338,7 @@ namespace Lanviria.Asn1.Internal
             Target.Write('{');
             Target.Write(' ');
             int chop = Options.StringChop > 0 ? Options.StringChop : Int32.MaxValue;
-            if (OidUtils.PrintEncodedOid(Target, value.Data, isRelative: false, separator: ' ', chop))
+            if (OidUtils.PrintEncodedOid(Target, value.Data, relative: false, sep: ' ', chop))
             {
                 Target.Write("...");
             }
@@ -351,7 +351,7 @@ namespace Lanviria.Asn1.Internal
             Target.Write('{');
             Target.Write(' ');
             int chop = Options.StringChop > 0 ? Options.StringChop : Int32.MaxValue;
-            if (OidUtils.PrintEncodedOid(Target, value.Data, isRelative: true, separator: ' ', chop))
+            if (OidUtils.PrintEncodedOid(Target, value.Data, relative: true, sep: ' ', chop))
             {
                 Target.Write("...");
             }

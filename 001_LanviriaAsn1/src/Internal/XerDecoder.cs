@@ -478,7 +478,7 @@ namespace Lanviria.Asn1.Internal
                 {
                     switch (n)
                     {
-                        case XERReader.Node.CONTROL_CHAR:
+                        case XERReader.Node.START_TAG:
                             // A control character is written as an empty element; one with content
                             // does not fit that form.
                             if (!_reader.IsEmptyTag)
