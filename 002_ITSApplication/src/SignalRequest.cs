@@ -479,8 +479,8 @@ public partial class SignalRequest : Lanviria.Asn1.BaseType
                 // The enum goes through sorted root and extension tables, so values outside the
                 // root set are encoded as extensions rather than failing.
                 enc.EncodeEnumWithExtension((int)this.requestType, 
-                        ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.SortedEnum35,
-                        ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.SortedExtensionEnum35);
+                        ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum35,
+                        ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum35);
             }
             catch(System.Exception ex)
             {
@@ -622,9 +622,9 @@ public partial class SignalRequest : Lanviria.Asn1.BaseType
                 // UnknownExtensionEnum35, and the decode does not throw. That value can later
                 // reach the default branch of PrintAsn1ValueNotation, and EncodeXer rejects it.
                 long retVal =  dec.DecodeEnumWithExtension(
-                    ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.SortedEnum35,
-                    ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.SortedExtensionEnum35,
-                    ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum35);
+                    ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum35,
+                    ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum35,
+                    ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum35);
                 this.requestType = (ITS_Application.DSRC.PriorityRequestType)retVal;
             }
             catch(System.Exception ex)
@@ -965,7 +965,7 @@ public partial class SignalRequest : Lanviria.Asn1.BaseType
                     this.requestType = ITS_Application.DSRC.PriorityRequestType.priorityCancellation;
                     break;
                 default:
-                    this.requestType = (ITS_Application.DSRC.PriorityRequestType)ITS_Application.DSRC.SignalRequest._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum35;
+                    this.requestType = (ITS_Application.DSRC.PriorityRequestType)ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum35;
                     break;
                 }
             }

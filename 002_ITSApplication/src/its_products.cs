@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Lanviria.Asn1.AcnRuntime;
 
 namespace ITS_Application {
 namespace ITS_Container {

@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Json;
 
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
-using Lanviria.Asn1.ValueNotationFormatter;
+using static Lanviria.Asn1.ValueNotationFormatter;
 
 namespace ITS_Application.AddGrpC {
     /// <summary>

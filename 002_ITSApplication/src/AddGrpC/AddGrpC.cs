@@ -194,7 +194,7 @@ namespace ITS_Application.AddGrpC
 					// The sorted root and extension tables map the enum value to its index; a
 					// value in neither table is expected to fail here rather than emit a wrong
 					// index.
-					enc.EncodeEnumWithExtension((int)this.priorState, global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.SortedEnum42, global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.SortedExtensionEnum42);
+					enc.EncodeEnumWithExtension((int)this.priorState, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum42, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum42);
 				}
 				catch (Exception e_)
 				{
@@ -254,7 +254,7 @@ namespace ITS_Application.AddGrpC
 					// An index from an unknown extension value is replaced by
 					// UnknownExtensionEnum42 instead of failing, so the resulting priorState may
 					// be outside the named members.
-					long tmpVal = dec.DecodeEnumWithExtension(global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.SortedEnum42, global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.SortedExtensionEnum42, global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum42);
+					long tmpVal = dec.DecodeEnumWithExtension(global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum42, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum42, global::ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum42);
 					this.priorState = (global::ITS_Application.DSRC.PrioritizationResponseStatus)(int)tmpVal;
 				}
 				catch (Exception e_)
@@ -393,7 +393,7 @@ namespace ITS_Application.AddGrpC
 						case "reserviceLocked": this.priorState = ITS_Application.DSRC.PrioritizationResponseStatus.reserviceLocked; break;
 						// An unrecognised identifier maps to the same unknown-extension marker as
 						// PER decoding, so both encodings yield the same value for unknown states.
-						default: this.priorState = (global::ITS_Application.DSRC.PrioritizationResponseStatus)global::ITS_Application.AddGrpC.PrioritizationResponse._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum42; break;
+						default: this.priorState = (global::ITS_Application.DSRC.PrioritizationResponseStatus)global::ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum42; break;
 					}
 				}
 				catch (Exception e_)
@@ -857,7 +857,7 @@ namespace ITS_Application.AddGrpC
 				{
 					if (emission.HasValue)
 					{
-						enc.EncodeEnumWithExtension((int)emission.Value, global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.SortedEnum45, global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.SortedExtensionEnum45);
+						enc.EncodeEnumWithExtension((int)emission.Value, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum45, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum45);
 					}
 				}
 				catch (Exception e_)
@@ -894,7 +894,7 @@ namespace ITS_Application.AddGrpC
 					{
 						// An unknown extension index becomes UnknownExtensionEnum45, which can be
 						// outside the named euro1..euro6 members.
-						long tmpVal = dec.DecodeEnumWithExtension(global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.SortedEnum45, global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.SortedExtensionEnum45, global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum45);
+						long tmpVal = dec.DecodeEnumWithExtension(global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum45, global::ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum45, global::ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum45);
 						this.emission = (global::ITS_Application.AddGrpC.EmissionType)(int)tmpVal;
 					}
 					else
@@ -992,7 +992,7 @@ namespace ITS_Application.AddGrpC
 							case "euro6": this.emission = global::ITS_Application.AddGrpC.EmissionType.euro6; break;
 							// Unrecognised identifiers map to the same unknown marker PER decoding
 							// uses.
-							default: this.emission = (global::ITS_Application.AddGrpC.EmissionType)global::ITS_Application.AddGrpC.RestrictionUserType_addGrpC._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum45; break;
+							default: this.emission = (global::ITS_Application.AddGrpC.EmissionType)global::ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum45; break;
 						}
 					}
 					catch (Exception e_)

@@ -2,7 +2,6 @@ using System;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
 using System.Runtime.Serialization;
-using static Lanviria.Asn1.Internal.ConverterUtil;
 using static Lanviria.Asn1.BaseType;
 using ITS_Application.ITS_Container;
 

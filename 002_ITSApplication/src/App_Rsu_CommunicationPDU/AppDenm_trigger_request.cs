@@ -53,9 +53,9 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
         [System.Runtime.Serialization.DataMember(Name="relevanceTrafficDirection")]
         public global::ITS_Application.ITS_Container.RelevanceTrafficDirection? relevanceTrafficDirection { get { return _relevanceTrafficDirection; } set { _relevanceTrafficDirection = value; }}
 
-        private global::GnArea _destinationArea;
+        private GnArea _destinationArea;
         [System.Runtime.Serialization.DataMember(Name="destinationArea",IsRequired=true)]
-        public global::GnArea destinationArea { get { return _destinationArea; } set { _destinationArea = value; }}
+        public GnArea destinationArea { get { return _destinationArea; } set { _destinationArea = value; }}
 
         private int _trafficClass;
         [System.Runtime.Serialization.DataMember(Name="trafficClass",IsRequired=true)]
@@ -624,7 +624,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
             copy._alacarte = Lanviria.Asn1.Internal.CopyUtil.CopyType<global::ITS_Application.DENM_PDU_Descriptions.AlacarteContainer>(_alacarte);
             copy._relevanceDistance = _relevanceDistance;
             copy._relevanceTrafficDirection = _relevanceTrafficDirection;
-            copy._destinationArea = Lanviria.Asn1.Internal.CopyUtil.CopyType<global::GnArea>(_destinationArea);
+            copy._destinationArea = Lanviria.Asn1.Internal.CopyUtil.CopyType<GnArea>(_destinationArea);
             copy._trafficClass = _trafficClass;
             return copy;
         }
@@ -1390,7 +1390,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
 
                 try
                 {
-                    _destinationArea = new global::GnArea();
+                    _destinationArea = new GnArea();
                     dec.DecodeType(_destinationArea);
                 }
                 catch (Exception ex)
@@ -2082,7 +2082,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
                 dec.StartTag("destinationArea");
                 try
                 {
-                    _destinationArea = new global::GnArea();
+                    _destinationArea = new GnArea();
                     dec.DecodeType(_destinationArea, true);
                 }
                 catch (Exception ex)

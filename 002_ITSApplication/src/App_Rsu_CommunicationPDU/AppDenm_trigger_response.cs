@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Lanviria.Asn1;
-using Formatting = Lanviria.Asn1.Formatting;
 namespace ITS_Application.App_Rsu_CommunicationPDU
 {
     /// <summary>

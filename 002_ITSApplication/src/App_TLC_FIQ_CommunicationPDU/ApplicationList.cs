@@ -7,7 +7,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
     using System.Xml.Serialization;
     using Lanviria.Asn1;
     using Lanviria.Asn1.Internal;
-    using Lanviria.Asn1.ValueNotationFormatter;
+    using static Lanviria.Asn1.ValueNotationFormatter;
 
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Lanviria.Asn1;
+using Internal = Lanviria.Asn1.Internal;
 using System.Runtime.Serialization;
 
 namespace ITS_Application.App_TLC_FIQ_CommunicationPDU

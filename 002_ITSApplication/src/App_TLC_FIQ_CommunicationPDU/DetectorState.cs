@@ -272,7 +272,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
                 {
                     throw new Lanviria.Asn1.Asn1InvalidDataException(Internal.ExceptionDescriptor._null_component_element);
                 }
-                Lanviria.Asn1.Internal.Validator.ValidateKMCString(detectorId, this._InternalMetadata.CommonMetaData.S0);
+                Lanviria.Asn1.Internal.Validator.ValidateKMCString(detectorId, _InternalMetadata.CommonMetaData.S0);
             }
         }
         catch (Exception _e)
@@ -707,7 +707,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
         enc.Output.WriteBits(pdu, (int)0, (int)5);
         try
         {
-            enc.EncodeKMCString(this.detectorId, this._InternalMetadata.CommonMetaData.S0);
+            enc.EncodeKMCString(this.detectorId, _InternalMetadata.CommonMetaData.S0);
         }
         catch (Exception _e)
         {
@@ -718,7 +718,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
         {
             // Enumerations are encoded by their index in the sorted metadata table, not by the raw
             // C# value. Both ends must use the same table.
-            enc.EncodeEnum((int)this.currentState, this._InternalMetadata.PerCodecMetaData.SortedEnum79);
+            enc.EncodeEnum((int)this.currentState, _InternalMetadata.PerCodecMetaData.SortedEnum79);
         }
         catch (Exception _e)
         {
@@ -780,7 +780,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
         try
         {
             if(this.vehicleClass != null) {
-                enc.EncodeEnum((int)this.vehicleClass, this._InternalMetadata.PerCodecMetaData.SortedEnum80);
+                enc.EncodeEnum((int)this.vehicleClass, _InternalMetadata.PerCodecMetaData.SortedEnum80);
             }
         }
         catch (Exception _e)
@@ -791,7 +791,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
         try
         {
             if(this.faultState != null) {
-                enc.EncodeEnum((int)this.faultState, this._InternalMetadata.PerCodecMetaData.SortedEnum81);
+                enc.EncodeEnum((int)this.faultState, _InternalMetadata.PerCodecMetaData.SortedEnum81);
             }
         }
         catch (Exception _e)
@@ -802,7 +802,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
         try
         {
             if(this.operationalMode != null) {
-                enc.EncodeEnum((int)this.operationalMode, this._InternalMetadata.PerCodecMetaData.SortedEnum82);
+                enc.EncodeEnum((int)this.operationalMode, _InternalMetadata.PerCodecMetaData.SortedEnum82);
             }
         }
         catch (Exception _e)
@@ -831,7 +831,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
     dec.Input.ReadBits(pdu, 5);
     try
     {
-        detectorId = dec.DecodeKMCString(this._InternalMetadata.CommonMetaData.S0);
+        detectorId = dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0);
     }
     catch (Exception _e)
     {
@@ -842,7 +842,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
     {
         // The raw enum value from the table is cast straight to the C# enum, so its numbering must
         // match the enum members above.
-        currentState = ((currentStateType)dec.DecodeEnum(this._InternalMetadata.PerCodecMetaData.SortedEnum79));
+        currentState = ((currentStateType)dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum79));
     }
     catch (Exception _e)
     {
@@ -900,7 +900,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
     {
         try
         {
-            vehicleClass = ((VehicleClass)dec.DecodeEnum(this._InternalMetadata.PerCodecMetaData.SortedEnum80));
+            vehicleClass = ((VehicleClass)dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum80));
         }
         catch (Exception _e)
         {
@@ -916,7 +916,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
     {
         try
         {
-            faultState = ((faultStateType)dec.DecodeEnum(this._InternalMetadata.PerCodecMetaData.SortedEnum81));
+            faultState = ((faultStateType)dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum81));
         }
         catch (Exception _e)
         {
@@ -932,7 +932,7 @@ public class DetectorState : Lanviria.Asn1.BaseType
     {
         try
         {
-            operationalMode = ((operationalModeType)dec.DecodeEnum(this._InternalMetadata.PerCodecMetaData.SortedEnum82));
+            operationalMode = ((operationalModeType)dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum82));
         }
         catch (Exception _e)
         {

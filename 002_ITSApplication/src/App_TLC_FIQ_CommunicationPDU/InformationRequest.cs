@@ -88,7 +88,7 @@ public partial class InformationRequest : BaseType {
             if (applicationId == null) throw new Asn1InvalidDataException(ExceptionDescriptor._null_component_element);
             // Checks that the characters belong to the permitted alphabet described by metadata
             // S0.
-            Validator.ValidateKMCString(this.applicationId, InformationRequest._InternalMetadata.CommonMetaData.S0);
+            Validator.ValidateKMCString(this.applicationId, _InternalMetadata.CommonMetaData.S0);
          }
          catch (Exception e) {
             Asn1Exception.AppendContext(e, "applicationId", "string", "applicationId", "IA5String", false);
@@ -124,7 +124,7 @@ public partial class InformationRequest : BaseType {
          try {
             if (tlcIdentifier != null)
             {
-               Validator.ValidateKMCString(this.tlcIdentifier, InformationRequest._InternalMetadata.CommonMetaData.S0);
+               Validator.ValidateKMCString(this.tlcIdentifier, _InternalMetadata.CommonMetaData.S0);
                // tlcIdentifier must be 1 to 63 characters; an empty string fails here even though
                // it is not null.
                if(this.tlcIdentifier.Length <  1)
@@ -257,7 +257,7 @@ public partial class InformationRequest : BaseType {
 	  try {
          // Fields are written in declaration order; the decoder reads them in the same order, so
          // reordering breaks compatibility.
-         enc.EncodeKMCString(this.applicationId, InformationRequest._InternalMetadata.CommonMetaData.S0);
+         enc.EncodeKMCString(this.applicationId, _InternalMetadata.CommonMetaData.S0);
 	  }
 	  catch (Exception e) {
          Asn1Exception.AppendContext(e, "applicationId", "string", "applicationId", "IA5String", false);
@@ -274,7 +274,7 @@ public partial class InformationRequest : BaseType {
 	  }
 	  try {
          // The enum is encoded as an index into sorted metadata, not as its raw integer value.
-         enc.EncodeEnum((int)this.dataRequest, InformationRequest._InternalMetadata.PerCodecMetaData.SortedEnum88);
+         enc.EncodeEnum((int)this.dataRequest, _InternalMetadata.PerCodecMetaData.SortedEnum88);
 	  }
 	  catch (Exception e) {
          Asn1Exception.AppendContext(e, "dataRequest", "DataRequestType", "dataRequest", "DataRequestType", false);
@@ -283,7 +283,7 @@ public partial class InformationRequest : BaseType {
 	  try {
          if (this.tlcIdentifier != null) {
             // The bounds 1 and 63 match Validate, so length is encoded in the constrained form.
-            enc.EncodeKMCString(this.tlcIdentifier, 1, 63, InformationRequest._InternalMetadata.CommonMetaData.S0);
+            enc.EncodeKMCString(this.tlcIdentifier, 1, 63, _InternalMetadata.CommonMetaData.S0);
          }
 	  }
 	  catch (Exception e) {
@@ -304,7 +304,7 @@ public partial class InformationRequest : BaseType {
 	  // Presence bits come first, before applicationId, matching the encoder.
 	  dec.Input.ReadBits(optionals, 2);
 	  try {
-             this.applicationId = dec.DecodeKMCString(InformationRequest._InternalMetadata.CommonMetaData.S0); 
+             this.applicationId = dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0); 
 	  }
 	  catch (Exception e) {
          Asn1Exception.AppendContext(e, "applicationId", "string", "applicationId", "IA5String", false);
@@ -328,7 +328,7 @@ public partial class InformationRequest : BaseType {
 	  }
 	  try {
              // Decoding maps the index back through the same sorted table used by the encoder.
-             this.dataRequest = (DataRequestType)dec.DecodeEnum(InformationRequest._InternalMetadata.PerCodecMetaData.SortedEnum88);
+             this.dataRequest = (DataRequestType)dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum88);
 	  }
 	  catch (Exception e) {
          Asn1Exception.AppendContext(e, "dataRequest", "DataRequestType", "dataRequest", "DataRequestType", false);
@@ -337,7 +337,7 @@ public partial class InformationRequest : BaseType {
 	  if ((optionals[0]&0x40) != 0)
 	  {
               try {
-                 this.tlcIdentifier = dec.DecodeKMCString(1, 63, InformationRequest._InternalMetadata.CommonMetaData.S0);
+                 this.tlcIdentifier = dec.DecodeKMCString(1, 63, _InternalMetadata.CommonMetaData.S0);
               }
               catch (Exception e) {
                  Asn1Exception.AppendContext(e, "tlcIdentifier", "string", "tlcIdentifier", "DescriptiveName", false);

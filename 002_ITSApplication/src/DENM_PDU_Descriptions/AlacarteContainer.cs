@@ -461,7 +461,7 @@ namespace ITS_Application.DENM_PDU_Descriptions
 					{
 						// This reverses the -1 offset: a wire value of 3 gives lanePosition 2. No
 						// range check follows, because 4 bits can only yield -1..14.
-						lanePosition = (Int64)((Int64)dec.Input.Read4BitInt() + (Int64)-1);
+						lanePosition = (Int64)((Int64)dec.Input.Read4BitInt() + (Int64)(-1));
 					}
 					catch (Exception ex)
 					{

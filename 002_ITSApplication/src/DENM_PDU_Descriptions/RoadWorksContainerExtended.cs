@@ -6,6 +6,7 @@ namespace ITS_Application.DENM_PDU_Descriptions {
     using System.Runtime.Serialization;
     using Lanviria.Asn1;
     using Lanviria.Asn1.Internal;
+    using Comparer = Lanviria.Asn1.Internal.Comparer;
 
     [Serializable()]
     [DataContract(Namespace="DENM-PDU-Descriptions", Name="RoadWorksContainerExtended")]

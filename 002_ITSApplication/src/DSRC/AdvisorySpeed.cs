@@ -21,7 +21,7 @@ namespace ITS_Application.DSRC
 		public Nullable<int> @classField { get; set; }
 		[System.Serializable()]
 		[CollectionDataContract(Namespace="DSRC")]
-		public class regionalType : List<Element>
+		public class regionalType : List<regionalType.Element>
 		{
 			public regionalType() : base() {}
 			public regionalType(IEnumerable<Element> collection):base(collection) { }

@@ -358,7 +358,7 @@ namespace ITS_Application.DSRC // asnNamespace
 			try { // requests
 				if (requests != null)
 				{
-					((Lanviria.Asn1.BaseType)requests).Validate();
+					requests.Validate();
 					if (requests.Count < 1)
 					{
 						throw new Lanviria.Asn1.Asn1ConstraintException(Lanviria.Asn1.Internal.ExceptionDescriptor._sizeConstraint);
@@ -702,7 +702,7 @@ namespace ITS_Application.DSRC // asnNamespace
 					var enc_requests = requests;
 					if (enc_requests != null)
 					{
-						((Lanviria.Asn1.BaseType)enc_requests).EncodePer(enc);
+						enc_requests.EncodePer(enc);
 					}
 
 				} catch(Exception ex_requests) { Lanviria.Asn1.Asn1Exception.AppendContext(ex_requests, "requests", "SignalRequestList", "requests", "SignalRequestList", false); throw; } 

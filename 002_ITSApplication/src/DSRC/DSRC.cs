@@ -1,6 +1,7 @@
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
-using Lanviria.Asn1.ValueNotationFormatter;
+using Comparer = Lanviria.Asn1.Internal.Comparer;
+using static Lanviria.Asn1.ValueNotationFormatter;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,6 +7,7 @@ namespace ITS_Application.DSRC
 {
     using System;
     using Lanviria.Asn1;
+    using Internal = Lanviria.Asn1.Internal;
 
     [SerializableAttribute]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="DSRC", Name="IntersectionAccessPoint")]

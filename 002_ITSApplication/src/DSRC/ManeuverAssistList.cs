@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
-using Lanviria.Asn1.ValueNotationFormatter;
+using static Lanviria.Asn1.ValueNotationFormatter;
 
 using System.Runtime.Serialization;
 

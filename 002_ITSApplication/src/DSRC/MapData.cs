@@ -710,7 +710,7 @@ namespace ITS_Application.DSRC
 					{
 						// The enum is encoded through sorted root and extension tables. These must
 						// match the tables DecodePer uses.
-						enc.EncodeEnumWithExtension((int)layerType.Value, ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.SortedEnum20, ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.SortedExtensionEnum20);
+						enc.EncodeEnumWithExtension((int)layerType.Value, ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum20, ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum20);
 					}
 				}
 				catch (System.Exception e)
@@ -895,9 +895,9 @@ namespace ITS_Application.DSRC
 							// Values in the extension table are decoded to their own numbers. An
 							// unrecognized extension value becomes UnknownExtensionEnum20 instead
 							// of failing.
-							long v=dec.DecodeEnumWithExtension(ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.SortedEnum20,
-							 ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.SortedExtensionEnum20,
-							 ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum20);
+							long v=dec.DecodeEnumWithExtension(ITS_Application._InternalMetadata.PerCodecMetaData.SortedEnum20,
+							 ITS_Application._InternalMetadata.PerCodecMetaData.SortedExtensionEnum20,
+							 ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum20);
 							layerType = (ITS_Application.DSRC.LayerType)v;
 						}
 					}
@@ -1391,7 +1391,7 @@ namespace ITS_Application.DSRC
 								break;
 						default:
 								// This mirrors the PER handling of unknown extension values.
-								layerType = ((ITS_Application.DSRC.LayerType)(ITS_Application.DSRC.MapData._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum20));
+								layerType = ((ITS_Application.DSRC.LayerType)(ITS_Application._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum20));
 								break;
 						}
 					}

@@ -9,7 +9,7 @@ namespace ITS_Application.DSRC
     {
         [global::System.Runtime.Serialization.CollectionDataContract(Namespace = "DSRC")]
         [global::System.Serializable()]
-        public class regionalType : global::System.Collections.Generic.List<Element>
+        public class regionalType : global::System.Collections.Generic.List<regionalType.Element>
         {
             public regionalType() { }
             public regionalType(global::System.Collections.Generic.IEnumerable<Element> collection) : base(collection) { }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Runtime.Serialization;
-using ITS_Application.AsnRuntime;
 
 namespace ITS_Application.DSRC {
     /// <summary>

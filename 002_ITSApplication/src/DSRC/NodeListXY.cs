@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ITS_Application.AsnRuntime;
 using System.Linq;
 
 namespace ITS_Application.DSRC

@@ -6,8 +6,7 @@ namespace ITS_Application.DSRC {
     using System.Runtime.Serialization;
     using Lanviria.Asn1;
     using Lanviria.Asn1.Internal;
-    using Lanviria.Asn1.Internal.Utility;
-    using Lanviria.Asn1.ValueNotationFormatter;
+    using static Lanviria.Asn1.ValueNotationFormatter;
     
     
     /// <summary>

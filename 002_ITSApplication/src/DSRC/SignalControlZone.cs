@@ -110,7 +110,7 @@ namespace ITS_Application.DSRC
 
 						// Being within 0–255 is not enough; regionId must also appear in
 						// Reg_SignalControlZone.
-						foreach (ITS_Application.REGION.REG_EXT_ID_AND_TYPE Info in ITS_Application.REGION.ObjectSets.Reg_SignalControlZone)
+						foreach (ITS_Application.DSRC.REG_EXT_ID_AND_TYPE Info in ITS_Application.REGION.ObjectSets.Reg_SignalControlZone)
 						{
 							if (Info.id == this.zone.regionId)
 							{
@@ -159,7 +159,7 @@ namespace ITS_Application.DSRC
 							// The decoded value's runtime type must be the type listed for the
 							// same regionId. A valid id paired with another region's type fails
 							// here.
-							foreach (ITS_Application.REGION.REG_EXT_ID_AND_TYPE Info in ITS_Application.REGION.ObjectSets.Reg_SignalControlZone)
+							foreach (ITS_Application.DSRC.REG_EXT_ID_AND_TYPE Info in ITS_Application.REGION.ObjectSets.Reg_SignalControlZone)
 							{
 								if (this.zone.regExtValue.Decoded.GetType() == Info.Type.GetInstanceType() && Info.id == this.zone.regionId)
 								{
@@ -366,7 +366,7 @@ namespace ITS_Application.DSRC
 						// only decoded into a concrete type when the region table has an entry for
 						// this regionId and AutoDecode is on; otherwise the raw bytes are kept in
 						// an OpenType.
-						ITS_Application.REGION.REG_EXT_ID_AND_TYPE Info = ITS_Application.REGION.ObjectSets.Reg_SignalControlZone[newzone.regionId];
+						ITS_Application.DSRC.REG_EXT_ID_AND_TYPE Info = ITS_Application.REGION.ObjectSets.Reg_SignalControlZone[newzone.regionId];
 
 						if (Info != null && dec.Options.AutoDecode)
 						{
@@ -509,7 +509,7 @@ namespace ITS_Application.DSRC
 					{
 						// As in the packed decoder, the region table entry for regionId picks the
 						// concrete type. Without one, the XML content is kept undecoded.
-						ITS_Application.REGION.REG_EXT_ID_AND_TYPE Info = ITS_Application.REGION.ObjectSets.Reg_SignalControlZone[newzone.regionId];
+						ITS_Application.DSRC.REG_EXT_ID_AND_TYPE Info = ITS_Application.REGION.ObjectSets.Reg_SignalControlZone[newzone.regionId];
 
 						if (Info != null && dec.Options.AutoDecode)
 						{

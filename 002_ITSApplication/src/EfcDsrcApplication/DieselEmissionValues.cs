@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using Lanviria.Asn1;
-using _InternalMetadata = EfcDsrcApplication.EFC_DSRC_Application_Oer.GeneratedClassesMetaData;
+using _InternalMetadata = ITS_Application._InternalMetadata;
 
 #pragma warning disable 649	// CS0649: Field '...' is never assigned to, and will always have its default value null
 #pragma warning disable 169	// CS0169: The private field '...' is never used.

@@ -6,7 +6,6 @@ using Lanviria.Asn1.Internal;
 using Internal = Lanviria.Asn1.Internal;
 using System.Runtime.Serialization;
 using ITS_Application.EfcDsrcApplication;
-using ITS_Application.MtsIe1Application;
 
 namespace ITS_Application.EfcDsrcApplication
 {

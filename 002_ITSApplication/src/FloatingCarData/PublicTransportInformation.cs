@@ -3,7 +3,6 @@ using System.Collections;
 
 using Lanviria.Asn1;
 
-using ITS_Application.CommonDataTypes;
 using ITS_Application.DSRC;
 
 namespace ITS_Application.FloatingCarData

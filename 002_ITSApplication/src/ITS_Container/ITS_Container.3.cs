@@ -3,9 +3,6 @@ namespace ITS_Application.ITS_Container {
    using System.Numerics;
    using System.Runtime.Serialization;
    using Newtonsoft.Json;
-   using Asn1;
-   using Asn1.AcnAst;
-   using Constraints;
    
    ///<summary>
    /// DataTypeAssignment: 

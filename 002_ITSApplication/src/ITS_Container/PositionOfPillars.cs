@@ -3,6 +3,7 @@ namespace ITS_Application.ITS_Container {
     using System.Collections;
     using System.Runtime.Serialization;
     using Lanviria.Asn1;
+    using Asn1 = Lanviria.Asn1;
     
     
     [CollectionDataContract(Namespace="ITS-Container", Name="PositionOfPillars")]

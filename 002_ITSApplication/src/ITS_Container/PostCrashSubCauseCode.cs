@@ -2,6 +2,7 @@ namespace ITS_Application.ITS_Container {
     using System;
     using System.Runtime.Serialization;
     using Lanviria.Asn1;
+    using Asn1 = Lanviria.Asn1;
     
     
     [DataContract(Namespace="ITS-Container", Name="PostCrashSubCauseCode")]

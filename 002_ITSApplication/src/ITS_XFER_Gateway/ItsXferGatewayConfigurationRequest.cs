@@ -209,7 +209,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 try {
                                     // Each tree entry must meet the IA5String constraint held in
                                     // metadata S0.
-                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.tree[i], this._InternalMetadata.CommonMetaData.S0);
+                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.tree[i], _InternalMetadata.CommonMetaData.S0);
                                 }
                                 catch (System.Exception ex) {
                                     // Adds the item index to the exception so the message points
@@ -233,7 +233,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                             int i;
                             for (i = 0; (i < this.detail.Count); i = (i + 1)) {
                                 try {
-                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.detail[i], this._InternalMetadata.CommonMetaData.S0);
+                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.detail[i], _InternalMetadata.CommonMetaData.S0);
                                 }
                                 catch (System.Exception ex) {
                                     Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", i), "string", ("#" + i), "IA5String", false);
@@ -254,7 +254,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                             int i;
                             for (i = 0; (i < this.get.Count); i = (i + 1)) {
                                 try {
-                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.get[i], this._InternalMetadata.CommonMetaData.S0);
+                                    Lanviria.Asn1.Internal.Validator.ValidateKMCString(this.get[i], _InternalMetadata.CommonMetaData.S0);
                                 }
                                 catch (System.Exception ex) {
                                     Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", i), "string", ("#" + i), "IA5String", false);
@@ -537,7 +537,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 // nextItem plus partLength.
                                 while (encodedItemsCount < (nextItem + partLength)) {
                                     try {
-                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], this._InternalMetadata.CommonMetaData.S0);
+                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], _InternalMetadata.CommonMetaData.S0);
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", encodedItemsCount.ToString()), "string", ("#" + encodedItemsCount), "IA5String", false);
@@ -572,7 +572,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 encodedItemsCount = nextItem;
                                 while (encodedItemsCount < (nextItem + partLength)) {
                                     try {
-                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], this._InternalMetadata.CommonMetaData.S0);
+                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], _InternalMetadata.CommonMetaData.S0);
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", encodedItemsCount.ToString()), "string", ("#" + encodedItemsCount), "IA5String", false);
@@ -604,7 +604,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 encodedItemsCount = nextItem;
                                 while (encodedItemsCount < (nextItem + partLength)) {
                                     try {
-                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], this._InternalMetadata.CommonMetaData.S0);
+                                        enc.EncodeKMCString(encodedValue[encodedItemsCount], _InternalMetadata.CommonMetaData.S0);
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", encodedItemsCount.ToString()), "string", ("#" + encodedItemsCount), "IA5String", false);
@@ -694,7 +694,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 itemsCount = 0;
                                 while (itemsCount < remItems) {
                                     try {
-                                        valueToDecode.Add(dec.DecodeKMCString(this._InternalMetadata.CommonMetaData.S0));
+                                        valueToDecode.Add(dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0));
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", itemsCount.ToString()), "string", ("#" + itemsCount), "IA5String", false);
@@ -723,7 +723,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 itemsCount = 0;
                                 while (itemsCount < remItems) {
                                     try {
-                                        valueToDecode.Add(dec.DecodeKMCString(this._InternalMetadata.CommonMetaData.S0));
+                                        valueToDecode.Add(dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0));
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", itemsCount.ToString()), "string", ("#" + itemsCount), "IA5String", false);
@@ -750,7 +750,7 @@ namespace ITS_Application.ITS_XFER_Gateway {
                                 itemsCount = 0;
                                 while (itemsCount < remItems) {
                                     try {
-                                        valueToDecode.Add(dec.DecodeKMCString(this._InternalMetadata.CommonMetaData.S0));
+                                        valueToDecode.Add(dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0));
                                     }
                                     catch (System.Exception ex) {
                                         Lanviria.Asn1.Asn1Exception.AppendContext(ex, string.Format("[{0}]", itemsCount.ToString()), "string", ("#" + itemsCount), "IA5String", false);

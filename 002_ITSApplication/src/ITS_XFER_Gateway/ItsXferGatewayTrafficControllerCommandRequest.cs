@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using Lanviria.Asn1;
-using Asn1Query;
 using System;
 using Internal = Lanviria.Asn1.Internal;
 

@@ -1,5 +1,6 @@
 using System;
 using Lanviria.Asn1;
+using Internal = Lanviria.Asn1.Internal;
 using System.Runtime.Serialization;
 namespace ITS_Application.ITSldm
 {

@@ -1,5 +1,6 @@
 using Lanviria;
 using Lanviria.Asn1;
+using Asn1 = Lanviria.Asn1;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -419,7 +420,7 @@ namespace ITS_Application.ITSldm
                     // dataObjectType is an extensible enumeration. The sorted root and extension
                     // tables map the C# value to its PER index, and DecodePer uses the same tables
                     // in reverse.
-                    enc.EncodeEnumWithExtension((int)this.dataObjectType, ITSldm._InternalMetadata.PerCodecMetaData.SortedEnum59, ITSldm._InternalMetadata.PerCodecMetaData.SortedExtensionEnum59);
+                    enc.EncodeEnumWithExtension((int)this.dataObjectType, _InternalMetadata.PerCodecMetaData.SortedEnum59, _InternalMetadata.PerCodecMetaData.SortedExtensionEnum59);
                 }
                 catch (Exception ex1)
                 {
@@ -574,7 +575,7 @@ namespace ITS_Application.ITSldm
                     // An extension index that this code does not know decodes to the
                     // UnknownExtensionEnum59 value instead of failing. Code that switches on
                     // dataObjectType can therefore see a value other than cam or denm.
-                    long enumValue = dec.DecodeEnumWithExtension(ITSldm._InternalMetadata.PerCodecMetaData.SortedEnum59, ITSldm._InternalMetadata.PerCodecMetaData.SortedExtensionEnum59, ITSldm._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum59);
+                    long enumValue = dec.DecodeEnumWithExtension(_InternalMetadata.PerCodecMetaData.SortedEnum59, _InternalMetadata.PerCodecMetaData.SortedExtensionEnum59, _InternalMetadata.PerCodecMetaData.UnknownExtensionEnum59);
                     this.dataObjectType = (DataObjectType)enumValue;
                 }
                 catch (Exception ex1)
@@ -888,7 +889,7 @@ namespace ITS_Application.ITSldm
                         default:
                             // An unrecognised name becomes the unknown-extension value, matching
                             // what DecodePer does with an unknown index.
-                            this.dataObjectType = (DataObjectType)ITSldm._InternalMetadata.PerCodecMetaData.UnknownExtensionEnum59;
+                            this.dataObjectType = (DataObjectType)_InternalMetadata.PerCodecMetaData.UnknownExtensionEnum59;
                             break;
                     }
                 }

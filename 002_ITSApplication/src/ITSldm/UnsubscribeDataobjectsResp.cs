@@ -197,7 +197,7 @@ namespace ITS_Application.ITSldm {
                     // The metadata table maps each enum value to its index in the packed form.
                     // Encoder and decoder must use the same table, or the two names could be read
                     // back swapped.
-                    enc.EncodeEnum(((int)(this.result)), ITS_Application.ITSldm._InternalMetadata.PerCodecMetaData.SortedEnum75);
+                    enc.EncodeEnum(((int)(this.result)), _InternalMetadata.PerCodecMetaData.SortedEnum75);
                 }
                 catch (System.Exception e) {
                     Lanviria.Asn1.Asn1Exception.AppendContext(e, "result", "UnsubscribeDataobjectsResult", "result", "UnsubscribeDataobjectsResult", false);
@@ -231,7 +231,7 @@ namespace ITS_Application.ITSldm {
                 try {
                     // The decoded index is turned back into an enum value through the same table
                     // used by the encoder.
-                    this.result = ((ITS_Application.ITSldm.UnsubscribeDataobjectsResult)(dec.DecodeEnum(ITS_Application.ITSldm._InternalMetadata.PerCodecMetaData.SortedEnum75)));
+                    this.result = ((ITS_Application.ITSldm.UnsubscribeDataobjectsResult)(dec.DecodeEnum(_InternalMetadata.PerCodecMetaData.SortedEnum75)));
                 }
                 catch (System.Exception e) {
                     Lanviria.Asn1.Asn1Exception.AppendContext(e, "result", "UnsubscribeDataobjectsResult", "result", "UnsubscribeDataobjectsResult", false);

@@ -196,7 +196,7 @@ namespace ITS_Application.IntersectionInfoPDU
 					throw new Asn1InvalidDataException(ExceptionDescriptor._null_component_element);
 				}
 
-				Validator.ValidateKMCString(intersectionID, ITS_Application.IntersectionInfoPDU._InternalMetadata.CommonMetaData.S0);
+				Validator.ValidateKMCString(intersectionID, _InternalMetadata.CommonMetaData.S0);
 			}
 			catch (Exception e)
 			{
@@ -498,7 +498,7 @@ namespace ITS_Application.IntersectionInfoPDU
                 {
                     try
                     {
-                    enc.EncodeKMCString(this.intersectionID, ITS_Application.IntersectionInfoPDU._InternalMetadata.CommonMetaData.S0);
+                    enc.EncodeKMCString(this.intersectionID, _InternalMetadata.CommonMetaData.S0);
                     }
 				    catch (System.Exception e)
 		            {
@@ -608,7 +608,7 @@ namespace ITS_Application.IntersectionInfoPDU
                 {
                     try
                     {
-                    intersectionID = dec.DecodeKMCString(ITS_Application.IntersectionInfoPDU._InternalMetadata.CommonMetaData.S0);
+                    intersectionID = dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0);
                     }
 				    catch (System.Exception e)
 		            {

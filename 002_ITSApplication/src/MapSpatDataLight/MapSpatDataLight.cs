@@ -7,7 +7,7 @@ namespace ITS_Application.MapSpatDataLight
     using System.Runtime.Serialization;
     using Lanviria.Asn1;
     using Lanviria.Asn1.Internal;
-    using Lanviria.Asn1.ValueNotationFormatter;
+    using static Lanviria.Asn1.ValueNotationFormatter;
     
     
     // ------------------------

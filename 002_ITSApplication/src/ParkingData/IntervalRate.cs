@@ -1,7 +1,7 @@
 using System;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
-using _InternalMetadata = ITS_Application.ParkingData.ParkingData63093_884speedcodec;
+using _InternalMetadata = ITS_Application._InternalMetadata;
 namespace ITS_Application.ParkingData
 {
 	#region  Classes

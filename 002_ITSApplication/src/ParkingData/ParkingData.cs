@@ -3,7 +3,7 @@ namespace ITS_Application.ParkingData
 	using System;
 	using System.Collections.Generic;
 	using Lanviria.Asn1;
-	using Lanviria.Asn1.ValueNotationFormatter;
+	using static Lanviria.Asn1.ValueNotationFormatter;
 	using Lanviria.Asn1.Internal;
 
 	[Serializable]
