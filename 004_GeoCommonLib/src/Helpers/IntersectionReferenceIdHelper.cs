@@ -8,7 +8,7 @@ namespace Geo.Common.Lib.Helpers
 
         /// <summary>
         /// The id is rounded down to a multiple of ten and both values are written as 4-digit hex.
-        /// For example, region 1 and id 1234 give "000104D0".
+        /// For example, region 1 and id 1234 give "000104CE".
         /// </summary>
         private static string ToTlcId(int? region, int id, bool lowerCase = true)
         {

@@ -26,9 +26,8 @@ namespace Geo.Common.Lib.Helpers
             if (matchingRoutIndex < 1)
                 return remainingLength;
 
-            // Sums the segments before the match, excluding the one just before it.
-            // GetDistanceToStartSegmentInMeters sums all of the preceding segments.
-            double distanceInMeters = remainingRouteSegments.GetRange(0, matchingRoutIndex - 1)
+            // Sums the segments before the match.
+            double distanceInMeters = remainingRouteSegments.GetRange(0, matchingRoutIndex)
                                                             .Sum(segment => segment.LengthInMeters)
                                       + remainingLength;
             return distanceInMeters;
