@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using _InternalMetadata = ITS_Application._InternalMetadata;
+using static ITS_Application._InternalMetadata;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
 

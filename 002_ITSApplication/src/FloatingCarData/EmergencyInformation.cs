@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
-using _InternalMetadata = ITS_Application._InternalMetadata;
+using static ITS_Application._InternalMetadata;
 
 namespace ITS_Application.FloatingCarData
 {
