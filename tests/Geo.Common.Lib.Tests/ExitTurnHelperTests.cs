@@ -4,7 +4,7 @@ using Lanviria.Asn1;
 
 namespace Geo.Common.Lib.Tests;
 
-public class IntersectionTests
+public class ExitTurnHelperTests
 {
 	/// <summary>
 	/// A connection whose maneuver bit string is just long enough for the bits set.
@@ -30,23 +30,5 @@ public class IntersectionTests
 		Assert.Equal((straight, left, right, false, yield),
 			(turns.StraightAllowed, turns.LeftAllowed, turns.RightAllowed, turns.UTurnAllowed, turns.YieldAlwaysRequired));
 		Assert.Null(ExitTurnHelper.GetExitTurns(new GenericLane()));
-	}
-
-	[Fact]
-	public void TlcIdOfAnIntersection()
-	{
-		// The id is floored to tens: 1239 -> 1230 = 0x4CE.
-		Assert.Equal("000104CE", new IntersectionReferenceID { region = 1, id = 1239 }.ToTlcId());
-		Assert.Equal("000004CE", new IntersectionReferenceID { id = 1230 }.ToTlcId());
-	}
-
-	[Theory]
-	[InlineData("1.1234", "000104ce")]
-	[InlineData("ABC", "abc")]
-	[InlineData("1.2.3", "1.2.3")]
-	[InlineData("1.x", "1.x")]
-	public void TlcIdFromAReferenceString(string reference, string tlcId)
-	{
-		Assert.Equal(tlcId, IntersectionReferenceIdHelper.IntersectionReferenceStringToTlcId(reference));
 	}
 }
