@@ -119,7 +119,7 @@ namespace Lanviria.Asn1
 		/// <summary>
 		/// Adds a level of the field path to the given exception.
 		/// </summary>
-		public static void AppendContext(Exception ex, string csfield, string cstype, string asn1field, string asn1type, bool isOpenType)
+		public static void AppendContext(Exception ex, string csfield, string cstype, string asn1field, string asn1type, bool isOpenType = false)
 		{
 			// Exception.Data returns null for a missing key, so the first call creates the list.
 			// Items are appended innermost field first, and the outermost item names the PDU.
@@ -130,6 +130,25 @@ namespace Lanviria.Asn1
 				ex.Data[ContextKey] = context;
 			}
 			context.Add(new ContextItem(csfield, cstype, asn1field, asn1type, isOpenType));
+		}
+
+		/// <summary>
+		/// AppendContext with the argument names varName, typeName, fieldName, fieldTypeName and
+		/// isChoice. Its flag is a bool? only to keep its signature apart from the form above.
+		/// </summary>
+		public static void AppendContext(Exception ex, string varName, string typeName, string fieldName, string fieldTypeName, bool? isChoice)
+		{
+			AppendContext(ex, varName, typeName, fieldName, fieldTypeName, isChoice == true);
+		}
+
+		/// <summary>
+		/// AppendContext with the argument names fieldName, typeName, fieldMember, fieldType and
+		/// isElementType. It is generic only to keep its signature apart from the forms above.
+		/// </summary>
+		public static void AppendContext<TException>(TException ex, string fieldName, string typeName, string fieldMember, string fieldType, bool isElementType)
+			where TException : Exception
+		{
+			AppendContext((Exception)ex, fieldName, typeName, fieldMember, fieldType, isElementType);
 		}
 
 		/// <summary>
@@ -238,6 +257,17 @@ namespace Lanviria.Asn1
 		}
 	}
 
+	/// <summary>
+	/// Asn1Exception.AppendContext in the form ex.AppendContext(...).
+	/// </summary>
+	public static class Asn1ExceptionExtensions
+	{
+		public static void AppendContext(this Exception ex, string csfield, string cstype, string asn1field, string asn1type, bool isOpenType = false)
+		{
+			Asn1Exception.AppendContext(ex, csfield, cstype, asn1field, asn1type, isOpenType);
+		}
+	}
+
     /// <summary>
     /// Exception occurred while encoding or decoding ASN.1 PDU.
     /// </summary>
@@ -255,6 +285,8 @@ namespace Lanviria.Asn1
         {
         }
 
+		// A null second argument would fit both this and the innerException form; it means no suffix.
+		[System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
 		public Asn1ConstraintException(ExceptionDescriptor descr, string suffix)
 			 : base(descr, suffix, ErrorSources.Validator)
  		{

@@ -821,6 +821,14 @@ namespace Lanviria.Asn1.Internal
             return new OpenType(pdu);
         }
 
+        /// <summary>
+        /// The form for a value typed as BaseType; open type values are PDUs.
+        /// </summary>
+        public OpenType DecodeOpenType(BaseType type)
+        {
+            return DecodeOpenType((BasePdu)type);
+        }
+
         public bool DecodeBool()
         {
             return _in.ReadBool();
@@ -913,6 +921,11 @@ namespace Lanviria.Asn1.Internal
                     return _in.ReadBits(16) + lb;
                 }
             }
+        }
+
+        public int DecodeConstrainedLength(long lb, long ub, out bool isLastFragment)
+        {
+            return DecodeConstrainedLength((int)lb, (int)ub, out isLastFragment);
         }
 
         public int DecodeConstrainedRangeLength(int lb, int ub)
@@ -1093,6 +1106,11 @@ namespace Lanviria.Asn1.Internal
                 }
                 return ret;
             }
+        }
+
+        public string DecodeKMCString(long lb, long ub, PerStringMetadata al)
+        {
+            return DecodeKMCString((int)lb, (int)ub, al);
         }
 
         public string DecodeKMCString(int length, PerStringMetadata al)
@@ -2114,6 +2132,11 @@ namespace Lanviria.Asn1.Internal
             }
         }
 
+        public byte[] DecodeOctetString(long length)
+        {
+            return DecodeOctetString((int)length);
+        }
+
         public byte[] DecodeOctetStringFrag(int Length)
         {
             int frag_length = Length;
@@ -2313,6 +2336,11 @@ namespace Lanviria.Asn1.Internal
             return new BitStringWithNamedBits(DecodeBitString(length));
         }
 
+        public BitStringWithNamedBits DecodeBitStringWithNamedBits(long length)
+        {
+            return DecodeBitStringWithNamedBits((int)length);
+        }
+
         public int DecodeUnconstrainedInteger()
         {
             int length = DecodeLength(out bool isLastFragment);
@@ -2475,6 +2503,14 @@ namespace Lanviria.Asn1.Internal
             return ret + lb;
         }
 
+        /// <summary>
+        /// The form with a uint width, or with the lower bound named minValue (0 when left out).
+        /// </summary>
+        public int DecodeConstrainedInteger(long nbits, long minValue = 0)
+        {
+            return DecodeConstrainedInteger((int)nbits, (int)minValue);
+        }
+
         public int DecodeNonNegativeBinaryInteger(int nbits)
         {
             return _in.ReadBits(nbits);
@@ -2635,6 +2671,11 @@ namespace Lanviria.Asn1.Internal
                 throw new Asn1InvalidEncodingException(ExceptionDescriptor._int_len_too_long, ": numeric overflow");
             }
             return lb + ret;
+        }
+
+        public long DecodeConstrainedLongInteger(long nbits, long lb)
+        {
+            return DecodeConstrainedLongInteger((int)nbits, lb);
         }
 
         public long DecodeNonNegativeBinaryLongInteger(int nbits)
@@ -2950,7 +2991,7 @@ namespace Lanviria.Asn1.Internal
             }
         }
 
-        public void SkipUnknownExtensions(byte[] preamble, int extensions_count, int known_extensions_count)
+        public void SkipUnknownExtensions(byte[] preamble, int extensions_count, int known_extensions_count = 0)
         {
             int bit_index = known_extensions_count >> 3;
             int bit_mask = 128 >> (known_extensions_count & 7);

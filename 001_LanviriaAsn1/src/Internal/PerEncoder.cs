@@ -2654,6 +2654,14 @@ namespace Lanviria.Asn1.Internal
 		}
 
         /// <summary>
+        /// The form with long (or uint) bounds.
+        /// </summary>
+        public int EncodeConstrainedLength(int length, long lb, long ub)
+        {
+            return EncodeConstrainedLength(length, (int)lb, (int)ub);
+        }
+
+        /// <summary>
         /// Encodes a normally small length.
         /// </summary>
         /// <param name="length"></param>
@@ -2755,6 +2763,11 @@ namespace Lanviria.Asn1.Internal
 			return (cnt * 8) + 8;
 		}
 
+        public int EncodeUnconstrainedInteger(long val)
+        {
+            return EncodeUnconstrainedLongInteger(val);
+        }
+
         /// <summary>
         /// This concept is basically used for CHOICE type and ENUMERATED type
         /// encodings
@@ -2817,6 +2830,15 @@ namespace Lanviria.Asn1.Internal
 		
             return nbits;
 	    }
+
+        /// <summary>
+        /// The form with a long (or uint) value or width: the same encoding as
+        /// EncodeConstrainedLongInteger.
+        /// </summary>
+        public int EncodeConstrainedInteger(long val, long nbits)
+        {
+            return EncodeConstrainedLongInteger(val, (int)nbits);
+        }
 
         public int EncodeNonNegativeBinaryInteger(int val, int nbits)
         {
@@ -2916,6 +2938,19 @@ namespace Lanviria.Asn1.Internal
             }
 
             return nbits;
+        }
+
+        public int EncodeConstrainedLongInteger(long val, long nbits)
+        {
+            return EncodeConstrainedLongInteger(val, (int)nbits);
+        }
+
+        /// <summary>
+        /// The form with the offset value as ulong; it holds the same 64 bits.
+        /// </summary>
+        public int EncodeConstrainedLongInteger(ulong val, int nbits)
+        {
+            return EncodeConstrainedLongInteger(unchecked((long)val), nbits);
         }
 
         public int EncodeNonNegativeBinaryLongInteger(long val, int nbits)
@@ -3435,6 +3470,11 @@ namespace Lanviria.Asn1.Internal
 			return (length * 8) + nbits;
 		}
 
+        public int EncodeOctetString(byte[] val, long length)
+        {
+            return EncodeOctetString(val, (int)length);
+        }
+
         /// <summary>
         /// Bit string with a general length in bits. Each fragment writes whole octets and then the
         /// leftover top bits of the final octet.
@@ -3756,6 +3796,11 @@ namespace Lanviria.Asn1.Internal
             return _out.BitsWritten() - startOutPos;
         }
 
+        public int EncodeBitStringWithNamedBits(BitStringWithNamedBits val, long length)
+        {
+            return EncodeBitStringWithNamedBits(val, (int)length);
+        }
+
         public int EncodeNKMCString(byte[] val)
 		{
 			return EncodeOctetString(val);
@@ -3919,6 +3964,11 @@ namespace Lanviria.Asn1.Internal
             }
 
             return _out.BitsWritten() - startOutPos;
+        }
+
+        public int EncodeKMCString(string val, long lb, long ub, PerStringMetadata al)
+        {
+            return EncodeKMCString(val, (int)lb, (int)ub, al);
         }
 
         public int EncodeKMCString(string val, int len, PerStringMetadata al)
@@ -4820,6 +4870,14 @@ namespace Lanviria.Asn1.Internal
 				++i;
 			}
             return i;
+        }
+
+        /// <summary>
+        /// A value above long.MaxValue counts as the full 64 bits, as a negative long does.
+        /// </summary>
+        public int BitCount(ulong value)
+        {
+            return BitCount(unchecked((long)value));
         }
 
         public byte[] EncodeCCPdu(BasePdu pdu)

@@ -125,7 +125,7 @@ namespace Lanviria.Asn1.Internal
         /// <param name="name"></param>
         /// <param name="peek">Whether input should be peeked.</param>
         /// <returns></returns>
-        public bool HasStartTag(string name, bool peek)
+        public bool HasStartTag(string name, bool peek = false)
         {
             // A node that is not a start tag counts as a mismatch, so this can also be used at the
             // end of a list.
@@ -559,6 +559,14 @@ namespace Lanviria.Asn1.Internal
             //       no need to check this at decoding time since this is checked when encoding is done.
             pdu.DecodeXer(this, false);
             return new OpenType(pdu);
+        }
+
+        /// <summary>
+        /// The form for a value typed as BaseType; open type values are PDUs.
+        /// </summary>
+        public OpenType DecodeOpenType(BaseType type)
+        {
+            return DecodeOpenType((BasePdu)type);
         }
         
         /// <summary>

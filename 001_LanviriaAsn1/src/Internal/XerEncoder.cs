@@ -115,10 +115,10 @@ namespace Lanviria.Asn1.Internal
     }
 
 
-    // Dynamically Dispatch to type.EncodeXer(this, contentOnly);
-    public void EncodeType(BaseType type, bool contentOnly)
+    // Dynamically Dispatch to type.EncodeXer(this, encodeContentOnly);
+    public void EncodeType(BaseType type, bool encodeContentOnly)
     {
-      type.EncodeXer(this, contentOnly);
+      type.EncodeXer(this, encodeContentOnly);
       return;
     }
 
@@ -271,7 +271,7 @@ namespace Lanviria.Asn1.Internal
     //=========================================================================
 
     /// <exclude />
-    public void EncodeEnumerated(string value, bool isInValueList)
+    public void EncodeEnumerated(string value, bool isInValueList = false)
     {
       FlushTag(null);
 
@@ -429,7 +429,7 @@ namespace Lanviria.Asn1.Internal
     }
 
     /// <exclude />
-    public void EncodeBoolean(bool value, bool isInValueList)
+    public void EncodeBoolean(bool value, bool isInValueList = false)
     {
       FlushTag(null);
 
