@@ -100,6 +100,10 @@ namespace ITS_Application
             public static readonly int[] SortedEnum20 = { 0, 1, 2, 3, 4, 5, 6, 7 };
             public static readonly int[] SortedExtensionEnum20 = { };
             public const int UnknownExtensionEnum20 = -1;
+            // SpeedLimitType (DSRC/SpeedLimitType.cs)
+            public static readonly int[] SortedEnum21 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 };
+            public static readonly int[] SortedExtensionEnum21 = { };
+            public const int UnknownExtensionEnum21 = -1;
             // NodeAttributeXY (DSRC/Enums.cs)
             public static readonly int[] SortedEnum22 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
             public static readonly int[] SortedExtensionEnum22 = { };
