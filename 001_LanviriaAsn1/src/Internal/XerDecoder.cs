@@ -807,6 +807,15 @@ namespace Lanviria.Asn1.Internal
             // Make sure context has been initialized.
             BaseCodec.InitContext(this);
 
+            DecodePduBehindCheck(textReader, pdu);
+        }
+
+        /// <summary>
+        /// What DecodePdu(textReader, pdu) does once BaseCodec.InitContext has passed; internal,
+        /// for the test assemblies.
+        /// </summary>
+        internal void DecodePduBehindCheck(TextReader textReader, BasePdu pdu)
+        {
             if (_xerTextReader == null)
             {
                 _xerTextReader = new XERTextReader();

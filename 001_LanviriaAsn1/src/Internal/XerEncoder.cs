@@ -126,6 +126,15 @@ namespace Lanviria.Asn1.Internal
     {
         BaseCodec.InitContext(this);
 
+      EncodePduBehindCheck(pdu, textWriter);
+    }
+
+    /// <summary>
+    /// What EncodePdu(pdu, textWriter) does once BaseCodec.InitContext has passed; internal, for
+    /// the test assemblies.
+    /// </summary>
+    internal void EncodePduBehindCheck(BasePdu pdu, TextWriter textWriter)
+    {
       if (_xerTextWriter == null)
       {
         _xerTextWriter = new XERTextWriter();
