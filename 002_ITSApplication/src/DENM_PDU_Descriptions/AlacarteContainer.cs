@@ -497,7 +497,7 @@ namespace ITS_Application.DENM_PDU_Descriptions
 					{
 						// This reverses the -60 offset: a wire value of 80 gives 20. Seven bits
 						// limit the result to -60..67.
-						externalTemperature = (Int64)((Int64)dec.Input.Read7BitInt() + (Int64)-60);
+						externalTemperature = (Int64)((Int64)dec.Input.Read7BitInt() + (Int64)(-60));
 					}
 					catch (Exception ex)
 					{
