@@ -877,7 +877,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
             // Unknown elements after data are skipped instead of rejected, which matches how
             // DecodePer discards extension additions.
             while (dec.HasMoreItems()) {
-              int etag = dec.StartTag();
+              string etag = dec.StartTag();
               dec.SkipElement(etag);
             }
             if (!decodeContentOnly) {
