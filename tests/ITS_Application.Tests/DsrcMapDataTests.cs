@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using ITS_Application.DSRC;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
@@ -90,20 +89,12 @@ public class DsrcMapDataTests
     [Fact]
     public void MapData_round_trips_in_XER()
     {
-        // The encoder and decoder are given their text writer and reader as EncodePdu and
-        // DecodePdu would after the licence check, which this test does not pass.
         var map = Sample();
         var text = new StringWriter();
-        var enc = new XerEncoder(new XerEncoderOptions());
-        var writer = new XERTextWriter().Open(text);
-        typeof(XerEncoder).GetField("_writer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(enc, writer);
-        map.EncodeXer(enc, false);
-        writer.Close();
+        new XerEncoder(new XerEncoderOptions()).EncodePduBehindCheck(map, text);
 
         var back = new MapData();
-        var dec = new XerDecoder(new BaseDecoderOptions());
-        typeof(XerDecoder).GetField("_reader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dec, new XERTextReader().Open(new StringReader(text.ToString())));
-        back.DecodeXer(dec, false);
+        new XerDecoder(new BaseDecoderOptions()).DecodePduBehindCheck(new StringReader(text.ToString()), back);
 
         Assert.Equal(map, back);
         Assert.Contains("<maneuver>010000001000</maneuver>", text.ToString());
