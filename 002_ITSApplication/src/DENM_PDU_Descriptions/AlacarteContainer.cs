@@ -461,7 +461,7 @@ namespace ITS_Application.DENM_PDU_Descriptions
 					{
 						// This reverses the -1 offset: a wire value of 3 gives lanePosition 2. No
 						// range check follows, because 4 bits can only yield -1..14.
-						lanePosition = (Int64)((Int64)dec.Input.Read4BitInt() + (Int64)-1);
+						lanePosition = (Int64)((Int64)dec.Input.Read4BitInt() + (Int64)(-1));
 					}
 					catch (Exception ex)
 					{
@@ -497,7 +497,7 @@ namespace ITS_Application.DENM_PDU_Descriptions
 					{
 						// This reverses the -60 offset: a wire value of 80 gives 20. Seven bits
 						// limit the result to -60..67.
-						externalTemperature = (Int64)((Int64)dec.Input.Read7BitInt() + (Int64)-60);
+						externalTemperature = (Int64)((Int64)dec.Input.Read7BitInt() + (Int64)(-60));
 					}
 					catch (Exception ex)
 					{
