@@ -204,7 +204,6 @@ public class SessionTests : IAsyncLifetime
         app.PageUpdater();
         await Until(() => app.LocationData.Latitude != 0, "the first fix on the page");
 
-        var connected = DateTime.UtcNow;
         await Start(1500, Event(ItsEventCode.RestrictedAccess, Kind.New, Zone), Event(ItsEventCode.TrafficLightStatus, Kind.New, Light, "Traffic Light Status 1234.05", lon: 5.105),
             Event(ItsEventCode.ChangedFrequencyRequest, Kind.New));
         await Task.Delay(9000);
@@ -225,7 +224,8 @@ public class SessionTests : IAsyncLifetime
         var locations = received.Where(m => m.MessageType == MessageType.LocationUpdate).ToList();
         Assert.All(locations, m => Assert.Equal(("vehicle-1", 52.1, 50, 90), (m.VehicleId, Math.Round(m.Container.LocationUpdate.GeoReference.Lat, 4), m.Container.LocationUpdate.Speed.Value, m.Container.LocationUpdate.Heading.Value)));
         var sent = locations.Select(m => m.Container.LocationUpdate.CreationDate.ToDateTime()).ToList();
-        Assert.InRange((sent[0] - connected).TotalSeconds, 0, 0.5);
+        // The gateway asks for the timestamp as it accepts the connection.
+        Assert.InRange((sent[0] - times.RequestTransmission.ToDateTime()).TotalSeconds, -0.5, 0.5);
         var gaps = sent.Zip(sent.Skip(1), (a, b) => (b - a).TotalSeconds).ToList();
         Assert.All(gaps.Take(3), g => Assert.InRange(g, 0.8, 1.2));
         Assert.All(gaps.TakeLast(2), g => Assert.InRange(g, 1.8, 2.2));
