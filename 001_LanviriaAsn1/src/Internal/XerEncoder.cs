@@ -115,10 +115,10 @@ namespace Lanviria.Asn1.Internal
     }
 
 
-    // Dynamically Dispatch to type.EncodeXer(this, contentOnly);
-    public void EncodeType(BaseType type, bool contentOnly)
+    // Dynamically Dispatch to type.EncodeXer(this, encodeContentOnly);
+    public void EncodeType(BaseType type, bool encodeContentOnly)
     {
-      type.EncodeXer(this, contentOnly);
+      type.EncodeXer(this, encodeContentOnly);
       return;
     }
 
@@ -126,6 +126,15 @@ namespace Lanviria.Asn1.Internal
     {
         BaseCodec.InitContext(this);
 
+      EncodePduBehindCheck(pdu, textWriter);
+    }
+
+    /// <summary>
+    /// What EncodePdu(pdu, textWriter) does once BaseCodec.InitContext has passed; internal, for
+    /// the test assemblies.
+    /// </summary>
+    internal void EncodePduBehindCheck(BasePdu pdu, TextWriter textWriter)
+    {
       if (_xerTextWriter == null)
       {
         _xerTextWriter = new XERTextWriter();
@@ -271,7 +280,7 @@ namespace Lanviria.Asn1.Internal
     //=========================================================================
 
     /// <exclude />
-    public void EncodeEnumerated(string value, bool isInValueList)
+    public void EncodeEnumerated(string value, bool isInValueList = false)
     {
       FlushTag(null);
 
@@ -429,7 +438,7 @@ namespace Lanviria.Asn1.Internal
     }
 
     /// <exclude />
-    public void EncodeBoolean(bool value, bool isInValueList)
+    public void EncodeBoolean(bool value, bool isInValueList = false)
     {
       FlushTag(null);
 
