@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
 
@@ -16,7 +15,9 @@ static class Codec
         var back = new T();
         if (rules == "xer")
         {
-            back.DecodeXer(Xer(value), false);
+            var text = new StringWriter();
+            new XerEncoder(new XerEncoderOptions()).EncodePduBehindCheck((BasePdu)(BaseType)value, text);
+            new XerDecoder(new BaseDecoderOptions()).DecodePduBehindCheck(new StringReader(text.ToString()), (BasePdu)(BaseType)back);
             return back;
         }
         bool aligned = rules == "aper";
@@ -26,20 +27,5 @@ static class Codec
         enc.CompleteEncoding();
         back.DecodePer(new PerDecoder(aligned, new BaseDecoderOptions()) { Input = new ArrayBitInput(output.Consolidate()) });
         return back;
-    }
-
-    /// <summary>The XER text of the value, in a decoder ready to read it back.</summary>
-    static XerDecoder Xer(BaseType value)
-    {
-        const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
-        var text = new StringWriter();
-        var enc = new XerEncoder(new XerEncoderOptions());
-        var writer = new XERTextWriter().Open(text);
-        typeof(XerEncoder).GetField("_writer", field).SetValue(enc, writer);
-        value.EncodeXer(enc, false);
-        writer.Close();
-        var dec = new XerDecoder(new BaseDecoderOptions());
-        typeof(XerDecoder).GetField("_reader", field).SetValue(dec, new XERTextReader().Open(new StringReader(text.ToString())));
-        return dec;
     }
 }

@@ -39,26 +39,30 @@ public class SpatDenmTests
         },
     };
 
-    static DecentralizedEnvironmentalNotificationMessage Denm() => new DecentralizedEnvironmentalNotificationMessage
+    static DENMContainer Denm() => new DENMContainer
     {
-        management = new ManagementContainer
+        header = new ItsPduHeader { protocolVersion = 2, messageID = 1, stationID = 4294967295 },
+        denm = new DecentralizedEnvironmentalNotificationMessage
         {
-            actionID = new ActionID { originatingStationID = 4294967295, sequenceNumber = 65535 },
-            detectionTime = 4398046511103, referenceTime = 600000, termination = Termination.isNegation,
-            eventPosition = new ReferencePosition
+            management = new ManagementContainer
             {
-                latitude = -900000000, longitude = 1800000001,
-                positionConfidenceEllipse = new PosConfidenceEllipse { semiMajorConfidence = 4095, semiMinorConfidence = 0, semiMajorOrientation = 3601 },
-                altitude = new Altitude { altitudeValue = -100000, altitudeConfidence = AltitudeConfidence.unavailable },
+                actionID = new ActionID { originatingStationID = 4294967295, sequenceNumber = 65535 },
+                detectionTime = 4398046511103, referenceTime = 600000, termination = Termination.isNegation,
+                eventPosition = new ReferencePosition
+                {
+                    latitude = -900000000, longitude = 1800000001,
+                    positionConfidenceEllipse = new PosConfidenceEllipse { semiMajorConfidence = 4095, semiMinorConfidence = 0, semiMajorOrientation = 3601 },
+                    altitude = new Altitude { altitudeValue = -100000, altitudeConfidence = AltitudeConfidence.unavailable },
+                },
+                relevanceDistance = RelevanceDistance.lessThan500m, relevanceTrafficDirection = RelevanceTrafficDirection.upstreamTraffic,
+                validityDuration = 86400, transmissionInterval = 1, stationType = 15,
             },
-            relevanceDistance = RelevanceDistance.lessThan500m, relevanceTrafficDirection = RelevanceTrafficDirection.upstreamTraffic,
-            validityDuration = 86400, transmissionInterval = 1, stationType = 15,
-        },
-        situation = new SituationContainer
-        {
-            informationQuality = 7,
-            eventType = new CauseCodeContainer { causeCode = 3, subCauseCode = 255 },
-            linkedCause = new CauseCodeContainer { causeCode = 99, subCauseCode = 0 },
+            situation = new SituationContainer
+            {
+                informationQuality = 7,
+                eventType = new CauseCodeContainer { causeCode = 3, subCauseCode = 255 },
+                linkedCause = new CauseCodeContainer { causeCode = 99, subCauseCode = 0 },
+            },
         },
     };
 
@@ -90,7 +94,7 @@ public class SpatDenmTests
         // SignalGroupID is 0..255; stationType 0..255.
         Assert.Throws<Asn1ConstraintException>(() => Spat(256).Validate());
         var denm = Denm();
-        denm.management.stationType = 256;
+        denm.denm.management.stationType = 256;
         Assert.Throws<Asn1ConstraintException>(() => denm.Validate());
     }
 
