@@ -2,9 +2,7 @@
 // here the values are kept in a JSON file in the folder named by PRIOTALKER_PHONE_DIR (default: a folder
 // under the temp dir). Only the members the app calls.
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace Microsoft.Maui.Storage;
@@ -26,32 +24,12 @@ class FileSecureStorage : ISecureStorage
 {
     readonly object _gate = new();
 
-    static string FilePath
-    {
-        get
-        {
-            var dir = Environment.GetEnvironmentVariable("PRIOTALKER_PHONE_DIR");
-            if (string.IsNullOrEmpty(dir))
-                dir = Path.Combine(Path.GetTempPath(), "priotalker-phone");
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, "securestorage.json");
-        }
-    }
-
-    Dictionary<string, string> Read()
-    {
-        var path = FilePath;
-        return File.Exists(path)
-            ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path)) ?? new()
-            : new();
-    }
-
-    void Write(Dictionary<string, string> values) => File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+    readonly PhoneFile<string> _file = new("securestorage.json");
 
     public Task<string> GetAsync(string key)
     {
         lock (_gate)
-            return Task.FromResult(Read().TryGetValue(key, out var value) ? value : null);
+            return Task.FromResult(_file.Read().TryGetValue(key, out var value) ? value : null);
     }
 
     public Task SetAsync(string key, string value)
@@ -59,9 +37,9 @@ class FileSecureStorage : ISecureStorage
         ArgumentNullException.ThrowIfNull(value);
         lock (_gate)
         {
-            var values = Read();
+            var values = _file.Read();
             values[key] = value;
-            Write(values);
+            _file.Write(values);
         }
         return Task.CompletedTask;
     }
@@ -70,10 +48,10 @@ class FileSecureStorage : ISecureStorage
     {
         lock (_gate)
         {
-            var values = Read();
+            var values = _file.Read();
             if (!values.Remove(key))
                 return false;
-            Write(values);
+            _file.Write(values);
             return true;
         }
     }
@@ -81,6 +59,6 @@ class FileSecureStorage : ISecureStorage
     public void RemoveAll()
     {
         lock (_gate)
-            File.Delete(FilePath);
+            File.Delete(_file.FilePath);
     }
 }
