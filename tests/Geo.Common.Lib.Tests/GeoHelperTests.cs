@@ -101,8 +101,7 @@ public class GeoHelperTests
 	public void BoxIsWidenedByTheGpsQuality(double metersNorthOfBox, double? gpsQuality, bool inside)
 	{
 		var box = new ApproachBox { TopLeft = new GeoPoint(5, 52.001), BottomRight = new GeoPoint(5.001, 52) };
-		// The library's own length of a degree of latitude.
-		var position = new GeoPoint(5.0005, 52.001 + metersNorthOfBox / 111319.5, null, gpsQuality);
+		var position = new GeoPoint(5.0005, 52.001 + GeoHelper.ToLatitudeIncrement(metersNorthOfBox), null, gpsQuality);
 
 		Assert.Equal(inside, GeoHelper.ReferencePointIsWithinBox(position, new List<ApproachBox> { box }).Contains(box));
 	}
