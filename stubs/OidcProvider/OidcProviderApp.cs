@@ -86,13 +86,6 @@ class Provider(ProviderSettings settings)
             userinfo_endpoint = oidc + "/userinfo",
             end_session_endpoint = oidc + "/logout",
             jwks_uri = oidc + "/certs",
-            response_types_supported = new[] { "code" },
-            grant_types_supported = new[] { "authorization_code", "refresh_token" },
-            subject_types_supported = new[] { "public" },
-            id_token_signing_alg_values_supported = new[] { "RS256" },
-            code_challenge_methods_supported = new[] { "S256" },
-            token_endpoint_auth_methods_supported = new[] { "none" },
-            scopes_supported = new[] { "openid", "profile", "email", "roles", "offline_access" },
         });
     }
 
@@ -151,10 +144,10 @@ class Provider(ProviderSettings settings)
         var issuer = Issuer(request);
         var accessToken = Sign(issuer, "account", new Dictionary<string, object>(UserClaims())
         {
-            ["typ"] = "Bearer", ["azp"] = settings.ClientId, ["sid"] = grant.SessionId, ["scope"] = grant.Scope ?? "",
+            ["sid"] = grant.SessionId, ["scope"] = grant.Scope ?? "",
             ["jti"] = Guid.NewGuid().ToString(),
         });
-        var idClaims = new Dictionary<string, object>(UserClaims()) { ["typ"] = "ID", ["azp"] = settings.ClientId, ["sid"] = grant.SessionId };
+        var idClaims = new Dictionary<string, object>(UserClaims()) { ["sid"] = grant.SessionId };
         if (grant.Nonce != null)
             idClaims["nonce"] = grant.Nonce;
         return Results.Json(new
@@ -175,7 +168,7 @@ class Provider(ProviderSettings settings)
         var header = (string)request.Headers.Authorization ?? "";
         var token = header.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? header[7..] : "";
         var result = await Validate(request, token, "account", validateLifetime: true);
-        if (!result.IsValid || result.Claims["typ"] as string != "Bearer" || !_sessions.ContainsKey(result.Claims["sid"] as string ?? ""))
+        if (!result.IsValid || !_sessions.ContainsKey(result.Claims["sid"] as string ?? ""))
         {
             request.HttpContext.Response.Headers.WWWAuthenticate = "Bearer error=\"invalid_token\"";
             return Results.Unauthorized();
