@@ -65,20 +65,13 @@ public class DsrcMapDataTests
     }
 
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void MapData_round_trips_in_PER(bool aligned)
+    [InlineData("uper")]
+    [InlineData("aper")]
+    public void MapData_round_trips_in_PER(string rules)
     {
         var map = Sample();
         map.Validate();
-        var output = new ArrayBitOutput();
-        var enc = new PerEncoder(aligned, new PerEncoderOptions()) { Output = output };
-        map.EncodePer(enc);
-        enc.CompleteEncoding();
-
-        var back = new MapData();
-        var dec = new PerDecoder(aligned, new BaseDecoderOptions()) { Input = new ArrayBitInput(output.Consolidate()) };
-        back.DecodePer(dec);
+        var back = Codec.RoundTrip(map, rules);
 
         Assert.Equal(map, back);
         var connection = back.intersections[0].laneSet[0].connectsTo[0];
