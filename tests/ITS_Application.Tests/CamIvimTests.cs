@@ -1,8 +1,8 @@
-using System.Linq;
 using ITS_Application.CAM_PDU_Descriptions;
 using ITS_Application.IVI;
 using ITS_Application.ITS_Container;
 using Lanviria.Asn1;
+using static ITS_Application.Tests.Codec;
 using Sign = ITS_Application.IVI.ISO14823Code.pictogramCodeType;
 
 namespace ITS_Application.Tests;
@@ -13,9 +13,6 @@ namespace ITS_Application.Tests;
 /// </summary>
 public class CamIvimTests
 {
-    static BitStringWithNamedBits Bits(int length, params int[] set) =>
-        new BitStringWithNamedBits(Enumerable.Range(0, length).Select(set.Contains).ToArray());
-
     [Fact]
     public void Cam_round_trips()
     {

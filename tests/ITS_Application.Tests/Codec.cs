@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
 
@@ -10,6 +11,10 @@ namespace ITS_Application.Tests;
 /// </summary>
 static class Codec
 {
+    /// <summary>A bit string of the given length with the given bits set.</summary>
+    public static BitStringWithNamedBits Bits(int length, params int[] set) =>
+        new BitStringWithNamedBits(Enumerable.Range(0, length).Select(set.Contains).ToArray());
+
     public static T RoundTrip<T>(T value, string rules) where T : BaseType, new()
     {
         var back = new T();

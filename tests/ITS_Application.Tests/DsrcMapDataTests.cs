@@ -1,8 +1,8 @@
 using System.IO;
-using System.Linq;
 using ITS_Application.DSRC;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
+using static ITS_Application.Tests.Codec;
 
 namespace ITS_Application.Tests;
 
@@ -12,9 +12,6 @@ namespace ITS_Application.Tests;
 /// </summary>
 public class DsrcMapDataTests
 {
-    static BitStringWithNamedBits Bits(int length, params int[] set) =>
-        new BitStringWithNamedBits(Enumerable.Range(0, length).Select(set.Contains).ToArray());
-
     static NodeOffsetPointXY Offset(int size, long x, long y)
     {
         var p = new NodeOffsetPointXY();

@@ -1,4 +1,3 @@
-using System.Linq;
 using ASNCoderDecoder._JsonConverters;
 using ITS_Application.DENM_PDU_Descriptions;
 using ITS_Application.DSRC;
@@ -6,6 +5,7 @@ using ITS_Application.ITS_Container;
 using ITS_Application.ParkingData;
 using Lanviria.Asn1;
 using Newtonsoft.Json;
+using static ITS_Application.Tests.Codec;
 
 namespace ITS_Application.Tests;
 
@@ -22,7 +22,7 @@ public class SpatDenmTests
             new IntersectionState
             {
                 id = new IntersectionReferenceID { region = 3, id = 7 }, revision = 1, moy = 500000, timeStamp = 59999,
-                status = new BitStringWithNamedBits(Enumerable.Range(0, 16).Select(i => i == 2).ToArray()),
+                status = Bits(16, 2),
                 states = new MovementList
                 {
                     new MovementState
@@ -116,7 +116,7 @@ public class SpatDenmTests
         var area = new AreaGeometryType { type = "Polygon", coordinates = new AreaGeometryType.coordinatesType { polygon = new Polygon { ring } } };
         Assert.Equal(area, JsonConvert.DeserializeObject<AreaGeometryType>(JsonConvert.SerializeObject(area, settings), settings));
 
-        var bits = new BitStringWithNamedBits(Enumerable.Range(0, 12).Select(i => i == 1 || i == 8).ToArray());
+        var bits = Bits(12, 1, 8);
         string json = JsonConvert.SerializeObject(bits, settings);
         Assert.Equal("{\"value\":\"4080\",\"length\":12}", json);
         var back = JsonConvert.DeserializeObject<BitStringWithNamedBits>(json, settings);
