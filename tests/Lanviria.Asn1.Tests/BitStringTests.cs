@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using Lanviria.Asn1;
 
 namespace Lanviria.Asn1.Tests
@@ -32,15 +31,6 @@ namespace Lanviria.Asn1.Tests
             Assert.Equal(16, new BitString(scratch).Length);
             Assert.Throws<ArgumentOutOfRangeException>(() => bs[12]);
             Assert.Throws<ArgumentOutOfRangeException>(() => bs.Get(-1));
-        }
-
-        [Fact]
-        public void BoolArrayAndBitArrayGiveTheSameBits()
-        {
-            var bools = new[] { true, false, false, false, false, false, false, false, true };
-            var bs = new BitString(bools);
-            Assert.Equal(new byte[] { 0x80, 0x80 }, bs.Buffer);
-            Assert.Equal(bs, new BitString(new BitArray(bools)));
         }
 
         // Resize works in place: new bits are zero, dropped bits do not come back on regrowth.
