@@ -1,8 +1,8 @@
 using System.IO;
-using System.Linq;
 using ITS_Application.DSRC;
 using Lanviria.Asn1;
 using Lanviria.Asn1.Internal;
+using static ITS_Application.Tests.Codec;
 
 namespace ITS_Application.Tests;
 
@@ -12,9 +12,6 @@ namespace ITS_Application.Tests;
 /// </summary>
 public class DsrcMapDataTests
 {
-    static BitStringWithNamedBits Bits(int length, params int[] set) =>
-        new BitStringWithNamedBits(Enumerable.Range(0, length).Select(set.Contains).ToArray());
-
     static NodeOffsetPointXY Offset(int size, long x, long y)
     {
         var p = new NodeOffsetPointXY();
@@ -65,20 +62,13 @@ public class DsrcMapDataTests
     }
 
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void MapData_round_trips_in_PER(bool aligned)
+    [InlineData("uper")]
+    [InlineData("aper")]
+    public void MapData_round_trips_in_PER(string rules)
     {
         var map = Sample();
         map.Validate();
-        var output = new ArrayBitOutput();
-        var enc = new PerEncoder(aligned, new PerEncoderOptions()) { Output = output };
-        map.EncodePer(enc);
-        enc.CompleteEncoding();
-
-        var back = new MapData();
-        var dec = new PerDecoder(aligned, new BaseDecoderOptions()) { Input = new ArrayBitInput(output.Consolidate()) };
-        back.DecodePer(dec);
+        var back = Codec.RoundTrip(map, rules);
 
         Assert.Equal(map, back);
         var connection = back.intersections[0].laneSet[0].connectsTo[0];
