@@ -527,14 +527,14 @@ namespace Priotalker.Data
                             RestrictedAccess.entryLocation = restrictedZoneInfo.RestrictedZoneInfo.EntryLocation.ToGeoPoint();
                             if (RestrictedAccess.entryLocation != null)
                             {
-                                distanceToRestricedArea = LocationService.DistanceToLocation(RestrictedAccess.entryLocation, LocationData);
+                                distanceToRestricedArea = DistanceToLocation(RestrictedAccess.entryLocation);
                                 RestrictedAccess.distanceToRestrictedArea = distanceToRestricedArea > -50 ? $"{distanceToRestricedArea:F0} m" : string.Empty;
                             }
                             
                             RestrictedAccess.lastTurnLocation = restrictedZoneInfo.RestrictedZoneInfo.LastTurnLocation.ToGeoPoint();
                             if (RestrictedAccess.lastTurnLocation != null)
                             {
-                                distanceToRestricedArea = LocationService.DistanceToLocation(RestrictedAccess.lastTurnLocation, LocationData);
+                                distanceToRestricedArea = DistanceToLocation(RestrictedAccess.lastTurnLocation);
                                 RestrictedAccess.distanceToLastTurn = distanceToRestricedArea > -50 ? $"{distanceToRestricedArea:F0} m" : string.Empty;
                             }
 

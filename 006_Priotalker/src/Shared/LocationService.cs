@@ -1,9 +1,6 @@
 using System;
-using Geo.Common.Lib;
-using Geo.Common.Lib.Helpers;
 using Microsoft.Maui.Devices.Sensors;
 using Priotalker.Data;
-using Priotalker.Model;
 
 namespace Priotalker.Shared
 {
@@ -48,25 +45,6 @@ namespace Priotalker.Shared
             Speed = (int)Math.Round((e.Location.Speed ?? 0) * 3.6);
             SpeedIos = Speed;
             Quality = e.Location.Accuracy ?? 0;
-        }
-
-        /// <summary>
-        /// Metres from the given position to the location; negative when it lies outside the 60° field of view ahead.
-        /// </summary>
-        public double? DistanceToLocation(GeoPoint desiredLocation, LocationData locationData)
-        {
-            if (desiredLocation == null)
-                return null;
-
-            var currentLocation = new GeoPoint(locationData.Longitude, locationData.Latitude, locationData.Heading);
-            double distance = GeoHelper.GetDistanceInMeters(currentLocation, desiredLocation);
-
-            var lookupHeading = GeoHelper.GetHeading(currentLocation, desiredLocation);
-
-            if (!(GeoHelper.IsWithinFieldOfView(lookupHeading, locationData.Heading, 60)))
-                distance *= -1;
-
-            return distance;
         }
     }
 }
