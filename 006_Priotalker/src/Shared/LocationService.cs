@@ -17,7 +17,7 @@ namespace Priotalker.Shared
         /// km/h; Android reports one speed, so SpeedIos is the same value.
         /// </summary>
         public int Speed { get; private set; }
-        public int SpeedIos { get; private set; }
+        public int SpeedIos => Speed;
         public int Heading => (int)headingService.data;
         /// <summary>
         /// Accuracy of the last fix in metres.
@@ -43,7 +43,6 @@ namespace Priotalker.Shared
             Latitude = e.Location.Latitude;
             Longitude = e.Location.Longitude;
             Speed = (int)Math.Round((e.Location.Speed ?? 0) * 3.6);
-            SpeedIos = Speed;
             Quality = e.Location.Accuracy ?? 0;
         }
     }
