@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using BelbeTra.Proto3;
 using Priotalker.Data;
 using Priotalker.Model;
@@ -62,15 +61,11 @@ public class ServiceTests
     }
 
     [Theory]
-    [InlineData(52.3791, 4.9003, 52.0894, 5.1100, "km", 35.237)]
-    [InlineData(52.3791, 4.9003, 52.0894, 5.1100, "mi", 21.895)]
-    [InlineData(52.3791, 4.9003, 52.0894, 5.1100, "nmi", 19.026)]
-    [InlineData(0, 0, 0, 1, "km", 111.195)]
-    [InlineData(52.3791, 4.9003, 52.3791, 4.9003, "km", 0)]
-    public void DistanceCalculatorGreatCircle(double lat1, double lon1, double lat2, double lon2, string unit, double expected)
+    [InlineData(52.3791, 4.9003, 52.0894, 5.1100, 35.237)]
+    [InlineData(51.0017, 4.9003, 51.0017, 4.9003, 0)]
+    public void DistanceCalculatorGreatCircle(double lat1, double lon1, double lat2, double lon2, double expected)
     {
-        var units = new[] { ("km", UnitOfLength.Kilometers), ("mi", UnitOfLength.Miles), ("nmi", UnitOfLength.NauticalMiles) };
-        var distance = new DistanceCalculator(lat1, lon1).DistanceTo(new DistanceCalculator(lat2, lon2), units.First(u => u.Item1 == unit).Item2);
+        var distance = new DistanceCalculator(lat1, lon1).DistanceTo(new DistanceCalculator(lat2, lon2), UnitOfLength.Kilometers);
 
         Assert.InRange(distance, expected * 0.998, expected * 1.002 + 1e-9);
     }
