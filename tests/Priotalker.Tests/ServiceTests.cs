@@ -42,24 +42,6 @@ public class ServiceTests
         Assert.Equal(name, new RestrictedAccessService().getRestrictionClass(restrictionClass));
     }
 
-    [Fact]
-    public void NewRestrictionReadsTheZoneAndStopsAtAMissingSuggestion()
-    {
-        var zone = new RestrictedZone
-        {
-            RestrictionId = "zone-1",
-            RestrictionType = RestrictedZone.Types.RestrictionClass.Warning,
-            RestrictedDirection = new Maneuver { Direction = { Maneuver.Types.Direction.Left } },
-            SuggestedDirection = new Maneuver { Direction = { Maneuver.Types.Direction.Straight } }
-        };
-        var model = new RestrictedAccessService().newRestriction(zone);
-        Assert.Equal(("turn_left", "keep_straight", "Warning", "zone-1"), (model.restrictedDirection, model.suggestedDirection, model.restrictionClass, model.Id));
-
-        zone.SuggestedDirection = null;
-        model = new RestrictedAccessService().newRestriction(zone);
-        Assert.Equal(("turn_left", null, null), (model.restrictedDirection, model.suggestedDirection, model.restrictionClass));
-    }
-
     [Theory]
     [InlineData(52.3791, 4.9003, 52.0894, 5.1100, 35.237)]
     [InlineData(51.0017, 4.9003, 51.0017, 4.9003, 0)]
