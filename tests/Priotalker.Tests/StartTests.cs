@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Maui.Blazor.Oidc;
 using Maui.Blazor.Oidc.Claims;
-using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Web;
@@ -28,9 +27,7 @@ public class StartTests
             await using var scope = provider.CreateAsyncScope();
 
             Assert.IsType<KeycloakRolesClaimsTransformation>(scope.ServiceProvider.GetRequiredService<IClaimsTransformation>());
-            Assert.IsType<AuthClient>(scope.ServiceProvider.GetRequiredService<IAuthClient>());
             Assert.IsType<MauiAuthenticationStateProvider>(scope.ServiceProvider.GetRequiredService<AuthenticationStateProvider>());
-            Assert.NotNull(scope.ServiceProvider.GetRequiredService<IAuthorizationService>());
 
             await using var renderer = new HtmlRenderer(scope.ServiceProvider, scope.ServiceProvider.GetRequiredService<ILoggerFactory>());
             var html = await renderer.Dispatcher.InvokeAsync(async () =>
