@@ -173,7 +173,7 @@ public class SessionTests : IAsyncLifetime
         var (set, isSet, isCleared) = Case(kind);
         var delete = set.Last().Clone();
         delete.Container.InfoContainer.MessageType = Kind.Delete;
-        await Start(250, isCleared == null ? set : [.. set, delete]);
+        await Start(100, isCleared == null ? set : [.. set, delete]);
 
         await Until(isSet, kind);
         if (isCleared != null)
@@ -186,10 +186,10 @@ public class SessionTests : IAsyncLifetime
     public async Task WithoutPermissionOrInternetTheMessageTextSaysSo(string setting, string value, string text)
     {
         Environment.SetEnvironmentVariable(setting, value);
-        await Start(250, Event(ItsEventCode.MaximumSpeed, Kind.New, new() { SpeedInfo = new() { MaximumSpeedLimit = 80 } }));
+        await Start(100, Event(ItsEventCode.MaximumSpeed, Kind.New, new() { SpeedInfo = new() { MaximumSpeedLimit = 80 } }));
 
         await Until(() => app.LocationData.MessageText == text, text);
-        await Task.Delay(500);
+        await Task.Delay(200);
         Assert.Equal(0, app.LocationData.MaximumSpeed);
     }
 
@@ -204,9 +204,9 @@ public class SessionTests : IAsyncLifetime
         app.PageUpdater();
         await Until(() => app.LocationData.Latitude != 0, "the first fix on the page");
 
-        await Start(1500, Event(ItsEventCode.RestrictedAccess, Kind.New, Zone), Event(ItsEventCode.TrafficLightStatus, Kind.New, Light, "Traffic Light Status 1234.05", lon: 5.105),
+        await Start(1200, Event(ItsEventCode.RestrictedAccess, Kind.New, Zone), Event(ItsEventCode.TrafficLightStatus, Kind.New, Light, "Traffic Light Status 1234.05", lon: 5.105),
             Event(ItsEventCode.ChangedFrequencyRequest, Kind.New));
-        await Task.Delay(9000);
+        await Task.Delay(8100);
 
         // Every second the page gets the distances: the zone's entry ahead, its last turn behind, the stop line ahead.
         Assert.InRange(int.Parse(app.RestrictedAccess.distanceToRestrictedArea.TrimEnd(' ', 'm')), 500, 700);
