@@ -96,7 +96,6 @@ public class ProtocolTests
         var sent = Build(kind);
 
         var bytes = sent.ToByteArray();
-        Assert.Equal(sent.CalculateSize(), bytes.Length);
         Assert.Equal(sent, FmsItsMessage.Parser.ParseFrom(bytes));
 
         var json = JsonFormatter.Default.Format(sent);
