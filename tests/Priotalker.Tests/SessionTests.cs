@@ -10,11 +10,15 @@ using Google.Protobuf.WellKnownTypes;
 using Maui.Blazor.Oidc.Persistence;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Storage;
 using Priotalker.Model;
 using TrafficGateway;
 using Kind = BelbeTra.Proto3.InfoContainer.Types.MessageType;
 using AppSocket = Priotalker.Data.WebSocket;
+using Index = Priotalker.Pages.Index;
 
 // The phone stand-in's settings are the process's environment: one session at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +33,7 @@ public class SessionTests : IAsyncLifetime
     readonly string dir = Directory.CreateTempSubdirectory("priotalker-session").FullName;
     WebApplication gateway;
     AppSocket app;
+    HtmlRenderer renderer;
 
     string Log => Path.Combine(dir, "gateway.log");
 
@@ -45,22 +50,29 @@ public class SessionTests : IAsyncLifetime
     {
         app?.StopTimer();
         app?.CloseWSConnection();
+        if (renderer != null) // closes the page's session; it waits for the dispatcher, which a session holding it never frees
+            await renderer.DisposeAsync().AsTask().WaitAsync(TimeSpan.FromSeconds(2));
         if (gateway != null)
             await gateway.StopAsync(new CancellationTokenSource(2000).Token);
     }
 
     async Task Start(int interval, params FmsItsMessage[] scenario)
     {
+        await StartGateway(interval, scenario);
+        app ??= NewApp();
+        _ = app.HandleSocket();
+    }
+
+    async Task StartGateway(int interval, params FmsItsMessage[] scenario)
+    {
         var file = Path.Combine(dir, "scenario.jsonl");
         File.WriteAllLines(file, scenario.Select(m => JsonFormatter.Default.Format(m)));
         gateway = Gateway.Create(["--urls=http://127.0.0.1:0", $"--Scenario={file}", $"--Interval={interval}", "--Token=token-1", $"--Log={Log}"]);
         await gateway.StartAsync();
         Preferences.Default.Set("WebsocketUrl", gateway.Urls.First().Replace("http://", "ws://") + "/priotalker/otm/ws");
-        app ??= NewApp();
-        _ = app.HandleSocket();
     }
 
-    static AppSocket NewApp() => new(new Nav(), new VehicleModel("vehicle-1", "Test", new Externalattributes(), DateTime.Now, DateTime.Now, "car"));
+    static AppSocket NewApp() => new(new TestNavigationManager(), new VehicleModel("vehicle-1", "Test", new Externalattributes(), DateTime.Now, DateTime.Now, "car"));
 
     static async Task Until(Func<bool> condition, string what)
     {
@@ -183,14 +195,24 @@ public class SessionTests : IAsyncLifetime
     [Theory]
     [InlineData("PRIOTALKER_LOCATION_PERMISSION", "Denied", "No gps service available")]
     [InlineData("PRIOTALKER_NETWORK_ACCESS", "None", "No Internet access")]
-    public async Task WithoutPermissionOrInternetTheMessageTextSaysSo(string setting, string value, string text)
+    public async Task WithoutPermissionOrInternetThePageSaysSo(string setting, string value, string text)
     {
         Environment.SetEnvironmentVariable(setting, value);
-        await Start(100, Event(ItsEventCode.MaximumSpeed, Kind.New, new() { SpeedInfo = new() { MaximumSpeedLimit = 80 } }));
+        await StartGateway(100, Event(ItsEventCode.MaximumSpeed, Kind.New, new() { SpeedInfo = new() { MaximumSpeedLimit = 80 } }));
 
-        await Until(() => app.LocationData.MessageText == text, text);
+        // The page starts the session as it renders, on the renderer's dispatcher, and shows the state as it changes.
+        var services = new ServiceCollection().AddLogging().AddSingleton<NavigationManager, TestNavigationManager>().BuildServiceProvider();
+        renderer = new HtmlRenderer(services, services.GetRequiredService<ILoggerFactory>());
+        var page = await renderer.Dispatcher.InvokeAsync(() => renderer.RenderComponentAsync<Index>());
+        string Html()
+        {
+            var html = renderer.Dispatcher.InvokeAsync(page.ToHtmlString);
+            return html.Wait(1000) ? html.Result : "";
+        }
+
+        await Until(() => Html().Contains($"<p>{text}</p>"), text + " on the page");
         await Task.Delay(200);
-        Assert.Equal(0, app.LocationData.MaximumSpeed);
+        Assert.Contains("<th>Maximum speed</th><td>0</td>", Html());
     }
 
     [Fact]
@@ -232,9 +254,9 @@ public class SessionTests : IAsyncLifetime
     }
 }
 
-class Nav : NavigationManager
+class TestNavigationManager : NavigationManager
 {
-    public Nav() => Initialize("http://localhost/", "http://localhost/");
+    public TestNavigationManager() => Initialize("http://localhost/", "http://localhost/");
 
     protected override void NavigateToCore(string uri, bool forceLoad) { }
 }
