@@ -7,7 +7,7 @@ namespace Priotalker
 {
     /// <summary>
     /// The app's service registration, the part of CreateMauiApp that the BlazorWebView's
-    /// components use; the realm's settings come from Preferences, their defaults the app's own.
+    /// components use; the realm's settings come from Preferences, their defaults placeholders.
     /// </summary>
     public static class MauiProgram
     {
