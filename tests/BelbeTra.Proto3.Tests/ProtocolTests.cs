@@ -24,7 +24,7 @@ public class ProtocolTests
 
     static Timestamp At(int seconds) => Timestamp.FromDateTime(new DateTime(2026, 12, 13, 12, 0, seconds, DateTimeKind.Utc));
 
-    static MeasurementType Kmh(int v) => new() { Value = v, Unit = MeasurementUnit.KilometersPerHour };
+    static MeasurementType KilometersPerHour(int v) => new() { Value = v, Unit = MeasurementUnit.KilometersPerHour };
 
     public static TheoryData<string> Kinds => new() { "event", "location" };
 
@@ -43,7 +43,7 @@ public class ProtocolTests
                     {
                         EventText = "green soon",
                         Location = new Location { CoordinatesType = Location.Types.CoordinatesType.Point, Coordinates = { new Point { Latitude = 52.1f, Longitude = 5.2f } } },
-                        DynamicEventMetadata = new DynamicEventMetadata { EventSpeed = Kmh(30) },
+                        DynamicEventMetadata = new DynamicEventMetadata { EventSpeed = KilometersPerHour(30) },
                         StaticEventMetadata = new StaticEventMetadata
                         {
                             SpeedInfo = new SpeedInfo { MaximumSpeedLimit = 50, OptimalSpeed = 42, SpeedLimitUnit = MeasurementUnit.KilometersPerHour },
@@ -81,7 +81,7 @@ public class ProtocolTests
                     CreationDate = At(2),
                     DeviceDate = At(1),
                     GeoReference = new LocationUpdateEvent.Types.GeoReference { Lat = 52.0907, Lon = 5.1214, Type = LocationUpdateEvent.Types.GeoReferenceType.LatLonPointGeoReference },
-                    Speed = Kmh(48),
+                    Speed = KilometersPerHour(48),
                     Heading = new MeasurementType { Value = 270, Unit = MeasurementUnit.Degrees },
                     Lifecycle = LocationUpdateEvent.Types.LifeCycle.Actual,
                     GpsQuality = 0.8f,

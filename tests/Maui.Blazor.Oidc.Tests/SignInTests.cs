@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Security.Claims;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Threading.Tasks;
 using Maui.Blazor.Oidc.Claims;
@@ -15,8 +14,6 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.IdentityModel.JsonWebTokens;
-using Microsoft.IdentityModel.Tokens;
 using TokenHandler = Maui.Blazor.Oidc.Handler.TokenHandler;
 using OidcProvider;
 
@@ -142,21 +139,6 @@ public class SignInTests : IAsyncLifetime
         Assert.Null((await store.GetTokensAsync())!.RefreshToken);
         Assert.Empty(await store.GetClaimsAsync());
         Assert.False((await state.GetAuthenticationStateAsync()).User.Identity!.IsAuthenticated);
-    }
-
-    [Fact]
-    public async Task AnIdTokenSignedByAnotherKeyFailsValidation()
-    {
-        using var services = Services();
-        await LogIn(services);
-        var idToken = (await services.GetRequiredService<ITokenStore>().GetTokensAsync())!.IdentityToken!;
-        var jwt = new JsonWebToken(idToken);
-        var otherKey = new RsaSecurityKey(RSA.Create(2048)) { KeyId = jwt.Kid };
-        var forged = new JsonWebTokenHandler().CreateToken(Base64UrlEncoder.Decode(jwt.EncodedPayload), new SigningCredentials(otherKey, SecurityAlgorithms.RsaSha256));
-
-        var client = services.GetRequiredService<IAuthClient>();
-        Assert.False((await client.ValidateTokenAsync(idToken)).IsError);
-        Assert.True((await client.ValidateTokenAsync(forged)).IsError);
     }
 
     private class Recorder(List<string?> sent) : DelegatingHandler

@@ -190,14 +190,6 @@ namespace ITS_Application.DSRC
         }
 
         /// <summary>
-        /// Resets an ASN.1 CHOICE to the unused state
-        /// </summary>
-        public void Clear()
-        {
-            _id = Id.Unselected;
-            _contained = null;
-        }
-        /// <summary>
         /// Equality requires the same alternative; the chosen values compare by their own Equals.
         /// </summary>
         public override bool Equals(object right)

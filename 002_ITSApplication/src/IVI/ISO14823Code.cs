@@ -102,12 +102,6 @@ namespace ITS_Application.IVI
                     get { return _id.ToString().Replace("Chosen", ""); }
                 }
 
-                public void Clear()
-                {
-                    _id = Id.Unselected;
-                    _contained = null;
-                }
-
                 public override bool Equals(object right)
                 {
                     serviceCategoryCodeType r = right as serviceCategoryCodeType;

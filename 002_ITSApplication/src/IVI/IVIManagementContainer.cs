@@ -26,7 +26,6 @@ namespace ITS_Application.IVI
         public class connectedIviStructuresType : List<IviIdentificationNumber>
         {
             public connectedIviStructuresType() { }
-            public connectedIviStructuresType(IEnumerable<IviIdentificationNumber> collection) : base(collection) { }
             public connectedIviStructuresType(int capacity) : base(capacity) { }
 
             public override bool Equals(object right)

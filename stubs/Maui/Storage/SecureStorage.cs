@@ -1,7 +1,6 @@
 // Stands in for MAUI Essentials' SecureStorage (Microsoft.Maui.Storage), which needs the phone's key store:
 // here the values are kept in a JSON file in the folder named by PRIOTALKER_PHONE_DIR (default: a folder
 // under the temp dir). Only the members the app calls.
-using System;
 using System.IO;
 using System.Threading.Tasks;
 
@@ -34,7 +33,6 @@ class FileSecureStorage : ISecureStorage
 
     public Task SetAsync(string key, string value)
     {
-        ArgumentNullException.ThrowIfNull(value);
         lock (_gate)
         {
             var values = _file.Read();

@@ -7,16 +7,6 @@ namespace ASNCoderDecoder._JsonConverters
 {
     public class BitStringConverter : JsonConverter
     {
-        public override bool CanRead
-        {
-            get { return true; }
-        }
-
-        public override bool CanWrite
-        {
-            get { return true; }
-        }
-
         public override bool CanConvert(Type objectType)
         {
             return typeof(BitString).IsAssignableFrom(objectType);
