@@ -17,12 +17,10 @@ public enum GeolocationAccuracy
 
 public class GeolocationListeningRequest
 {
+    // The replayed track has one accuracy per fix; the one asked for changes nothing.
     public GeolocationListeningRequest(GeolocationAccuracy accuracy)
     {
-        DesiredAccuracy = accuracy;
     }
-
-    public GeolocationAccuracy DesiredAccuracy { get; }
 }
 
 public class Location
