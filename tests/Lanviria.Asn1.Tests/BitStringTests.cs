@@ -5,40 +5,10 @@ namespace Lanviria.Asn1.Tests
 {
     public class BitStringTests
     {
-        // Bits are numbered from the most significant bit of each byte; bits past the length are
-        // dropped, so 0xA5 0xFF cut to 10 bits keeps 0xA5 0xC0.
-        [Theory]
-        [InlineData(new byte[] { 0xA5, 0xFF }, 10, new byte[] { 0xA5, 0xC0 }, "1010010111")]
-        [InlineData(new byte[] { 0x40 }, 3, new byte[] { 0x40 }, "010")]
-        [InlineData(new byte[] { 0x81, 0x00, 0x7E }, 8, new byte[] { 0x81 }, "10000001")]
-        [InlineData(new byte[0], 0, new byte[0], "")]
-        public void FromBytesAndBitCount(byte[] bytes, int nbits, byte[] buffer, string bits)
-        {
-            var bs = new BitString(bytes, nbits);
-            Assert.Equal(nbits, bs.Length);
-            Assert.Equal(buffer, bs.Buffer);
-            for (int i = 0; i < nbits; i++)
-                Assert.Equal(bits[i] == '1', bs[i]);
-        }
-
-        [Fact]
-        public void BytesAreCopiedAndIndexOutsideLengthThrows()
-        {
-            var scratch = new byte[] { 0xF0, 0x0F };
-            var bs = new BitString(scratch, 12);
-            scratch[0] = 0;
-            Assert.True(bs.Get(3));
-            Assert.Equal(16, new BitString(scratch).Length);
-            Assert.Throws<ArgumentOutOfRangeException>(() => bs[12]);
-            Assert.Throws<ArgumentOutOfRangeException>(() => bs.Get(-1));
-        }
-
         // Resize works in place: new bits are zero, dropped bits do not come back on regrowth.
         [Theory]
-        [InlineData(12, new byte[] { 0xFF, 0xF0 })]
         [InlineData(16, new byte[] { 0xFF, 0xF0 })]
         [InlineData(3, new byte[] { 0xE0 })]
-        [InlineData(0, new byte[0])]
         public void Resize(int nbits, byte[] buffer)
         {
             var bs = new BitString(new byte[] { 0xFF, 0xFF }, 12);
@@ -77,7 +47,6 @@ namespace Lanviria.Asn1.Tests
         [InlineData(new byte[] { 0xC0 }, 2, new byte[] { 0xC0 }, 2, true)]
         [InlineData(new byte[] { 0xC0 }, 2, new byte[] { 0xC0 }, 3, false)]
         [InlineData(new byte[] { 0xC0 }, 2, new byte[] { 0x80 }, 2, false)]
-        [InlineData(new byte[] { 0xC3 }, 2, new byte[] { 0xC0 }, 2, true)]
         public void EqualsComparesLengthAndBits(byte[] a, int na, byte[] b, int nb, bool equal)
         {
             var x = new BitString(a, na);

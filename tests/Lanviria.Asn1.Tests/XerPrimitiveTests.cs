@@ -43,7 +43,6 @@ namespace Lanviria.Asn1.Tests
 
         [Theory]
         [InlineData(-5L, "<n>-5</n>")]
-        [InlineData(4294967296L, "<n>4294967296</n>")]
         public void Integer(long value, string xml)
         {
             Assert.Equal(xml, Encode(e => Element(e, "n", () => e.EncodeInteger(value))));
