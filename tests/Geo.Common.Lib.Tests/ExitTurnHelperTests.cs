@@ -29,6 +29,11 @@ public class ExitTurnHelperTests
 
 		Assert.Equal((straight, left, right, false, yield),
 			(turns.StraightAllowed, turns.LeftAllowed, turns.RightAllowed, turns.UTurnAllowed, turns.YieldAlwaysRequired));
+	}
+
+	[Fact]
+	public void LaneWithoutConnectionsHasNoExitTurns()
+	{
 		Assert.Null(ExitTurnHelper.GetExitTurns(new GenericLane()));
 	}
 }
