@@ -332,10 +332,10 @@ namespace Lanviria.Asn1
 
         public long ToTicks()
         {
-            // The offset ticks are added to the local ticks; for example 10:00 with an offset of
-            // +02:00 gives the same sum as 12:00 with a zero offset, so those values compare
+            // The offset ticks are subtracted from the local ticks; for example 10:00 with an offset of
+            // +02:00 gives the same result as 08:00 with a zero offset, so those values compare
             // equal.
-            return DateTime.Ticks + TimeSpan.Ticks;
+            return DateTime.Ticks - TimeSpan.Ticks;
 		}
 
         public override bool Equals(object right)
