@@ -58,7 +58,7 @@ namespace Lanviria.Asn1
         { 
             // Trailing zero bits are ignored: two named-bit strings of different lengths are equal
             // when their last set bits match and the bytes up to that point agree.
-            if ( obj.GetType() != this.GetType() ) return false;
+            if ( obj == null || obj.GetType() != this.GetType() ) return false;
             BitStringWithNamedBits bs = (BitStringWithNamedBits) obj;
             // Only bytes that hold bits up to the last set bit are compared; with last set bit 9,
             // (9+1)/8 + 1 = 2 bytes.
