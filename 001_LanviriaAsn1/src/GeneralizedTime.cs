@@ -2,6 +2,7 @@
 using System;
 using System.Text;
 using System.Runtime.Serialization;
+using System.Globalization;
 using Lanviria.Asn1.Internal;
 
 namespace Lanviria.Asn1
@@ -114,6 +115,9 @@ namespace Lanviria.Asn1
             }
             set
             {
+                if (_isStringValueActual && !_isDateTimeFieldsActual)
+                    Asn1DateTimeUtil.fromGeneralizedTimeString
+                        (_stringValue, out _dateTime, out _timeSpan, out _isUTC);
                 _dateTime = value;
                 // Changing one field makes the cached string out of date; it is rebuilt on the
                 // next StringValue read.
@@ -139,6 +143,9 @@ namespace Lanviria.Asn1
             }
             set
             {
+                if (_isStringValueActual && !_isDateTimeFieldsActual)
+                    Asn1DateTimeUtil.fromGeneralizedTimeString
+                        (_stringValue, out _dateTime, out _timeSpan, out _isUTC);
                 _timeSpan = value;
                 _isStringValueActual = false;
                 _isDateTimeFieldsActual = true;
@@ -244,6 +251,7 @@ namespace Lanviria.Asn1
 
             if (isCanonical)
             {
+                _stringValue = StringValue;
                 // Runs on the stored string, so any '-' or '+' fails, which includes an offset
                 // written as a zone.
                 if (_stringValue.IndexOfAny(new char[] { ',', '+', '-' }) > -1)
@@ -302,7 +310,7 @@ namespace Lanviria.Asn1
 
             // The "F" specifiers drop trailing zeros, and the dot too when the fraction is zero,
             // giving for example "20000102034855Z".
-            StringBuilder sb = new StringBuilder(Asn1DateTimeUtil.ToUniversalTime(_dateTime, _timeSpan).DateTime.ToString("yyyyMMddHHmmss.FFFFFFF"));
+            StringBuilder sb = new StringBuilder(Asn1DateTimeUtil.ToUniversalTime(_dateTime, _timeSpan).DateTime.ToString("yyyyMMddHHmmss.FFFFFFF", CultureInfo.InvariantCulture));
             sb.Append("Z");
             return sb.ToString();
         }
