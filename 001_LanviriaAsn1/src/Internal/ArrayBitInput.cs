@@ -624,7 +624,7 @@ namespace Lanviria.Asn1.Internal
             // Make sure we have enough bytes in the
             // buffer to perform the requested read.
             //
-            if (_bytePos + length + (_bitPos > 7 ? -1 : 0) > _buffer.Length)
+            if (_bytePos + length > _buffer.Length)
             {
               throw new Asn1InvalidEncodingException(ExceptionDescriptor._more_input);
             }
