@@ -72,15 +72,15 @@ namespace Lanviria.Asn1.Internal
 		}
 
 		/// <summary>
-		/// _length is the room after startOffset, but _bytePos starts at startOffset, so capacity
-		/// checks compare against a smaller bound than the array end.
+		/// _length is the array end and _bytePos starts at startOffset, so capacity checks
+		/// compare absolute positions against the array end.
 		/// </summary>
 		public ArrayBitOutput(byte[] buffer, int startOffset)
 		{
 			_buffer = buffer;
 			_bytePos = startOffset;
 			_bitPos = 0;
-			_length = buffer.Length - startOffset;
+			_length = buffer.Length;
 		}
 
 		public void WriteBool(bool val)
@@ -464,7 +464,7 @@ namespace Lanviria.Asn1.Internal
 				}
 				else
 				{
-					_accumulator |= (byte)(bitfield[num4] >> _bitPos);
+					_accumulator |= (byte)((bitfield[num4] & (0xFF << 8 - nbits)) >> _bitPos);
 					_bitPos += nbits;
 				}
 			}
@@ -584,7 +584,7 @@ namespace Lanviria.Asn1.Internal
 		/// </summary>
 		public byte[] Consolidate()
 		{
-			if (memoryList.Count == 0)
+			if (memoryList == null || memoryList.Count == 0)
 			{
 				return null;
 			}
