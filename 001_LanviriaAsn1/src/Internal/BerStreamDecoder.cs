@@ -819,10 +819,12 @@ namespace Lanviria.Asn1.Internal {
                     definite = Length > 0;
                     if (definite)
                         Finish = Index + Length;
-                    SkipElement(definite);
+                    bool ended = SkipElement(definite);
                     // Finish is restored after each nested element, so the limit of the outer
                     // element applies again.
                     Finish = lastFinish;
+                    if (ended)
+                        DecodeTagLength();
                 }
                 if(Length != 0)
                     throw new Asn1InvalidEncodingException(ExceptionDescriptor._expec_eoc);
