@@ -335,9 +335,9 @@ namespace Lanviria.Asn1.Internal
                     padBits = (8 - (value.Length & 7)) & 7;
                 }
                 length = buf[i - 1];
-                // Counts further trailing zero bits in the last byte. This terminates because
-                // bytes with no set bits are only kept at or below boundsBytes.
-                for (; (length & (1 << padBits)) == 0; padBits++) ;
+                // Counts further trailing zero bits in the last byte, at most 8. A byte with no
+                // set bits is only kept at or below boundsBytes and is handled by the check below.
+                for (; padBits < 8 && (length & (1 << padBits)) == 0; padBits++) ;
                 // If trimming went under lower_bound, the pad is reset to fit lower_bound exactly.
                 // The payload is extended with zero bytes when needed.
                 if ((i * 8 - padBits) < lower_bound)
