@@ -178,10 +178,10 @@ namespace Lanviria.Asn1.Internal
                 // groups are assembled least significant first.
                 num |= (tag & 0x7F) << shift;
                 shift += 7;
-                // This is an arithmetic shift on an int, so a negative tag keeps its sign bits.
-                // Masking with 0xFFFFFF00 then keeps the loop running while any higher bit remains
-                // set.
-                tag = tag >> 8;
+                // The shift is done on the unsigned value, so a negative tag does not keep its
+                // sign bits. Masking with 0xFFFFFF00 then keeps the loop running while any higher
+                // bit remains set.
+                tag = (int)(unchecked((uint)tag) >> 8);
             }
             // In the final octet, the short-form number uses six bits. An all-ones value of 0x3F
             // marks the long form and adds nothing.
