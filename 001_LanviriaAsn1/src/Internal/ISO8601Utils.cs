@@ -177,9 +177,9 @@ namespace Lanviria.Asn1.Internal
                                                 weeks = number;
                                                 terminate = true;
                                             }
-                                            // Once years is set, a 'W' is ignored without error.
-                                            // The trailing check still runs later, because
-                                            // terminate stays false.
+                                            // Once years is set, a 'W' is rejected.
+                                            else
+                                                errmsg = "unexpected duration field";
                                             break;
                                         case 'Y':
                                             if (years == null)
