@@ -112,7 +112,7 @@ namespace Lanviria.Asn1.Internal
                 return i;
 
             // decode UTF-8 sequence
-            if (i <= 0xBF)
+            if (i <= 0xC1)
                 throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF8_invalid_octet_sequence);
             else if (i <= 0xDF)
             {
@@ -141,6 +141,8 @@ namespace Lanviria.Asn1.Internal
                 if (k < 0x80 || k > 0xBF)
                     throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF8_invalid_octet_sequence);
                 _char = (_char << 6) | (k & 0x3F);
+                if (_char < 0x800)
+                    throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF8_invalid_octet_sequence);
                 // Surrogate code points may not be encoded directly in UTF-8.
                 if ((_char >= 0xD800) && (_char <= 0xDFFF))
                     throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF16_invalid_character_sequence);
@@ -180,7 +182,7 @@ namespace Lanviria.Asn1.Internal
                 _char = (_char << 6) | (l & 0x3F);
 
                 // check validity
-                if ((_char >= 0xD800 && _char <= 0xDFFF) || _char < 0 || _char > 0x10FFFF)
+                if ((_char >= 0xD800 && _char <= 0xDFFF) || _char < 0x10000 || _char > 0x10FFFF)
                     throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF16_invalid_character_sequence);
                 // BMP values fit in a single UTF-16 unit, so no surrogate pair is needed.
                 if (_char <= 0xFFFF)
