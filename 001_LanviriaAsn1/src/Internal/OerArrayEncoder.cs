@@ -670,7 +670,7 @@ namespace Lanviria.Asn1.Internal
             }
             else
             {
-                EncodeIntegerValue(value, num, length_mask);
+                EncodeIntegerValue(value, num > 0x3FFFFFFF ? num : num << 1, length_mask);
             }
         }
 		
@@ -730,7 +730,7 @@ namespace Lanviria.Asn1.Internal
                 Index += 4;
                 return;
             }
-            EncodeIntegerValue(value, num, length_mask);
+            EncodeIntegerValue(value, num > 0x3FFFFFFFFFFFFFFFL ? num : num << 1, length_mask);
         }
 		
         /// <summary>
