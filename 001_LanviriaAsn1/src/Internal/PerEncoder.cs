@@ -3749,6 +3749,9 @@ namespace Lanviria.Asn1.Internal
                         Details.BadLength(val.Length));
                 }
 
+                if (valLength > length)
+                    valLength = length;
+
                 if (valLength > 16)
                 {
                     if (_isAligned)
