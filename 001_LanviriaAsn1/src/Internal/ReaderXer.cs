@@ -522,7 +522,7 @@ namespace Lanviria.Asn1.Internal
 
           // checked makes a huge reference throw instead of wrapping. Values that fit in an int
           // but exceed 0x10FFFF are caught by the codepoint check.
-          unichar = checked((unichar << 4) + digit);
+          unichar = checked((unichar * 16) + digit);
         }
       }
       catch (OverflowException)
@@ -671,6 +671,11 @@ namespace Lanviria.Asn1.Internal
             _buffer.Append(Value);
             break;
         }
+      }
+
+      if (_hasUnreadChar)
+      {
+        _buffer.Append((char)_unreadChar);
       }
 
       SkipElement(element_name);
