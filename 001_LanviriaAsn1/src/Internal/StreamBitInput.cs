@@ -605,7 +605,7 @@ namespace Lanviria.Asn1.Internal
 
         public int BitsRead()
         {
-            return (_bytePos * 8) + _bitPos;
+            return (_bytePos * 8) - (8 - _bitPos);
         }
 
         public int BytesRead()
