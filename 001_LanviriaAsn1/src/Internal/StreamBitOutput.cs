@@ -437,7 +437,7 @@ namespace Lanviria.Asn1.Internal
             }
             else
             {
-                _accumulator |= (byte)(bitfield[p] >> _bitPos);
+                _accumulator |= (byte)((bitfield[p] & (0xFF << (8 - nbits))) >> _bitPos);
                 _bitPos += nbits;
             }
         }
