@@ -187,6 +187,11 @@ namespace Lanviria.Asn1.Internal
         /// </summary>
         internal override void WriteRaw(byte[] raw)
         {
+            if (this._bufferPos > 0)
+            {
+                this._stream.Write(this._buffer, 0, this._bufferPos);
+                this._bufferPos = 0;
+            }
             this._stream.Write(raw, 0, raw.Length);
         }
 
