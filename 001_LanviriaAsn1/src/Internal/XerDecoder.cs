@@ -929,9 +929,9 @@ namespace Lanviria.Asn1.Internal
             {
                 T value = new T();
                 _codingContained = true;
-                // The whole buffer is passed on; the checks above have already ensured the bit
-                // count is a multiple of eight.
-                DecodePdu(new MemoryStream(encoded.Buffer), value);
+                // Only Count / 8 octets are passed on; the checks above have already ensured the
+                // bit count is a multiple of eight.
+                DecodePdu(new MemoryStream(encoded.Buffer, 0, encoded.Count >> 3), value);
                 return value;
             }
             finally
