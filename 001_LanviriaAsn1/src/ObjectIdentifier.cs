@@ -135,14 +135,14 @@ namespace Lanviria.Asn1
         /// GetRelativeOid(4) returns '3.2.7.8.12.2.5.5.5.2'
         /// Note that '1' is the first numeric element.
         /// </remarks>
-        /// <param name="index">An index >= 2</param>
+        /// <param name="index">An index >= 3</param>
         /// <returns>The RelativeOid starting at the numeric offset given.</returns>
         /// <exception cref="ArgumentException">If the index is invalid.</exception>
         public RelativeOid GetRelativeOid(int index)
         {
             // Index counts arcs from 1, but the first two arcs share one subidentifier, so indexes
-            // below 2 cannot be split out.
-            if (index <= 1) throw new ArgumentException();
+            // below 3 cannot be split out.
+            if (index <= 2) throw new ArgumentException();
             for (int i = 0; i < _data.Length; i++)
             {
                 // A byte with its high bit clear ends a subidentifier, so the loop counts arcs by
@@ -150,7 +150,7 @@ namespace Lanviria.Asn1
                 if ((_data[i] & 0x80) == 0)
                 {
                     index--;
-                    if (index == 1)
+                    if (index == 2)
                     {
                         int j = i + 1;
                         // Asking for a split after the last arc would give an empty relative OID,
