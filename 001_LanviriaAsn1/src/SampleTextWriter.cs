@@ -40,6 +40,7 @@ namespace Lanviria.Asn1
         public void WriteEndSequence()
         {
             _vnh.EndConstructedValue();
+            _first = false;
         }
 
         /// <summary>
@@ -80,6 +81,7 @@ namespace Lanviria.Asn1
         public void WriteEndSeqOf()
         {
             _vnh.EndConstructedValue();
+            _first = false;
         }
 
         /// <summary>
