@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.Globalization;
 
 namespace Lanviria.Asn1
 {
@@ -88,6 +89,8 @@ namespace Lanviria.Asn1
 
             set
             {
+                if (_isStringValueActual && !_isDateTimeFieldsActual)
+                    Internal.Asn1DateTimeUtil.fromUtcTimeString(_stringValue, out _dateTime, out _timeSpan);
                 _dateTime = value;
                 // Only the date changes here; the offset keeps its last value, and the string is
                 // rebuilt from both on the next read.
@@ -111,6 +114,8 @@ namespace Lanviria.Asn1
 
             set
             {
+                if (_isStringValueActual && !_isDateTimeFieldsActual)
+                    Internal.Asn1DateTimeUtil.fromUtcTimeString(_stringValue, out _dateTime, out _timeSpan);
                 _timeSpan = value;
                 _isStringValueActual = false;
                 _isDateTimeFieldsActual = true;
@@ -180,6 +185,7 @@ namespace Lanviria.Asn1
 
             if (isCanonical)
             {
+                _stringValue = StringValue;
                 // Canonical form allows no offset, so any sign anywhere in the string is rejected.
                 if (_stringValue.IndexOfAny(new char[] { '+', '-' }) > -1)
                 {
@@ -226,7 +232,7 @@ namespace Lanviria.Asn1
             // Normalises to UTC and always prints seconds, e.g. 9 Dec 2010 01:00 at +01:00 becomes
             // "101209000000Z".
             System.Text.StringBuilder s = new System.Text.StringBuilder(
-                    Internal.Asn1DateTimeUtil.ToUniversalTime(_dateTime, _timeSpan).DateTime.ToString("yyMMddHHmmss"));
+                    Internal.Asn1DateTimeUtil.ToUniversalTime(_dateTime, _timeSpan).DateTime.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture));
             s.Append("Z");
             return s.ToString();
         }
