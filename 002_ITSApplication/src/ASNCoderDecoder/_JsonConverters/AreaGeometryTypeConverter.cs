@@ -27,6 +27,10 @@ namespace ASNCoderDecoder._JsonConverters
         {
             // The whole object is loaded first so "type" can be read before "coordinates",
             // whatever order they come in.
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
             JObject jo = JObject.Load(reader);
             AreaGeometryType agt = new AreaGeometryType();
             agt.type = jo["type"].ToString();
