@@ -546,16 +546,15 @@ public class RequestData : BasePdu
             requestType asn1SeqOf = (requestType)(right);
             if (_id != asn1SeqOf._id)
                 return false;
-            // This dereferences _contained without a null check, so a selected alternative holding
-            // null, or an Unselected choice, throws here instead of comparing equal.
-            return _contained.Equals(asn1SeqOf._contained);
+            // A selected alternative holding null, or an Unselected choice, compares equal only to
+            // a choice with the same id that also holds null.
+            return object.Equals(_contained, asn1SeqOf._contained);
         }
 
         public override int GetHashCode()
         {
-            // GetHashCode dereferences _contained in the same way as Equals, so it also throws on
-            // a null or Unselected choice.
+            // A null _contained, as in an Unselected choice, contributes nothing to the hash.
             return GetType().GetHashCode() ^ _id.GetHashCode() ^
-                _contained.GetHashCode();
+                (_contained == null ? 0 : _contained.GetHashCode());
         }}
     }}
