@@ -323,7 +323,7 @@ namespace ITS_Application.ClientDispatcher
                 // Two choices are equal only if the same alternative is selected and the contents
                 // are equal.
                 if (_id != casted._id) { return false; }
-                return _contained.Equals(casted._contained);
+                return object.Equals(_contained, casted._contained);
             }
 
             public override int GetHashCode()
@@ -333,7 +333,7 @@ namespace ITS_Application.ClientDispatcher
                 // Mixing in the Id keeps different alternatives with equal contents from always
                 // hashing alike.
                 result ^= this._id.GetHashCode();
-                result ^= this._contained.GetHashCode();
+                result ^= (this._contained != null) ? this._contained.GetHashCode() : 0;
                 return result;
             }
         } // end of inner class dataTypeType
