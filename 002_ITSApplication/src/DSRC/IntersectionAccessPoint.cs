@@ -77,12 +77,12 @@ namespace ITS_Application.DSRC
             IntersectionAccessPoint other = right as IntersectionAccessPoint;
             if (_id != other._id) return false;
 
-            return _contained.Equals(other._contained);
+            return System.Object.Equals(_contained, other._contained);
         }
 
         public override int GetHashCode()
         {
-            return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+            return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
         }
     
   
