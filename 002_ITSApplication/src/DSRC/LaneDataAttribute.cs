@@ -288,9 +288,8 @@ public class LaneDataAttribute : BaseType
         return Lanviria.Asn1.Internal.Comparer.CompareSeqOf(_contained as regionalType, rt._contained as regionalType);
 
       default:
-        // _contained is null when Unselected, so this line would throw a NullReferenceException in
-        // that state.
-        return _contained.Equals(rt._contained);
+        // _contained is null when Unselected, and two Unselected values compare equal.
+        return Object.Equals(_contained, rt._contained);
 
     }
   }
@@ -311,7 +310,8 @@ public class LaneDataAttribute : BaseType
 
       default:
         // The Unselected state has no value and reaches this line with _contained null.
-        hash ^= _contained.GetHashCode();
+        if (_contained != null)
+          hash ^= _contained.GetHashCode();
         break;
     }
     return hash;
