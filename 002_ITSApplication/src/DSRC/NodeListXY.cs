@@ -113,8 +113,8 @@ namespace ITS_Application.DSRC
                 return Lanviria.Asn1.Internal.Comparer.CompareSeqOf(((NodeSetXY)(this._contained)), ((NodeSetXY)(right_cast._contained)));
             }
             // Reached also when nothing is chosen; both _contained are then null and this call
-            // throws rather than returning true.
-            return _contained.Equals(right_cast._contained);
+            // returns true.
+            return object.Equals(_contained, right_cast._contained);
         }
 
         public override int GetHashCode()
@@ -126,8 +126,8 @@ namespace ITS_Application.DSRC
             }
             else
             {
-                // An unselected instance has null _contained, so hashing it throws.
-                hashCode = (hashCode ^ _contained.GetHashCode());
+                // An unselected instance has null _contained, which contributes nothing to the hash.
+                hashCode = (hashCode ^ ((_contained == null) ? 0 : _contained.GetHashCode()));
             }
             return hashCode;
         }
