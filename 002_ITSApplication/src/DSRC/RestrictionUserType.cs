@@ -89,7 +89,7 @@ public class RestrictionUserType : global::Lanviria.Asn1.BaseType {
 		if (_id == Id.regionalChosen)
 			return Lanviria.Asn1.Internal.Comparer.CompareSeqOf<regionalType.Element>(_contained as regionalType, theRight._contained as regionalType);
 		else
-			return _contained.Equals(theRight._contained);
+			return object.Equals(_contained, theRight._contained);
 	}
 
 	public override int GetHashCode() {
@@ -98,7 +98,7 @@ public class RestrictionUserType : global::Lanviria.Asn1.BaseType {
 		int hash = this.GetType().GetHashCode() ^ _id.GetHashCode();
 		if (_id == Id.regionalChosen)
 			hash ^= Lanviria.Asn1.Internal.Comparer.HashSeqOf<regionalType.Element>(_contained as regionalType);
-		else
+		else if (_contained != null)
 			hash ^= _contained.GetHashCode();;
 		return hash;
 	}
