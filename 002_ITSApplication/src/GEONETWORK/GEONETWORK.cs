@@ -96,25 +96,25 @@ namespace ITS_Application.GEONETWORK
 
 			if (_id != b._id) return false;
 			// Byte arrays have reference equality, so the address is compared element by element.
-			// When neither alternative is selected, _contained is null and the next line throws.
+			// When neither alternative is selected, _contained is null on both sides.
 			if (_id == Id.gnAddressChosen)
 				return Lanviria.Asn1.Internal.Comparer.CompareArrays<byte>(_contained as byte[], b._contained as byte[]);
 			// Both sides hold the same alternative at this point, so the stored values can be
 			// compared directly.
-			return _contained.Equals(b._contained);
+			return object.Equals(_contained, b._contained);
 		}
 
 		public override int GetHashCode()
 		{
 			// Mixes the selection into the hash so that the two alternatives holding equal content
-			// still tend to differ. An unselected instance throws on the _contained call below.
+			// still tend to differ. A null _contained adds nothing to the hash.
 			int hc = base.GetType().GetHashCode() ^ _id.GetHashCode();
 			// Hashes address bytes by content to stay consistent with Equals, which compares them
 			// element by element.
 			if (_id == Id.gnAddressChosen)
 				hc ^= Lanviria.Asn1.Internal.Comparer.HashArray(_contained as byte[]);
 			else
-				hc ^= _contained.GetHashCode();
+				hc ^= _contained == null ? 0 : _contained.GetHashCode();
 			return hc;
 		}
 
