@@ -167,16 +167,16 @@ public class ItsXferPayload : BaseType
         if (this.GetType() != right.GetType()) return false;
         ItsXferPayload r = right as ItsXferPayload;
         if (_id != r._id) return false;
-        // When both sides are Unselected, _contained is null, and this call then throws
-        // NullReferenceException. The same applies to an alternative that was set to null.
-        return _contained.Equals(r._contained);
+        // When both sides are Unselected, _contained is null on both, and they compare equal.
+        // The same applies to an alternative that was set to null.
+        return Object.Equals(_contained, r._contained);
     }
 
     public override int GetHashCode()
     {
         // Every alternative is combined into the hash, so a value that equals another here also
-        // hashes the same. _contained must not be null, for the same reason as in Equals.
-        return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+        // hashes the same. A null _contained adds nothing to the hash, matching Equals.
+        return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
     }
 
     public override string GetAsn1TypeName() { return "ItsXferPayload"; }
