@@ -61,7 +61,7 @@ namespace ITS_Application.ITS_XFER_Gateway
                 return null;
             }
             // Assigning null still marks get as chosen. Validate then rejects it with a
-            // null-component error, and Equals and GetHashCode would dereference null.
+            // null-component error.
             set
             {
                 _contained = value;
@@ -140,9 +140,9 @@ namespace ITS_Application.ITS_XFER_Gateway
                     return false;
                 }
                 
-                // _contained is dereferenced here, so a null value in a selected alternative, or
-                // two Unselected instances, throws NullReferenceException instead of comparing.
-                if (!_contained.Equals(asnRight._contained))
+                // The static comparison treats two null values, including two Unselected
+                // instances, as equal and a single null as unequal.
+                if (!object.Equals(_contained, asnRight._contained))
                 {
                     return false;
                 }
@@ -153,9 +153,9 @@ namespace ITS_Application.ITS_XFER_Gateway
 
         public override int GetHashCode()
         {
-            // Also dereferences _contained, so an Unselected instance throws here.
+            // A null _contained, as in an Unselected instance, adds nothing to the hash.
             return this.GetType().GetHashCode() ^
-                   _id.GetHashCode() ^ _contained.GetHashCode();
+                   _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
         }
         
         public override String GetAsn1TypeName()
