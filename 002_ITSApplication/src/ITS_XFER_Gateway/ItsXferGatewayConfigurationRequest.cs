@@ -153,8 +153,8 @@ namespace ITS_Application.ITS_XFER_Gateway {
                     return Lanviria.Asn1.Internal.Comparer.CompareSeqOf((this._contained as setType), (casted._contained as setType));
                 default:
                     // Reached only for Unselected, where _contained is null after Clear or
-                    // construction, so this call fails on a null reference.
-                    return this._contained.Equals(casted._contained);
+                    // construction, so the static comparison handles null values.
+                    return object.Equals(this._contained, casted._contained);
             }
         }
 
@@ -177,8 +177,8 @@ namespace ITS_Application.ITS_XFER_Gateway {
                     cHash = (cHash ^ Lanviria.Asn1.Internal.Comparer.HashSeqOf((this._contained as setType)));
                     break;
                 default:
-                    // As in Equals, Unselected leaves _contained null and this call fails on it.
-                    cHash = (cHash ^ this._contained.GetHashCode());
+                    // As in Equals, Unselected leaves _contained null, which hashes as zero.
+                    cHash = (cHash ^ (this._contained == null ? 0 : this._contained.GetHashCode()));
                     break;
             }
             return cHash;
