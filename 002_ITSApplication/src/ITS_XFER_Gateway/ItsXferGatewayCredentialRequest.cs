@@ -84,7 +84,7 @@ namespace ITS_Application.ITS_XFER_Gateway
       ItsXferGatewayCredentialRequest r = (ItsXferGatewayCredentialRequest)right;
       if (_id != r._id)
         return false;
-      if (!_contained.Equals(r._contained))
+      if (!object.Equals(_contained, r._contained))
         return false;
       return true;
     }
@@ -94,7 +94,7 @@ namespace ITS_Application.ITS_XFER_Gateway
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+      return base.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
     }
     public override string GetAsn1TypeName()
     {
