@@ -116,7 +116,7 @@ public class ItsXferGatewaySensorRequest : Lanviria.Asn1.BaseType
         if ((_id != rightVal._id)) {
             return false;
         }
-        return _contained.Equals(rightVal._contained);
+        return object.Equals(_contained, rightVal._contained);
     }
     
     /// <summary>
@@ -125,7 +125,7 @@ public class ItsXferGatewaySensorRequest : Lanviria.Asn1.BaseType
     /// </summary>
     public override int GetHashCode() {
         return (((this.GetType().GetHashCode() ^ _id.GetHashCode()) 
-                    ^ _contained.GetHashCode()) 
+                    ^ ((_contained == null) ? 0 : _contained.GetHashCode())) 
                     ^ 0);
     }
     
