@@ -111,9 +111,9 @@ namespace ITS_Application.ITSaid0v0
             if (this.GetType() != right.GetType()) { return false; }
             Ext2 r = right as Ext2;
             if (_id != r._id) { return false; }
-            // When both sides are Unselected, _contained is null here and this call throws, so two
-            // cleared instances cannot be compared.
-            return _contained.Equals(r._contained);
+            // When both sides are Unselected, _contained is null on both sides and they compare
+            // equal.
+            return object.Equals(_contained, r._contained);
         }
 
         /// <summary>
@@ -121,9 +121,8 @@ namespace ITS_Application.ITSaid0v0
         /// </summary>
         public override int GetHashCode()
         {
-            // Throws on an Unselected instance because _contained is null, so cleared instances
-            // cannot be used as dictionary keys.
-            return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+            // An Unselected instance has a null _contained, which hashes as 0.
+            return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
         }
 
         /// <summary>
