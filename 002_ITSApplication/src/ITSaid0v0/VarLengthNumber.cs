@@ -102,9 +102,9 @@ namespace ITS_Application.ITSaid0v0
             if (this.GetType() != right.GetType()) { return false; }
             VarLengthNumber r = right as VarLengthNumber;
             if (_id != r._id) { return false; }
-            // Throws when both sides are Unselected because _contained is null; equality of an
+            // Two null values compare equal; equality of an
             // extension depends on Ext1.Equals.
-            return _contained.Equals(r._contained);
+            return object.Equals(_contained, r._contained);
         }
 
         /// <summary>
@@ -112,8 +112,8 @@ namespace ITS_Application.ITSaid0v0
         /// </summary>
         public override int GetHashCode()
         {
-            // Throws on an Unselected instance or a null extension because _contained is null.
-            return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+            // A null _contained (Unselected or a null extension) contributes zero.
+            return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
         }
 
         /// <summary>
