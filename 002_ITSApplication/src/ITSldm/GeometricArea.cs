@@ -91,15 +91,15 @@ namespace ITS_Application.ITSldm
             GeometricArea asn1 = (GeometricArea)right;
             if (this._id != asn1._id)
                 return false;
-            // _contained is null when nothing is selected or a null value was assigned, and that
-            // case throws here.
-            return _contained.Equals( asn1._contained );
+            // _contained is null when nothing is selected or a null value was assigned, and two
+            // such nulls compare equal here.
+            return object.Equals( _contained, asn1._contained );
         }
 
         override public int GetHashCode()
         {
-            // Like Equals, this throws when _contained is null.
-            return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+            // Like Equals, this accepts a null _contained.
+            return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
         }
 
         override public string GetAsn1TypeName()
