@@ -256,15 +256,13 @@ namespace ITS_Application.ITSldm {
         return false;
       }
 
-      // When both sides are unselected, _contained is null and this line throws a
-      // NullReferenceException. Equality therefore needs an alternative to be chosen.
-      return _contained.Equals(tmp._contained);
+      // When both sides are unselected, _contained is null on both and they compare equal.
+      return System.Object.Equals(_contained, tmp._contained);
     }
 
     public override int GetHashCode() {
-      // Like Equals, this needs a selected alternative, since _contained is null after Clear or in
-      // a new instance.
-      return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+      // Like Equals, this accepts a null _contained, as after Clear or in a new instance.
+      return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
     }
 
     public override string GetAsn1TypeName() {
