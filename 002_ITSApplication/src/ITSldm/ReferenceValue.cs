@@ -166,7 +166,7 @@ namespace ITS_Application.ITSldm
             {
                 // Alternatives of different kinds have already been told apart by _id, so this
                 // compares values of the same type.
-                return _contained.Equals(oright._contained);
+                return Object.Equals(_contained, oright._contained);
             }
         }
 
@@ -184,7 +184,7 @@ namespace ITS_Application.ITSldm
             }
             else
             {
-                hash ^= _contained.GetHashCode();
+                hash ^= _contained == null ? 0 : _contained.GetHashCode();
             }
             return hash;
         }
