@@ -161,13 +161,13 @@ namespace ITS_Application.IVI
 			if (_id != rightItem._id)
 				return false;
 
-			return _contained.Equals(rightItem._contained);
+			return object.Equals(_contained, rightItem._contained);
 		}
 
 		public override int GetHashCode()
 		{
 			return this.GetType().GetHashCode() ^ 
-				_id.GetHashCode() ^ _contained.GetHashCode();
+				_id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
 		}
 
 		public override string GetAsn1TypeName()
