@@ -58,16 +58,14 @@ public class LocationArea: Lanviria.Asn1.BaseType
 
         LocationArea val = (LocationArea)right;
         if (this._id != val._id) return false;
-        // This dereferences _contained, so two instances that both hold a null alternative, or are
-        // both Unselected, throw instead of comparing.
-        return this._contained.Equals(val._contained);
+        // Two instances that both hold a null alternative, or are both Unselected, compare equal.
+        return object.Equals(this._contained, val._contained);
     }
 
     public override int GetHashCode()
     {
-        // Like Equals, this reads _contained and throws when it is null, as it is after Clear or
-        // on a new instance.
-        return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+        // Like Equals, this reads _contained, which is null after Clear or on a new instance.
+        return this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
     }
 
 
