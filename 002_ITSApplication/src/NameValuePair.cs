@@ -1026,14 +1026,14 @@ namespace ITS_Application
                     }
 
 
-                    // _contained is null when the choice is Unselected, so comparing or hashing an
-                    // empty choice throws NullReferenceException.
-                    return _contained.Equals(((valueType)right)._contained);
+                    // _contained is null when the choice is Unselected or holds a null string, and
+                    // two such nulls compare equal.
+                    return object.Equals(_contained, ((valueType)right)._contained);
                 }
 
                 public override int GetHashCode()
                 {
-                    return this.GetType().GetHashCode() ^ ((int)this.Selected ^ this._contained.GetHashCode());
+                    return this.GetType().GetHashCode() ^ ((int)this.Selected ^ (this._contained == null ? 0 : this._contained.GetHashCode()));
                 }
             }
         }
