@@ -170,8 +170,8 @@ namespace ITS_Application.ReportingAndMonitoring
                 return false;
             }
             // Reached with _id equal on both sides; if neither instance has a selection,
-            // _contained is null here and the call throws rather than returning.
-            if (_contained.Equals(tright._contained) != true)
+            // _contained is null on both sides and they compare equal.
+            if (object.Equals(_contained, tright._contained) != true)
             {
                 return false;
             }
@@ -183,10 +183,10 @@ namespace ITS_Application.ReportingAndMonitoring
         #region GetHashCode() method
         public override int GetHashCode()
         {
-            // Throws on a cleared instance because _contained is then null.
+            // A cleared instance has a null _contained, which contributes 0.
             return GetType().GetHashCode()
                  ^ _id.GetHashCode()
-                 ^ _contained.GetHashCode()
+                 ^ (_contained == null ? 0 : _contained.GetHashCode())
                  ;
         }
         #endregion GetHashCode() method
