@@ -1158,15 +1158,15 @@ public class VehicleCharacteristicsRanges : Lanviria.Asn1.BasePdu
 
            limitsType other = (limitsType)right;
            if (_id != other._id) return false;
-           // Two unselected choices hold null here, so Equals throws instead of returning true;
-           // the same holds for a selected alternative set to null.
-           return _contained.Equals(other._contained);
+           // Two unselected choices hold null here and count as equal; the same holds for a
+           // selected alternative set to null.
+           return System.Object.Equals(_contained, other._contained);
        }
 
        public override int GetHashCode()
        {
-           // Like Equals, this needs a non-null contained value.
-           return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+           // A null contained value adds nothing to the hash, matching Equals.
+           return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
        }
 
        #endregion
