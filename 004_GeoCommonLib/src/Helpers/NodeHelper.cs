@@ -128,6 +128,7 @@ namespace Geo.Common.Lib.Helpers
 
             NodeSegment matchingSegment = null;
             double minDistance = double.MaxValue;
+            double matchingLatDistCm = 0;
             double addressableSegmentLengthCm = 0;
             int neighborDistance = 0;
             int lineNumber = -1;
@@ -162,13 +163,13 @@ namespace Geo.Common.Lib.Helpers
                     distanceCenterLinetoPointCm = latDistCm;
                 }
 
-                // Segments are ranked by the endpoint-aware distance, but minDistance stores only
-                // the lateral offset. Later segments are therefore compared against that lateral
-                // value.
+                // Segments are ranked by the endpoint-aware distance, which minDistance stores so
+                // later segments are compared against the same measure.
                 if (distanceCenterLinetoPointCm >= minDistance)
                     continue; // this is not the best matching segment based on distance and heading
 
-                minDistance = latDistCm;
+                minDistance = distanceCenterLinetoPointCm;
+                matchingLatDistCm = latDistCm;
                 addressableSegmentLengthCm = lonDistCm;
                 rPos = relativePosition;
                 matchingIdx = lineNumber;
@@ -209,7 +210,7 @@ namespace Geo.Common.Lib.Helpers
             }
 
             // Converts the along-segment and lateral distances from centimetres to metres.
-            return (matchingIdx, addressableSegmentLengthCm / 100, minDistance / 100, rPos);
+            return (matchingIdx, addressableSegmentLengthCm / 100, matchingLatDistCm / 100, rPos);
         }
 
         /// <summary>
