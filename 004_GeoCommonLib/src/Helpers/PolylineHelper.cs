@@ -22,7 +22,7 @@ public static class PolylineHelper
 		{
 			// The points of encoded polylines are in the format latitude,longitude !!!!!!
 
-			int lat = (int)(point.Latitude * 1E5), lng = (int)(point.Longitude * 1E5);
+			int lat = (int)Math.Round(point.Latitude * 1E5), lng = (int)Math.Round(point.Longitude * 1E5);
 			str.Append(EncodeSignedNumber(lat - lastLat));
 			str.Append(EncodeSignedNumber(lng - lastLong));
 			lastLat = lat;
