@@ -107,7 +107,7 @@ public class AuthClient : IAuthClient
             await _tokenStore.SetTokensAsync(new Tokens
             {
                 AccessToken = refreshResult.AccessToken,
-                IdentityToken = refreshResult.IdentityToken,
+                IdentityToken = string.IsNullOrEmpty(refreshResult.IdentityToken) ? (await _tokenStore.GetTokensAsync()).IdentityToken : refreshResult.IdentityToken,
                 RefreshToken = refreshResult.RefreshToken,
                 AccessTokenExpiration = refreshResult.AccessTokenExpiration
             });
@@ -174,7 +174,7 @@ public class AuthClient : IAuthClient
             // ExpiresIn 300 gives now plus five minutes.
             tokens.AccessTokenExpiration = DateTimeOffset.Now.AddSeconds(authenticationResult.ExpiresIn);
             tokens.RefreshToken = authenticationResult.RefreshToken;
-            tokens.IdentityToken = authenticationResult.IdentityToken;
+            tokens.IdentityToken = string.IsNullOrEmpty(authenticationResult.IdentityToken) ? tokens.IdentityToken : authenticationResult.IdentityToken;
             await _tokenStore.SetTokensAsync(tokens);
             await CacheTokens(tokens);
             // Reference comparison only; equal contents in a different instance still take this
