@@ -61,6 +61,15 @@ public class LaneSegmentTests
 	}
 
 	[Fact]
+	public void APositionBeyondASegmentsEndMatchesTheSegmentItIsBeside()
+	{
+		// In line with the first lane's segment but 10 m beyond its end, and 5 m beside the second lane's.
+		var segments = Lane("IN", 0, 0, -50).Concat(Lane("IN", 5, -55, -105)).ToList();
+
+		Assert.Same(segments[1], NodeHelper.GetMatchingNodeSegmentForGeoPoint(At(0, -60, 0), segments, (double?)null));
+	}
+
+	[Fact]
 	public void MatchGivesTheDistancesAlongAndAcrossTheSegment()
 	{
 		var (index, along, across, position) = NodeHelper.GetMatchingNodeSegmentForGeoPoint(At(2, -75, 0), Lane("IN", 0, 0, -50, -100), 30.0);

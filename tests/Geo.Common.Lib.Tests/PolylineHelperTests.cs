@@ -19,6 +19,15 @@ public class PolylineHelperTests
 	}
 
 	[Fact]
+	public void ACoordinateJustBelowAWholeUnitRoundTrips()
+	{
+		// 4.35 * 1E5 is 434999.99999999994 as a double, which encodes as 435000.
+		var decoded = PolylineHelper.DecodeCoordinates(PolylineHelper.EncodeCoordinates(new List<GeoPoint> { new(4.35, 52.1) }));
+
+		Assert.Equal((4.35, 52.1), (decoded.Single().Longitude, decoded.Single().Latitude));
+	}
+
+	[Fact]
 	public void BackslashIsDoubledAndRestored()
 	{
 		// A latitude step of 0.00464 encodes as "_\", whose backslash is doubled for storage.
