@@ -1035,8 +1035,12 @@ namespace Lanviria.Asn1.Internal
 					{
 						Finish = Index + Length;
 					}
-					SkipElement(definite);
+					bool ended = SkipElement(definite);
 					Finish = saveLimit;
+					if (ended)
+					{
+						DecodeTagLength();
+					}
 				}
 				if (Length != 0)
 				{
