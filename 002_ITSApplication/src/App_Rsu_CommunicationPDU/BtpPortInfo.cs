@@ -21,15 +21,14 @@ namespace ITS_Application.App_Rsu_CommunicationPDU {
 			BtpPortInfo rightCast = (BtpPortInfo)right;
 			if (_id != rightCast._id)
 				return false;
-			// Throws NullReferenceException when both sides are Unselected, because _contained is
-			// then null.
-			return _contained.Equals(rightCast._contained);
+			// Two Unselected sides both hold a null _contained and compare equal.
+			return object.Equals(_contained, rightCast._contained);
 		}
 
 		public override int GetHashCode() {
 			return GetType().GetHashCode()
 				^ _id.GetHashCode()
-				^ _contained.GetHashCode();
+				^ (_contained == null ? 0 : _contained.GetHashCode());
 		}
 
 		/// <summary>
