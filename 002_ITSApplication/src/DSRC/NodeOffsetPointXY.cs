@@ -211,13 +211,13 @@ namespace ITS_Application.DSRC
             {
                 return false;
             }
-            return _contained.Equals(right_cast._contained);
+            return object.Equals(_contained, right_cast._contained);
         }
 
         public override int GetHashCode()
         {
             int hashCode = (this.GetType().GetHashCode() ^ this._id.GetHashCode());
-            hashCode = (hashCode ^ _contained.GetHashCode());
+            hashCode = (hashCode ^ (_contained == null ? 0 : _contained.GetHashCode()));
             return hashCode;
         }
 
