@@ -105,7 +105,7 @@ namespace ITS_Application.DSRC
 
 			public override int GetHashCode()
 			{
-				return this.GetType().GetHashCode() ^ this._id.GetHashCode() ^ this._contained.GetHashCode();
+				return this.GetType().GetHashCode() ^ this._id.GetHashCode() ^ (this._contained == null ? 0 : this._contained.GetHashCode());
 			}
 
 			public override string GetAsn1TypeName()
@@ -413,7 +413,7 @@ namespace ITS_Application.DSRC
 
 			public override int GetHashCode()
 			{
-				return this.GetType().GetHashCode() ^ this._id.GetHashCode() ^ this._contained.GetHashCode();
+				return this.GetType().GetHashCode() ^ this._id.GetHashCode() ^ (this._contained == null ? 0 : this._contained.GetHashCode());
 			}
 
 			public override string GetAsn1TypeName()
