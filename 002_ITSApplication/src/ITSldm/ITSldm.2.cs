@@ -87,17 +87,15 @@ namespace ITS_Application.ITSldm
 			Filter asn1 = (Filter)right;
 			if (_id != asn1._id)
 				return false;
-			// A selected alternative that was set to null makes this line throw instead of
-			// returning false. Unselected on both sides also throws, because _contained is null
-			// then.
-			return _contained.Equals(asn1._contained);
+			// A null _contained, as in an Unselected instance, equals only another null.
+			return object.Equals(_contained, asn1._contained);
 		}
 
 		public override int GetHashCode()
 		{
-			// This throws under the same conditions as Equals: it needs a non-null _contained. It
-			// must stay consistent with Equals, which compares the Id and the contained value.
-			return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+			// A null _contained adds nothing. This must stay consistent with Equals, which compares
+			// the Id and the contained value.
+			return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
 		}
 
 		public override string GetAsn1TypeName()
