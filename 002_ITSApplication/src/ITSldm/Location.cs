@@ -83,15 +83,14 @@ namespace ITS_Application.ITSldm
             if (_id != casted._id)
                 return false;
 
-            // _contained is dereferenced directly, so comparing an Unselected instance, or one
-            // whose alternative was set to null, throws instead of returning false.
-            return _contained.Equals(casted._contained);
+            // A null _contained, as in an Unselected instance, equals only another null.
+            return object.Equals(_contained, casted._contained);
         }
         public override int GetHashCode()
         {
             // The type, the selected alternative and the held value are all combined, which keeps
-            // this consistent with Equals. Like Equals, it throws when _contained is null.
-            return (this.GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode());
+            // this consistent with Equals. A null _contained adds nothing.
+            return (this.GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode()));
         }
         public override string GetAsn1TypeName()
         {
