@@ -860,8 +860,8 @@ namespace ITS_Application.ParkingData {
                         return Comparer.CompareSeqOf ((multiPolygonType) (_contained as multiPolygonType), (multiPolygonType) (castToRight._contained as multiPolygonType));
 
                     default:
-                        // For Unselected, _contained is null, so this dereference throws.
-                        return _contained.Equals(castToRight._contained);
+                        // For Unselected, _contained is null on both sides, and they compare equal.
+                        return object.Equals(_contained, castToRight._contained);
                 } // end switch
 
             }
@@ -881,9 +881,8 @@ namespace ITS_Application.ParkingData {
                         break;
 
                     default:
-                        // This line also throws for an Unselected value, because _contained is
-                        // null.
-                        hashCode ^= _contained.GetHashCode();
+                        // For an Unselected value _contained is null and adds nothing.
+                        hashCode ^= _contained == null ? 0 : _contained.GetHashCode();
                         break;
                 } // end switch
 
