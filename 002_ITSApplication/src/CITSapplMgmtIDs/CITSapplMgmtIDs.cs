@@ -61,14 +61,13 @@ public class VarLengthNumber : BaseType
     if (this.GetType() != right.GetType()) return false;
     VarLengthNumber rightVal = right as VarLengthNumber;
     if (_id != rightVal._id) return false;
-    // When both sides are Unselected, _contained is null and this call throws a
-    // NullReferenceException.
-    return _contained.Equals(rightVal._contained);
+    // When both sides are Unselected, _contained is null on both and they compare equal.
+    return object.Equals(_contained, rightVal._contained);
   }
   public override int GetHashCode()
   {
-    // Throws on an Unselected value, because _contained is null.
-    return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+    // An Unselected value has a null _contained, which adds nothing.
+    return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
   }
   public override string GetAsn1TypeName()
   {
@@ -357,12 +356,12 @@ public class Ext1 : BaseType
     if (this.GetType() != right.GetType()) return false;
     Ext1 rightVal = right as Ext1;
     if (_id != rightVal._id) return false;
-    // When both sides are Unselected, _contained is null and this call throws.
-    return _contained.Equals(rightVal._contained);
+    // When both sides are Unselected, _contained is null on both and they compare equal.
+    return object.Equals(_contained, rightVal._contained);
   }
   public override int GetHashCode()
   {
-    return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+    return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
   }
   public override string GetAsn1TypeName()
   {
@@ -626,12 +625,12 @@ public class Ext2 : BaseType
     if (this.GetType() != right.GetType()) return false;
     Ext2 rightVal = right as Ext2;
     if (_id != rightVal._id) return false;
-    // When both sides are Unselected, _contained is null and this call throws.
-    return _contained.Equals(rightVal._contained);
+    // When both sides are Unselected, _contained is null on both and they compare equal.
+    return object.Equals(_contained, rightVal._contained);
   }
   public override int GetHashCode()
   {
-    return GetType().GetHashCode() ^ _id.GetHashCode() ^ _contained.GetHashCode();
+    return GetType().GetHashCode() ^ _id.GetHashCode() ^ (_contained == null ? 0 : _contained.GetHashCode());
   }
   public override string GetAsn1TypeName()
   {
