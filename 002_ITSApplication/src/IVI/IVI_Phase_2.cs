@@ -616,7 +616,7 @@ namespace ITS_Application.IVI
             if (_id != typedRight._id)
                 return false;
 
-            return _contained.Equals (typedRight._contained);
+            return object.Equals (_contained, typedRight._contained);
         }
 
 
@@ -624,7 +624,7 @@ namespace ITS_Application.IVI
         {
             return GetType ().GetHashCode ()
                 ^ _id.GetHashCode()
-                ^ _contained.GetHashCode();
+                ^ (_contained == null ? 0 : _contained.GetHashCode());
 
         }
 
