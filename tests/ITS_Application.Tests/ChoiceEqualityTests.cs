@@ -9,6 +9,13 @@ namespace ITS_Application.Tests;
 public class ChoiceEqualityTests
 {
     [Theory]
+    [InlineData(typeof(ITS_Application.App_Rsu_CommunicationPDU.LocationArea))]
+    [InlineData(typeof(ITS_Application.App_TLC_FIQ_CommunicationPDU.NameValuePair.valueType))]
+    [InlineData(typeof(ITS_Application.App_TLC_FIQ_CommunicationPDU.RequestData.requestType))]
+    [InlineData(typeof(ITS_Application.ClientDispatcher.DataRequest.dataTypeType))]
+    [InlineData(typeof(ITS_Application.DSRC.IntersectionAccessPoint))]
+    [InlineData(typeof(ITS_Application.DSRC.LaneDataAttribute))]
+    [InlineData(typeof(ITS_Application.DSRC.NodeListXY))]
     [InlineData(typeof(ITS_Application.DSRC.RestrictionUserType))]
     [InlineData(typeof(ITS_Application.GEONETWORK.ItsXferGnDestination))]
     [InlineData(typeof(ITS_Application.ITS_XFER.ItsXferPayload))]
@@ -18,6 +25,12 @@ public class ChoiceEqualityTests
     [InlineData(typeof(ITS_Application.ITS_XFER_Gateway.ItsXferGatewaySensorRequest))]
     [InlineData(typeof(ITS_Application.ITSaid0v0.Ext2))]
     [InlineData(typeof(ITS_Application.ITSaid0v0.VarLengthNumber))]
+    [InlineData(typeof(ITS_Application.ITSldm.DataContainer))]
+    [InlineData(typeof(ITS_Application.ITSldm.GeometricArea))]
+    [InlineData(typeof(ITS_Application.ITSldm.ReferenceValue))]
+    [InlineData(typeof(ITS_Application.IVI.VehicleCharacteristicsFixValues))]
+    [InlineData(typeof(ITS_Application.IVI.VehicleCharacteristicsRanges.limitsType))]
+    [InlineData(typeof(ITS_Application.ReportingAndMonitoring.Location))]
     public void Unselected_choices_are_equal_and_hash_alike(Type type)
     {
         object a = Activator.CreateInstance(type)!, b = Activator.CreateInstance(type)!;
