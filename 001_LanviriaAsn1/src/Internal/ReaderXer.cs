@@ -812,8 +812,9 @@ namespace Lanviria.Asn1.Internal
         return b1;
       }
 
-      // 0x80 to 0xBF are continuation bytes and cannot start a sequence.
-      if (b1 <= 0xBF)         // No UTF-8 continuations at start!
+      // 0x80 to 0xBF are continuation bytes and cannot start a sequence; 0xC0 and 0xC1 start
+      // only overlong forms.
+      if (b1 <= 0xC1)         // No UTF-8 continuations at start!
       {
         throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF8_invalid_octet_sequence);
       }
@@ -822,7 +823,6 @@ namespace Lanviria.Asn1.Internal
       int b3;
       int b4;
 
-      // Overlong two-byte forms such as C0 80 are not rejected here and decode to their value.
       if (b1 <= 0xDF)         // 2 bytes if 110xxxxx 10xxxxxx
       {
         _char = b1 & 0x1F;
@@ -858,6 +858,11 @@ namespace Lanviria.Asn1.Internal
         }
 
         _char = (_char << 6) | (b2 & 0x3F);
+
+        if (_char < 0x800)
+        {
+          throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF8_invalid_octet_sequence);
+        }
 
         // Encoded surrogates, ED A0 80 to ED BF BF, are rejected so that only the reader itself
         // produces surrogate units.
@@ -906,7 +911,7 @@ namespace Lanviria.Asn1.Internal
       _char = (_char << 6) | (b4 & 0x3F);
 
       if ((_char >= 0xD800 && _char <= 0xDFFF) ||
-          _char < 0 || _char > 0x10FFFF)
+          _char < 0x10000 || _char > 0x10FFFF)
       {
         throw new Asn1InvalidEncodingException(ExceptionDescriptor._UTF16_invalid_character_sequence);
       }
