@@ -187,5 +187,16 @@ namespace Lanviria.Asn1.Tests
             dec.SkipUnknownExtensions(present, count);
             Assert.Equal(-5, dec.DecodeUnconstrainedInteger());
         }
+
+        // A fixed-size named-bit string stored longer than its size, with no set bit past it,
+        // is sent in exactly the size's bits.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FixedSizeNamedBitsStoredLonger(bool aligned)
+        {
+            var bits = new BitStringWithNamedBits(new byte[] { 0xA4, 0x00 }, 16);
+            Assert.Equal("A4", Convert.ToHexString(Encode(aligned, e => e.EncodeBitStringWithNamedBits(bits, 6))));
+        }
     }
 }
