@@ -16,6 +16,14 @@ namespace Lanviria.Asn1.Tests
             Assert.Equal("101209000000Z", time.StringValue);
         }
 
+        [Fact]
+        public void UtcTimeFieldSetValueKeepsItsZone()
+        {
+            var time = new UTCTime("2001011000+0200");
+            time.DateTime = new DateTime(2020, 1, 1, 11, 0, 0);
+            Assert.Equal(TimeSpan.FromHours(2), time.TimeSpan);
+        }
+
         // Arcs count from 1, and the first subidentifier holds arcs 1 and 2.
         [Fact]
         public void RelativeOidStartsAtTheGivenArc()
