@@ -8,7 +8,7 @@ namespace Geo.Common.Lib.Helpers
     /// </summary>
     public class DistanceCandidate
     {
-        public double InlineDistanInlineMeters { get; set; }
+        public double InlineMeters { get; set; }
         public double CrosslineMeters { get; set; }
         public NodeInformation Node { get; set; }
         public int Position { get; set; }

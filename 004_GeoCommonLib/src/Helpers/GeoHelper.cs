@@ -66,12 +66,12 @@ namespace Geo.Common.Lib.Helpers
         /// </summary>
         public static double GetDistance(GeoPoint center, GeoPoint location)
         {
-            var lngl1 = center.Latitude * DegreesToRadians;
-            var lng2 = location.Latitude * DegreesToRadians;
-            var lngd = ((location.Latitude - center.Latitude) * DegreesToRadians) / 2;
-            var lngy = ((location.Longitude - center.Longitude) * DegreesToRadians) / 2;
+            var lat1 = center.Latitude * DegreesToRadians;
+            var lat2 = location.Latitude * DegreesToRadians;
+            var halfDLat = ((location.Latitude - center.Latitude) * DegreesToRadians) / 2;
+            var halfDLon = ((location.Longitude - center.Longitude) * DegreesToRadians) / 2;
 
-            var a = Math.Sin(lngd) * Math.Sin(lngd) + Math.Cos(lngl1) * Math.Cos(lng2) * Math.Sin(lngy) * Math.Sin(lngy);
+            var a = Math.Sin(halfDLat) * Math.Sin(halfDLat) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Sin(halfDLon) * Math.Sin(halfDLon);
             var c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
             return c * EarthRadius * 100;
         }
@@ -209,16 +209,16 @@ namespace Geo.Common.Lib.Helpers
             var lat1 = startPoint.Latitude * DegreesToRadians;
             var lon1 = startPoint.Longitude * DegreesToRadians;
             // Angular distance in radians, the distance divided by the earth radius in cm.
-            var distCm = dist/EarthRadiusInCm;
+            var angularDistance = dist/EarthRadiusInCm;
             var currentHeading = (heading) * DegreesToRadians;
 
-            var lat2 = Math.PI / 2 - Math.Acos(Math.Sin(lat1) * Math.Cos(distCm) + Math.Cos(lat1) * Math.Sin(distCm) * Math.Cos(currentHeading));
-            var lon = (Math.Cos(distCm) - Math.Sin(lat1) * Math.Sin(lat2)) / (Math.Cos(lat1) * Math.Cos(lat2));
-            var lat3 = Math.Sin(currentHeading) * Math.Sin(distCm) / Math.Cos(lat2);
-            var lon2 = Math.Atan2(lat3, lon);
-            var lon4 = (lon1 + lon2 + Math.PI) % (2 * Math.PI) - Math.PI;
+            var lat2 = Math.PI / 2 - Math.Acos(Math.Sin(lat1) * Math.Cos(angularDistance) + Math.Cos(lat1) * Math.Sin(angularDistance) * Math.Cos(currentHeading));
+            var cosDLon = (Math.Cos(angularDistance) - Math.Sin(lat1) * Math.Sin(lat2)) / (Math.Cos(lat1) * Math.Cos(lat2));
+            var sinDLon = Math.Sin(currentHeading) * Math.Sin(angularDistance) / Math.Cos(lat2);
+            var dLon = Math.Atan2(sinDLon, cosDLon);
+            var lon2 = (lon1 + dLon + Math.PI) % (2 * Math.PI) - Math.PI;
 
-            return new GeoPoint(lon4 * RadiansToDegrees, lat2 * RadiansToDegrees);
+            return new GeoPoint(lon2 * RadiansToDegrees, lat2 * RadiansToDegrees);
         }
 
         public static List<ApproachBox> ReferencePointIsWithinBox(GeoPoint reference, List<ApproachBox> approachBoxes)
