@@ -4,7 +4,7 @@ namespace Priotalker.Data
 {
     public class HeadingService
     {
-        public double data;
+        public double heading;
 
         /// <summary>
         /// Starting twice is avoided by the IsMonitoring check, so the handler is attached only
@@ -29,11 +29,11 @@ namespace Priotalker.Data
 
         void Compass_ReadingChanged(object sender, CompassChangedEventArgs e)
         {
-            // A reading of exactly 0 is ignored, so data keeps the last nonzero heading, and due
+            // A reading of exactly 0 is ignored, so heading keeps the last nonzero reading, and due
             // north is never stored.
             if (e.Reading.HeadingMagneticNorth != 0)
             {
-                data = e.Reading.HeadingMagneticNorth;
+                heading = e.Reading.HeadingMagneticNorth;
             }
         }
     }

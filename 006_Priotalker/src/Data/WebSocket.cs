@@ -431,28 +431,28 @@ namespace Priotalker.Data
                         else if (messageType == InfoContainer.Types.MessageType.New || messageType == InfoContainer.Types.MessageType.Update)
                         {
                             var staticEventMetadata = eventContainer.ContentContainer.EventInfo.StaticEventMetadata;
-                            //Create new trafficlightinformation object for each sign
-                            MatrixSign trafficLightInformation = new MatrixSign();
+                            //Create new matrixSign object for each sign
+                            MatrixSign matrixSign = new MatrixSign();
                             //To which signboard does it belong
                             if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationUpstream)
                             {
-                                trafficLightInformation = MatrixSignsFuture;
+                                matrixSign = MatrixSignsFuture;
 
                             }
                             else if (staticEventMetadata.RoadConfiguration.RoadConfigLocation == RoadConfiguration.Types.RoadConfigLocation.LocationDownstream)
                             {
-                                trafficLightInformation = MatrixSignsCurrent;
+                                matrixSign = MatrixSignsCurrent;
                             }
                             //if new or update sign is defined than clear dictionary
-                            if (trafficLightInformation.AmountMatrixSigns != staticEventMetadata.LaneInfo.MaxLaneId)
+                            if (matrixSign.AmountMatrixSigns != staticEventMetadata.LaneInfo.MaxLaneId)
                             {
-                                trafficLightInformation.SignStatus = new Dictionary<int, string>();
+                                matrixSign.SignStatus = new Dictionary<int, string>();
                             }
-                            string img = MatrixService.GetMatrixSignImage(trafficLightInformation, message);
+                            string img = MatrixService.GetMatrixSignImage(matrixSign, message);
                             var keyId = staticEventMetadata.LaneInfo.LaneId;
-                            trafficLightInformation.SignStatus[keyId] = img;
-                            trafficLightInformation.AmountMatrixSigns = staticEventMetadata.LaneInfo.MaxLaneId;
-                            trafficLightInformation.Location = eventContainer.ContentContainer.EventInfo.Location;
+                            matrixSign.SignStatus[keyId] = img;
+                            matrixSign.AmountMatrixSigns = staticEventMetadata.LaneInfo.MaxLaneId;
+                            matrixSign.Location = eventContainer.ContentContainer.EventInfo.Location;
                         }
                         else
                         {

@@ -18,7 +18,7 @@ namespace Priotalker.Shared
         /// </summary>
         public int Speed { get; private set; }
         public int SpeedIos => Speed;
-        public int Heading => (int)headingService.data;
+        public int Heading => (int)headingService.heading;
         /// <summary>
         /// Accuracy of the last fix in metres.
         /// </summary>
