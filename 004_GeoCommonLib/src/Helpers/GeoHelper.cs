@@ -7,7 +7,7 @@ namespace Geo.Common.Lib.Helpers
         private const double DegreesToRadians = 0.017453292519943295;
         private const double RadiansToDegrees = 57.29577951308232;
         private const double EarthRadius = 6371000;
-        private const double EarthRadiusInCm = 6371000*100;
+        private const double EarthRadiusInCm = EarthRadius*100;
         private const double FieldOfView = 60;
         private const double metersPerDegreeOfLatitude = 111319.5;
         /// <summary>
@@ -246,9 +246,7 @@ namespace Geo.Common.Lib.Helpers
      
             var latIncrement = ToLatitudeIncrement(gpsQuality);
             var lonIncrement = ToLongitudeIncrement(reference.Latitude, gpsQuality);
-            var pp  = reference.Longitude >= topLeft.Longitude - lonIncrement && reference.Longitude <= bottomRight.Longitude + lonIncrement && reference.Latitude <= topLeft.Latitude + latIncrement && reference.Latitude >= bottomRight.Latitude - latIncrement;
-            
-            return pp;
+            return reference.Longitude >= topLeft.Longitude - lonIncrement && reference.Longitude <= bottomRight.Longitude + lonIncrement && reference.Latitude <= topLeft.Latitude + latIncrement && reference.Latitude >= bottomRight.Latitude - latIncrement;
         }
 
         public static double GetDistanceToSegmentInMeters(GeoPoint reference, GeoPoint p1, GeoPoint p2) => GetDistanceToSegmentInCentimeters(reference, p1, p2) / 100;
@@ -335,7 +333,7 @@ namespace Geo.Common.Lib.Helpers
 
         private static double ToRad(double degrees)
         {
-            return degrees * (Math.PI / 180);
+            return degrees * DegreesToRadians;
         }
 
         private static double ToDegrees(double radians)

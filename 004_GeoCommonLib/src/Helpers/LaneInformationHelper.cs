@@ -27,10 +27,9 @@ namespace Geo.Common.Lib.Helpers
                 return remainingLength;
 
             // Sums the segments before the match.
-            double distanceInMeters = remainingRouteSegments.GetRange(0, matchingRoutIndex)
-                                                            .Sum(segment => segment.LengthInMeters)
-                                      + remainingLength;
-            return distanceInMeters;
+            return remainingRouteSegments.GetRange(0, matchingRoutIndex)
+                                         .Sum(segment => segment.LengthInMeters)
+                   + remainingLength;
         }
 
         /// <summary>
@@ -61,10 +60,9 @@ namespace Geo.Common.Lib.Helpers
             if (matchingRoutIndex < 1)
                 return remainingLength;
 
-            double distanceInMeters = remainingRouteSegments.GetRange(0, matchingRoutIndex)
-                                                            .Sum(segment => segment.LengthInMeters)
-                                      + remainingLength;
-            return distanceInMeters;
+            return remainingRouteSegments.GetRange(0, matchingRoutIndex)
+                                         .Sum(segment => segment.LengthInMeters)
+                   + remainingLength;
         }
     }
 }

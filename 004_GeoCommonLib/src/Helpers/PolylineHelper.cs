@@ -94,7 +94,7 @@ public static class PolylineHelper
 				break;
 
 			latchange += (sum & 1) == 1 ? ~(sum >> 1) : sum >> 1;
-			double lat = Convert.ToDouble(latchange) / 1E5;
+			double lat = latchange / 1E5;
 
 			sum = 0;
 			shifter = 0;
@@ -109,7 +109,7 @@ public static class PolylineHelper
 				break;
 
 			lngchange += (sum & 1) == 1 ? ~(sum >> 1) : sum >> 1;
-			double lng = Convert.ToDouble(lngchange) / 1E5;
+			double lng = lngchange / 1E5;
 
 			// GeoPoint takes longitude first, while the stream stores latitude first.
 			var geoPoint = new GeoPoint(lng, lat);
