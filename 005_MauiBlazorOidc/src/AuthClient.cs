@@ -42,8 +42,7 @@ public class AuthClient : IAuthClient
     #region IAuthClient
     public async Task<LoginResult> LoginAsync()
     {
-        var loginResult = await _oidcClient.LoginAsync();
-        return loginResult;
+        return await _oidcClient.LoginAsync();
     }
     /// <summary>
     /// The end-session request goes to Authority followed by LogoutUrl, so LogoutUrl must be a path
@@ -89,9 +88,7 @@ public class AuthClient : IAuthClient
             }
         };
 
-        var idTokenValidation = await jwtValidator.ValidateAsync(identityToken, oidcOptions);
-
-        return idTokenValidation;
+        return await jwtValidator.ValidateAsync(identityToken, oidcOptions);
     }
     /// <summary>
     /// Only a successful refresh is written to the store; on error the stored tokens are left as
@@ -116,8 +113,7 @@ public class AuthClient : IAuthClient
     }
     public async Task<UserInfoResult> GetUserInfoAsync(string accessToken)
     {
-        var userInfo = await _oidcClient.GetUserInfoAsync(accessToken);
-        return userInfo;
+        return await _oidcClient.GetUserInfoAsync(accessToken);
     }
     /// <summary>
     /// Returns a principal with an empty identity when there are no usable tokens or the identity

@@ -45,7 +45,7 @@ public class SecureStorageTokenStore : ITokenStore
             var json = await _secureStorage.GetAsync(GetKey("Claims"));
             if (string.IsNullOrEmpty(json))
                 return new List<ClaimPair>();
-            var response = await Task.FromResult(JsonSerializer.Deserialize<IEnumerable<ClaimPair>>(json));
+            var response = JsonSerializer.Deserialize<IEnumerable<ClaimPair>>(json);
             return response ?? new List<ClaimPair>();
         }
         catch
