@@ -24,9 +24,9 @@ namespace Priotalker.Data
                 {
                     // First() throws on an empty direction list; the catch then leaves both
                     // directions unset.
-                    _restrictedAccessModel.restrictedDirection = getDirection(_restrictedZone.RestrictedDirection.Direction.First<Maneuver.Types.Direction>());
+                    _restrictedAccessModel.restrictedDirection = getDirection(_restrictedZone.RestrictedDirection.Direction.First());
                     // Assumes SuggestedDirection is present whenever RestrictedDirection is.
-                    _restrictedAccessModel.suggestedDirection = getDirection(_restrictedZone.SuggestedDirection.Direction.First<Maneuver.Types.Direction>());
+                    _restrictedAccessModel.suggestedDirection = getDirection(_restrictedZone.SuggestedDirection.Direction.First());
                 }
                 _restrictedAccessModel.restrictionClass = getRestrictionClass(_restrictedZone.RestrictionType);
                 _restrictedAccessModel.Id = _restrictedZone.RestrictionId;

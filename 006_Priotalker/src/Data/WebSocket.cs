@@ -344,9 +344,8 @@ namespace Priotalker.Data
         {
 
             DistanceDeviceModel distanceDeviceModel = new DistanceDeviceModel();
-            var locations = this.TrafficLightLocations;
             distanceDeviceModel.Device = TrafficLights.VRIID;
-            var distance = getClosestStopLine(locations);
+            var distance = getClosestStopLine(TrafficLightLocations);
             if (TrafficLights.DistanceDevice == null || TrafficLights.VRIID != TrafficLights.DistanceDevice.Device || distance <= TrafficLights.DistanceDevice.Distance)
             {
                 distanceDeviceModel.Distance = distance;
