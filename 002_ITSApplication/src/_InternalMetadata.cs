@@ -48,47 +48,47 @@ namespace ITS_Application
         {
             // Termination (DENM_PDU_Descriptions/Termination.cs)
             public static readonly int[] SortedEnum0 = { 0, 1 };
-            // AltitudeConfidence (ITS_Container/ITS_Container.2.cs)
+            // AltitudeConfidence (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum1 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
-            // RelevanceDistance (ITS_Container/ITS_Container.3.cs)
+            // RelevanceDistance (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum2 = { 0, 1, 2, 3, 4, 5, 6, 7 };
-            // RelevanceTrafficDirection (ITS_Container/ITS_Container.3.cs)
+            // RelevanceTrafficDirection (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum3 = { 0, 1, 2, 3 };
-            // RoadType (ITS_Container/ITS_Container.3.cs)
+            // RoadType (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum4 = { 0, 1, 2, 3 };
-            // RequestResponseIndication (ITS_Container/ITS_Container.3.cs)
+            // RequestResponseIndication (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum5 = { 0, 1 };
-            // HardShoulderStatus (ITS_Container/ITS_Container.2.cs)
+            // HardShoulderStatus (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum6 = { 0, 1, 2 };
-            // TrafficRule (ITS_Container/ITS_Container.3.cs)
+            // TrafficRule (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum7 = { 0, 1, 2, 3 };
             public static readonly int[] SortedExtensionEnum7 = { };
             public const int UnknownExtensionEnum7 = -1;
-            // PositioningSolutionType (ITS_Container/ITS_Container.3.cs)
+            // PositioningSolutionType (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum8 = { 0, 1, 2, 3, 4, 5 };
             public static readonly int[] SortedExtensionEnum8 = { };
             public const int UnknownExtensionEnum8 = -1;
-            // StationarySince (ITS_Container/ITS_Container.3.cs)
+            // StationarySince (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum9 = { 0, 1, 2, 3 };
-            // DangerousGoodsBasic (ITS_Container/ITS_Container.2.cs)
+            // DangerousGoodsBasic (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum10 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
-            // DriveDirection (ITS_Container/ITS_Container.2.cs)
+            // DriveDirection (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum11 = { 0, 1, 2 };
-            // VehicleLengthConfidenceIndication (ITS_Container/ITS_Container.3.cs)
+            // VehicleLengthConfidenceIndication (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum12 = { 0, 1, 2, 3, 4 };
-            // CurvatureConfidence (ITS_Container/ITS_Container.2.cs)
+            // CurvatureConfidence (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum13 = { 0, 1, 2, 3, 4, 5, 6, 7 };
-            // CurvatureCalculationMode (ITS_Container/ITS_Container.2.cs)
+            // CurvatureCalculationMode (ITS_Container/Enums.cs)
             public static readonly int[] SortedEnum14 = { 0, 1, 2 };
             public static readonly int[] SortedExtensionEnum14 = { };
             public const int UnknownExtensionEnum14 = -1;
-            // YawRateConfidence (ITS_Container/ITS_Container.3.cs)
+            // YawRateConfidence (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum15 = { 0, 1, 2, 3, 4, 5, 6, 7, 8 };
-            // ProtectedZoneType (ITS_Container/ITS_Container.3.cs)
+            // ProtectedZoneType (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum16 = { 0 };
             public static readonly int[] SortedExtensionEnum16 = { };
             public const int UnknownExtensionEnum16 = -1;
-            // VehicleRole (ITS_Container/ITS_Container.3.cs)
+            // VehicleRole (ITS_Container/EnumsPToY.cs)
             public static readonly int[] SortedEnum17 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
             // MovementPhaseState (DSRC/Enums.cs)
             public static readonly int[] SortedEnum18 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
@@ -154,15 +154,15 @@ namespace ITS_Application
             public static readonly int[] SortedEnum42 = { 0, 1, 2, 3, 4, 5, 6, 7 };
             public static readonly int[] SortedExtensionEnum42 = { };
             public const int UnknownExtensionEnum42 = -1;
-            // PtvRequestType (AddGrpC/AddGrpC.2.cs)
+            // PtvRequestType (AddGrpC/SignalHeadLocation.cs)
             public static readonly int[] SortedEnum43 = { 0, 1, 2, 3, 4 };
             public static readonly int[] SortedExtensionEnum43 = { };
             public const int UnknownExtensionEnum43 = -1;
-            // ExceptionalCondition (AddGrpC/AddGrpC.2.cs)
+            // ExceptionalCondition (AddGrpC/SignalHeadLocation.cs)
             public static readonly int[] SortedEnum44 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 };
             public static readonly int[] SortedExtensionEnum44 = { };
             public const int UnknownExtensionEnum44 = -1;
-            // EmissionType (AddGrpC/AddGrpC.2.cs)
+            // EmissionType (AddGrpC/SignalHeadLocation.cs)
             public static readonly int[] SortedEnum45 = { 0, 1, 2, 3, 4, 5 };
             public static readonly int[] SortedExtensionEnum45 = { };
             public const int UnknownExtensionEnum45 = -1;
@@ -192,43 +192,43 @@ namespace ITS_Application
             public static readonly int[] SortedEnum57 = { 0, 1, 2, 3, 4, 5, 6, 7 };
             // cmdType (ITS_XFER_Gateway/ItsXferLogger.cs)
             public static readonly int[] SortedEnum58 = { 0, 1, 2, 3, 4 };
-            // DataObjectType (ITSldm/ITSldm.5.cs)
+            // DataObjectType (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum59 = { 0, 1 };
             public static readonly int[] SortedExtensionEnum59 = { };
             public const int UnknownExtensionEnum59 = -1;
-            // AuthorizationResult (ITSldm/ITSldm.4.cs)
+            // AuthorizationResult (ITSldm/AuthorizationResultAndComparisonOperators.cs)
             public static readonly int[] SortedEnum60 = { 0, 1, 2, 3 };
-            // RevocationReason (ITSldm/ITSldm.5.cs)
+            // RevocationReason (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum61 = { 0, 1 };
-            // RevocationResult (ITSldm/ITSldm.5.cs)
+            // RevocationResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum62 = { 0, 1, 2 };
-            // RegisterDataProviderResult (ITSldm/ITSldm.5.cs)
+            // RegisterDataProviderResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum63 = { 0, 1 };
-            // DeregisterDataProviderAck (ITSldm/ITSldm.5.cs)
+            // DeregisterDataProviderAck (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum64 = { 0, 1 };
-            // UpdateDataProviderResult (ITSldm/ITSldm.5.cs)
+            // UpdateDataProviderResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum65 = { 0, 1, 2 };
-            // DeleteDataProviderResult (ITSldm/ITSldm.5.cs)
+            // DeleteDataProviderResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum66 = { 0, 1 };
-            // RegisterDataConsumerResult (ITSldm/ITSldm.5.cs)
+            // RegisterDataConsumerResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum67 = { 0, 1, 2 };
-            // DeregisterDataConsumerAck (ITSldm/ITSldm.5.cs)
+            // DeregisterDataConsumerAck (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum68 = { 0, 1 };
             // resultType (App_Rsu_CommunicationPDU/DenmResponse.cs)
             public static readonly int[] SortedEnum69 = { 0, 1, 2, 3, 4 };
             // resultType (App_Rsu_CommunicationPDU/BTP_Data_response.cs)
             public static readonly int[] SortedEnum70 = { 0, 1, 2, 3, 4 };
-            // ComparisonOperators (ITSldm/ITSldm.4.cs)
+            // ComparisonOperators (ITSldm/AuthorizationResultAndComparisonOperators.cs)
             public static readonly int[] SortedEnum71 = { 0, 1, 2, 3, 4, 5, 6, 7 };
-            // LogicalOperators (ITSldm/ITSldm.5.cs)
+            // LogicalOperators (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum72 = { 0, 1 };
-            // OrderingDirection (ITSldm/ITSldm.5.cs)
+            // OrderingDirection (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum73 = { 0, 1 };
-            // SubscribeDataobjectsResult (ITSldm/ITSldm.5.cs)
+            // SubscribeDataobjectsResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum74 = { 0, 1, 2, 3, 4, 5, 6, 7 };
-            // UnsubscribeDataobjectsResult (ITSldm/ITSldm.5.cs)
+            // UnsubscribeDataobjectsResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum75 = { 0, 1 };
-            // RequestedDataObjectsResult (ITSldm/ITSldm.5.cs)
+            // RequestedDataObjectsResult (ITSldm/Enums.cs)
             public static readonly int[] SortedEnum76 = { 0, 1, 2, 3, 4, 5 };
             // resultType (Rsu_ConfigurationPDU/Rsu_Configuration_response.cs)
             public static readonly int[] SortedEnum77 = { 0, 1, 2, 3, 4 };
@@ -262,9 +262,9 @@ namespace ITS_Application
             public static readonly int[] SortedEnum91 = { 0, 1 };
             // resultType (ParkingData/ParkingDataResponseData.cs)
             public static readonly int[] SortedEnum92 = { 0, 1, 2, 3, 4 };
-            // TimeType (ParkingData/ParkingData.2.cs)
+            // TimeType (ParkingData/DataRequestTypeAndTimeType.cs)
             public static readonly int[] SortedEnum93 = { 0, 1, 2, 3, 4 };
-            // DataRequestType (ParkingData/ParkingData.2.cs)
+            // DataRequestType (ParkingData/DataRequestTypeAndTimeType.cs)
             public static readonly int[] SortedEnum94 = { 0, 1, 2 };
             // VehicleType (FloatingCarData/enums.cs)
             public static readonly int[] SortedEnum95 = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 15, 16, 17, 255 };
