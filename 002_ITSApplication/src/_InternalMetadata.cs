@@ -166,13 +166,13 @@ namespace ITS_Application
             public static readonly int[] SortedEnum45 = { 0, 1, 2, 3, 4, 5 };
             public static readonly int[] SortedExtensionEnum45 = { };
             public const int UnknownExtensionEnum45 = -1;
-            // ItsXferTransportType (GEONETWORK/enitis.cs)
+            // ItsXferTransportType (GEONETWORK/Enums.cs)
             public static readonly int[] SortedEnum46 = { 0, 1, 2, 3, 4 };
-            // ItsXferGnChannel (GEONETWORK/enitis.cs)
+            // ItsXferGnChannel (GEONETWORK/Enums.cs)
             public static readonly int[] SortedEnum47 = { 0, 1, 2, 3, 4, 5, 6 };
-            // ItsXferAreaShape (GEONETWORK/enitis.cs)
+            // ItsXferAreaShape (GEONETWORK/Enums.cs)
             public static readonly int[] SortedEnum48 = { 0, 1, 2 };
-            // ItsXferSecurityData (GEONETWORK/enitis.cs)
+            // ItsXferSecurityData (GEONETWORK/Enums.cs)
             public static readonly int[] SortedEnum49 = { 0, 1, 2, 3 };
             // ItsXferErrorCause (ITS_XFER/ITS_XFER.cs)
             public static readonly int[] SortedEnum50 = { 0, 1, 2, 3 };
