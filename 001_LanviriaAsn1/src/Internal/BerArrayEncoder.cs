@@ -609,8 +609,8 @@ namespace Lanviria.Asn1.Internal
             // Normal numbers get the hidden leading 1 restored and an exponent adjusted so that
             // the value equals f * 2^e with f an integer. For 1.0, e = 1023 - 1075 = -52 and f =
             // 2^52, which the shift loop below reduces to f = 1, e = 0.
-            long e = (bits & (long)0x7FF0000000000000L) >> 52;
-            long f = (bits & (long)0x000FFFFFFFFFFFFFL);
+            long e = (bits & 0x7FF0000000000000L) >> 52;
+            long f = (bits & 0x000FFFFFFFFFFFFFL);
             if (e > 0)
             {
                 f |= 0x0010000000000000L;
@@ -680,7 +680,7 @@ namespace Lanviria.Asn1.Internal
 
         public int EncodeDecimal(decimal value)
         {
-            if (value == (decimal)0)
+            if (value == 0)
                 if ((decimal.GetBits(value)[3] & 0x80000000) == 0)
                 {
                     return 0;
@@ -731,7 +731,7 @@ namespace Lanviria.Asn1.Internal
             // Write type
             if (Index <= Begin)
                 ChangeBuffer();
-            Buffer[--Index] = (byte)3;
+            Buffer[--Index] = 3;
             return length + 1;
         }
 
@@ -749,7 +749,7 @@ namespace Lanviria.Asn1.Internal
             {
                 if (Index <= Begin)
                     ChangeBuffer();
-                Buffer[--Index] = (byte)0;
+                Buffer[--Index] = 0;
                 return 1;
             }
 

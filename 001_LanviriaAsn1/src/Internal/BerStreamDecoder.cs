@@ -863,7 +863,7 @@ namespace Lanviria.Asn1.Internal {
             if (tag > 0xFFFF)
                 result.Add((byte)(tag >> 16));
             if (tag > 0xFF)
-                result.Add((byte)(((uint)tag) >> 8));
+                result.Add((byte)(tag >> 8));
             result.Add((byte)tag);
             int len = Length;
             if (len <= 127)
@@ -904,7 +904,7 @@ namespace Lanviria.Asn1.Internal {
                 {
                     FirstTagByte = GetOctet();
                     result.Add(FirstTagByte);
-                    Tag = (uint)FirstTagByte;
+                    Tag = FirstTagByte;
                     if ((Tag & 0x1F) == 0x1F)
                     {
                         int tagBytes = 0;

@@ -109,7 +109,7 @@ namespace Lanviria.Asn1.Internal
             {
                 return (T)source.Copy();
             }
-            return (T)null;
+            return null;
         }
     }
 }

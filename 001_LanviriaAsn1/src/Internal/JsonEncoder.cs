@@ -379,7 +379,7 @@ namespace Lanviria.Asn1.Internal
                 EncodeOctetString(value.Buffer);
                 EncodeSeparator();
                 EncodeKey("length");
-                EncodeInt((int)value.Length);
+                EncodeInt(value.Length);
                 EndObject();
             }
         }
@@ -402,7 +402,7 @@ namespace Lanviria.Asn1.Internal
                 EncodeOctetString(value);
                 EncodeSeparator();
                 EncodeKey("length");
-                EncodeInt((int)(8 * value.Length));
+                EncodeInt(8 * value.Length);
                 EndObject();
             }
         }
@@ -429,7 +429,7 @@ namespace Lanviria.Asn1.Internal
             else
             {
                 // Otherwise exactly ceil(length/8) bytes are written from the buffer.
-                int lastBitPos = (int)value.LastOneBitPos();
+                int lastBitPos = value.LastOneBitPos();
                 if (lastBitPos > length)
                     throw new Asn1InvalidDataException(ExceptionDescriptor._sizeConstraint, Details.BadLength(lastBitPos));
                 _textWriter.Write("\"");

@@ -19,7 +19,7 @@ namespace Lanviria.Asn1.Internal
             {
                 if (index == str.Length)
                     throw new Asn1InvalidDataException(ExceptionDescriptor._UTF16_invalid_character_sequence, Lanviria.Asn1.Internal.Details.AtPosition(index - 1));
-                int c2 = (int)str[index++];
+                int c2 = str[index++];
                 // c2 is second utf-16 code unit
                 if (c2 < 0xdc00 || c2 > 0xdfff)
                     throw new Asn1InvalidDataException(ExceptionDescriptor._UTF16_invalid_character_sequence, Lanviria.Asn1.Internal.Details.AtPosition(index - 1));

@@ -474,7 +474,7 @@ namespace Lanviria.Asn1.Internal
         {
             if (value < 0L)
                 return 64;
-            return value <= (long)uint.MaxValue ? OidUtils.NumBits((int)value) : 32 + OidUtils.NumBits((int)(value >> 32));
+            return value <= uint.MaxValue ? OidUtils.NumBits((int)value) : 32 + OidUtils.NumBits((int)(value >> 32));
         }
 
         private static int NumBits(int value)
@@ -484,12 +484,12 @@ namespace Lanviria.Asn1.Internal
             int num = 0;
             if (value > 0)
             {
-                if (value > (int)ushort.MaxValue)
+                if (value > ushort.MaxValue)
                 {
                     value >>= 16;
                     num += 16;
                 }
-                if (value > (int)byte.MaxValue)
+                if (value > byte.MaxValue)
                 {
                     value >>= 8;
                     num += 8;
@@ -508,15 +508,15 @@ namespace Lanviria.Asn1.Internal
             // 268435455 is the 28-bit word mask; the carry ripples toward the more significant
             // words at lower indexes.
             long num1 = digits & (long)268435455;
-            long num2 = (long)magnitude[mbeg + mlen - 1] + num1;
-            magnitude[mbeg + mlen - 1] = (int)(num2 & (long)268435455);
+            long num2 = magnitude[mbeg + mlen - 1] + num1;
+            magnitude[mbeg + mlen - 1] = (int)(num2 & 268435455);
             long num3 = num2 >> 28;
             if (num3 != 0L)
             {
                 for (int index = mlen - 2; index >= 0; --index)
                 {
                     long num4 = magnitude[mbeg + index] + num3;
-                    magnitude[mbeg + index] = (int)(num4 & (long)268435455);
+                    magnitude[mbeg + index] = (int)(num4 & 268435455);
                     num3 = num4 >> 28;
                     if (num3 == 0L)
                         break;
@@ -532,7 +532,7 @@ namespace Lanviria.Asn1.Internal
             {
                 // Multiplies the whole magnitude by 10^8 before adding the next 8 decimal digits.
                 long num2 = magnitude[mbeg + index] * 100000000L + num1;
-                magnitude[mbeg + index] = (int)(num2 & (long)268435455);
+                magnitude[mbeg + index] = (int)(num2 & 268435455);
                 num1 = num2 >> 28;
             }
             OidUtils.Add(magnitude, mbeg, mlen, digits);
@@ -555,7 +555,7 @@ namespace Lanviria.Asn1.Internal
         {
             long num = 0;
             for (int index = start; index < end; ++index)
-                num = num * 10L + ((int)value[index] - 48);
+                num = num * 10L + (value[index] - 48);
             return num;
         }
         internal static string EncodedOidToString(byte[] value, bool relative, char sep)

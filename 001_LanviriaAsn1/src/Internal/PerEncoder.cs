@@ -3732,7 +3732,7 @@ namespace Lanviria.Asn1.Internal
 		/// <returns></returns>
         public int EncodeBitStringWithNamedBits(BitStringWithNamedBits val, int length)
         {
-            int startOutPos = (int)_out.BitsWritten();
+            int startOutPos = _out.BitsWritten();
             int valLength = val.Length;
 
             if (length == 0)
@@ -4271,7 +4271,7 @@ namespace Lanviria.Asn1.Internal
                     Details.BadLength(val.Length));
 
             int length = val.Length;
-            int startOutPos = (int)_out.BitsWritten();
+            int startOutPos = _out.BitsWritten();
 
             if (ub < int64K)
             {
@@ -4575,7 +4575,7 @@ namespace Lanviria.Asn1.Internal
 
         public int Encode4ByteString(int[] val, long minChar, long maxChar)
         {
-            int startOutPos = (int)_out.BitsWritten();
+            int startOutPos = _out.BitsWritten();
             int length = val.Length;
             int start = 0, block_len;
 
@@ -4634,7 +4634,7 @@ namespace Lanviria.Asn1.Internal
                     Details.BadLength(val.Length));
             }
 
-            int startOutPos = (int)_out.BitsWritten();
+            int startOutPos = _out.BitsWritten();
 
             if (len < int64K)
             {

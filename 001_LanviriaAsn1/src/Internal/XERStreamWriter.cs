@@ -118,7 +118,7 @@ namespace Lanviria.Asn1.Internal
         /// </summary>
         internal override void Write(char c)
         {
-            int codepoint = (int)c;
+            int codepoint = c;
 
             if (this._surrogate)
             {

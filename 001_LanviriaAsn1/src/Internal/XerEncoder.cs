@@ -474,8 +474,8 @@ namespace Lanviria.Asn1.Internal
         // Each byte becomes two hex digits, high nibble first, so 0x3C gives "3C" if the table is
         // uppercase. The position advances by 2 and wraps to 0 at exactly 256, so the flush on
         // wrap still fires.
-        _charBuffer[iCharBufferPosition++] = (char)XERConstants._hexDigits[value[i] >> 4 & 15];
-        _charBuffer[iCharBufferPosition++] = (char)XERConstants._hexDigits[value[i] & 15];
+        _charBuffer[iCharBufferPosition++] = XERConstants._hexDigits[value[i] >> 4 & 15];
+        _charBuffer[iCharBufferPosition++] = XERConstants._hexDigits[value[i] & 15];
 
         if (iCharBufferPosition == 0)
         {
