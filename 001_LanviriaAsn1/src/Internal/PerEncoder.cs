@@ -3221,15 +3221,12 @@ namespace Lanviria.Asn1.Internal
                 ++exp;
             }
 
-            long c1 = mantissa;
-            long c2 = exp;
-
             int nbytes2 = 1;
             int nbytes1 = 1;
 
             // Counts the exponent octets as a two's-complement number. One octet covers -128..127,
             // and each further 8 bits adds an octet.
-            long tmp = ((c2 < 0 ? ~c2 : c2) >> 7);
+            long tmp = ((exp < 0 ? ~exp : exp) >> 7);
 
             while (tmp > 0)
             {
@@ -3239,7 +3236,7 @@ namespace Lanviria.Asn1.Internal
 
             // Counts the mantissa octets. The mantissa is positive and odd here, so at least one
             // octet is always needed.
-            tmp = c1 >> 8;
+            tmp = mantissa >> 8;
             while (tmp > 0)
             {
                 ++nbytes2;
