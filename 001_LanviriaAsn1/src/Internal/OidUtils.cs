@@ -314,7 +314,7 @@ namespace Lanviria.Asn1.Internal
                     // Each arc word holds 28 bits; digits*3402>>10 slightly over-estimates decimal
                     // digits times log2(10), so 19 digits give 64 bits and 3 words, keeping this
                     // count identical to ComputeArcStorageSize.
-                    int num3 = (((digits * 3402) >> 10) + 1 + 27) / 28;
+                    int num3 = (((digits * bitsPerDigit) >> 10) + 1 + 27) / 28;
                     // A negative entry marks a multi-word arc whose magnitude lives in hugearcs;
                     // its absolute value is the word count, consumed later in the same order.
                     arcs[num1++] = -num3;
@@ -372,7 +372,7 @@ namespace Lanviria.Asn1.Internal
                     // passes size hugearcs the same.
                     if (!relative && arc_count == 1)
                         ++num1;
-                    int num2 = ((num1 * 3402) >> 10) + 1;
+                    int num2 = ((num1 * bitsPerDigit) >> 10) + 1;
                     ext_count += (num2 + 27) / 28;
                 }
                 ++arc_count;
@@ -505,18 +505,18 @@ namespace Lanviria.Asn1.Internal
 
         private static long Add(int[] magnitude, int mbeg, int mlen, int digits)
         {
-            // 268435455 is the 28-bit word mask; the carry ripples toward the more significant
+            // MASK is the 28-bit word mask; the carry ripples toward the more significant
             // words at lower indexes.
-            long num1 = digits & (long)268435455;
+            long num1 = digits & MASK;
             long num2 = magnitude[mbeg + mlen - 1] + num1;
-            magnitude[mbeg + mlen - 1] = (int)(num2 & 268435455);
+            magnitude[mbeg + mlen - 1] = (int)(num2 & MASK);
             long num3 = num2 >> 28;
             if (num3 != 0L)
             {
                 for (int index = mlen - 2; index >= 0; --index)
                 {
                     long num4 = magnitude[mbeg + index] + num3;
-                    magnitude[mbeg + index] = (int)(num4 & 268435455);
+                    magnitude[mbeg + index] = (int)(num4 & MASK);
                     num3 = num4 >> 28;
                     if (num3 == 0L)
                         break;
@@ -532,7 +532,7 @@ namespace Lanviria.Asn1.Internal
             {
                 // Multiplies the whole magnitude by 10^8 before adding the next 8 decimal digits.
                 long num2 = magnitude[mbeg + index] * 100000000L + num1;
-                magnitude[mbeg + index] = (int)(num2 & 268435455);
+                magnitude[mbeg + index] = (int)(num2 & MASK);
                 num1 = num2 >> 28;
             }
             OidUtils.Add(magnitude, mbeg, mlen, digits);

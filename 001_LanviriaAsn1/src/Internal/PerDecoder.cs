@@ -724,7 +724,7 @@ namespace Lanviria.Asn1.Internal
         private bool Validate => Options.Validate && !_codingContained;
 
         private byte[] buf64K = new byte[int64K];
-        private byte[] buf8K = new byte[8 * 1024];
+        private byte[] buf8K = new byte[int8K];
         private char[] charBuf64K = new char[int64K];
         private int[] intBuf64K = new int[int64K];
 
@@ -895,7 +895,7 @@ namespace Lanviria.Asn1.Internal
                     if ((length & 0x7) > 4)
                         throw new Asn1InvalidEncodingException(ExceptionDescriptor._inval_enc);
                     isLastFragment = (length & 0x7) == 0;
-                    return (length & 0x7) * (16 * 1024);
+                    return (length & 0x7) * int16K;
                 }
             }
             else
@@ -2184,7 +2184,7 @@ namespace Lanviria.Asn1.Internal
             }
             lengths.Add((frag_length + 7) / 8);
             buffers.Add(buf8K);
-            buf8K = new byte[8 * 1024];
+            buf8K = new byte[int8K];
             bool isLastFragment;
             do
             {
@@ -2197,7 +2197,7 @@ namespace Lanviria.Asn1.Internal
                 }
                 lengths.Add((frag_length + 7) / 8);
                 buffers.Add(buf8K);
-                buf8K = new byte[8 * 1024];
+                buf8K = new byte[int8K];
             }
             while (!isLastFragment);
             BitString retVal = new BitString(bit_length);
@@ -2235,7 +2235,7 @@ namespace Lanviria.Asn1.Internal
             }
             lengths.Add((frag_length + 7) / 8);
             buffers.Add(buf8K);
-            buf8K = new byte[8 * 1024];
+            buf8K = new byte[int8K];
             do
             {
                 frag_length = DecodeLength(out isLastFragment);
@@ -2247,7 +2247,7 @@ namespace Lanviria.Asn1.Internal
                 }
                 lengths.Add((frag_length + 7) / 8);
                 buffers.Add(buf8K);
-                buf8K = new byte[8 * 1024];
+                buf8K = new byte[int8K];
             }
             while (!isLastFragment);
             BitString retVal = new BitString(total_length);
