@@ -81,24 +81,24 @@ namespace Lanviria.Asn1.Internal
 			int minutes = 0;
 			int num;
 			// Sign is applied to both hours and minutes so "-0530" yields -5:-30.
-			int num2 = ((str[pos] != '-') ? 1 : (-1));
+			int sign = ((str[pos] != '-') ? 1 : (-1));
 			pos++;
-			int num3 = Convert.ToInt32(str.Substring(pos, 2));
-			if (num3 > 23)
+			int hourField = Convert.ToInt32(str.Substring(pos, 2));
+			if (hourField > 23)
 			{
 				throw new Asn1InvalidDataException(ExceptionDescriptor._time_invalid_format, string.Format("The hour differential in time value \"{0}\" must be between 00 and 23.", str));
 			}
-			int hours = num3 * num2;
+			int hours = hourField * sign;
 			pos += 2;
 			num = nextToken(str, pos);
 			if (num == T_DIGIT)
 			{
-				int num4 = Convert.ToInt32(str.Substring(pos, 2));
-				if (num4 > 59)
+				int minuteField = Convert.ToInt32(str.Substring(pos, 2));
+				if (minuteField > 59)
 				{
 					throw new Asn1InvalidDataException(ExceptionDescriptor._time_invalid_format, string.Format("The minute differential in time value \"{0}\" must be between 00 and 59.", str));
 				}
-				minutes = num4 * num2;
+				minutes = minuteField * sign;
 				pos += 2;
 			}
 			else if (num != T_EOL)
