@@ -79,7 +79,7 @@ namespace Lanviria.Asn1.Internal
 		private static TimeSpan readTimeOffset(string str, ref int pos, bool isUtcTime)
 		{
 			int minutes = 0;
-			int num;
+			int token;
 			// Sign is applied to both hours and minutes so "-0530" yields -5:-30.
 			int sign = ((str[pos] != '-') ? 1 : (-1));
 			pos++;
@@ -90,8 +90,8 @@ namespace Lanviria.Asn1.Internal
 			}
 			int hours = hourField * sign;
 			pos += 2;
-			num = nextToken(str, pos);
-			if (num == T_DIGIT)
+			token = nextToken(str, pos);
+			if (token == T_DIGIT)
 			{
 				int minuteField = Convert.ToInt32(str.Substring(pos, 2));
 				if (minuteField > 59)
@@ -101,13 +101,13 @@ namespace Lanviria.Asn1.Internal
 				minutes = minuteField * sign;
 				pos += 2;
 			}
-			else if (num != T_EOL)
+			else if (token != T_EOL)
 			{
 				throw new Asn1InvalidDataException(ExceptionDescriptor._time_invalid_format, $"Unexpected symbol {str[pos]} at position {pos}");
 			}
 			// UTCTime offsets need both hours and minutes, while GeneralizedTime accepts "+HH"
 			// alone.
-			if (num == T_EOL && isUtcTime)
+			if (token == T_EOL && isUtcTime)
 			{
 				throw new Asn1InvalidDataException(ExceptionDescriptor._time_invalid_format, "Unexpected End Of Line: minutes component of UTC offset is absent in the UTCTime string");
 			}
