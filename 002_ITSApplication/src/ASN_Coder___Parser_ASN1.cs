@@ -614,12 +614,12 @@ public class Position3D : BasePdu{
                                 regionalType tempregional = new regionalType();
                                 int i_regional = 0;
                                 int n_regional;
-                                bool fragmented_regional;
+                                bool isLastFragment;
                                 // The length read may mark the list as fragmented, in which case
                                 // more length-and-items blocks follow. The items from all blocks
                                 // are gathered into one list before it is assigned to regional.
                                 do {
-                                    n_regional = dec.DecodeConstrainedLength(1, 4, out fragmented_regional);
+                                    n_regional = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                                     for (i_regional = 0; i_regional < n_regional; i_regional++) {
                                         try {
                                             regionalType.Element temp2 = new regionalType.Element();
@@ -687,7 +687,7 @@ public class Position3D : BasePdu{
 
                                     }
 
-                                } while (!fragmented_regional);
+                                } while (!isLastFragment);
 
                                 regional = tempregional;
                             }

@@ -293,7 +293,7 @@ namespace ITS_Application
             public void DecodePer(PerDecoder dec)
             {
                 try {
-            bool bFound = false;
+            bool isLastFragment = false;
             int act_items = 0;
 
             int offset = 0;
@@ -303,7 +303,7 @@ namespace ITS_Application
             {
                 do
                 {
-                    act_items = dec.DecodeLength(out bFound);
+                    act_items = dec.DecodeLength(out isLastFragment);
                         // Items are appended to this list, so decoding into a list that already
                         // holds elements adds to them rather than replacing them.
                         for (offset = 0; offset < act_items; offset++)
@@ -313,7 +313,7 @@ namespace ITS_Application
                                 dec.DecodeType((BaseType)item_RccPart);
                                 this.Add(item_RccPart);
                         } catch(Exception e) { Asn1Exception.AppendContext(e, String.Format("[{0}]",offset),"RccPart","#" + offset,"RccPart"); throw; }}
-                } while (!bFound);
+                } while (!isLastFragment);
             }
             else
             {
@@ -321,7 +321,7 @@ namespace ITS_Application
                     {
                         // A constrained length of 1..16 always arrives in a single piece, so this
                         // loop is expected to run once.
-                        act_items = dec.DecodeConstrainedLength(1, 16, out bFound);
+                        act_items = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                         for (offset = 0; offset < act_items; offset++)
                         { try 
                         {
@@ -329,7 +329,7 @@ namespace ITS_Application
                                 dec.DecodeType((BaseType)item_RccPart);
                                 this.Add(item_RccPart);
                         } catch(Exception e) { Asn1Exception.AppendContext(e, String.Format("[{0}]",offset),"RccPart","#" + offset,"RccPart"); throw; }}
-                    } while (!bFound);
+                    } while (!isLastFragment);
             }
 
                 } catch (Exception e) {

@@ -784,12 +784,12 @@ namespace ITS_XFER_Gateway {
                         // order.
                         var tmp_msg_etsi = new msg_etsiType();
                         int index = 0, chunk_size = 0;
-                        bool counted_octets;
+                        bool isLastFragment;
                         do {
-                            // DecodeLength reports through counted_octets whether this was the
+                            // DecodeLength reports through isLastFragment whether this was the
                             // last fragment. The loop repeats while more fragments follow, and a
                             // trailing zero length ends it with no items added.
-                            chunk_size = dec.DecodeLength(out counted_octets);
+                            chunk_size = dec.DecodeLength(out isLastFragment);
                             // index restarts at zero for every fragment. In an error context it
                             // therefore gives the position within the current fragment, not within
                             // the whole list.
@@ -806,7 +806,7 @@ namespace ITS_XFER_Gateway {
                                     throw;
                                 }
                             }
-                        } while (!counted_octets);
+                        } while (!isLastFragment);
                         // The list is published only after all fragments decode. A failure partway
                         // through leaves msg_etsi unchanged.
                         this.msg_etsi = tmp_msg_etsi;

@@ -530,7 +530,7 @@ namespace ITS_Application
                         valueType val = new valueType();
                         int _TMP_1 = 0;
                         bool _TMP_2 = dec.DecodeBool();
-                        bool _TMP_3 = true;
+                        bool isLastFragment = true;
                         IBitInput _TMP_6;
                         int _TMP_7 = 0;
                         if(_TMP_2)
@@ -547,17 +547,17 @@ namespace ITS_Application
 
                         if(_TMP_2)
                         {
-                            // Extension alternatives carry an octet length. _TMP_3 reports whether
+                            // Extension alternatives carry an octet length. isLastFragment reports whether
                             // this is the last fragment. If it is not, the fragmented octets are
                             // assembled into a temporary input below.
-                            _TMP_7 = dec.DecodeLength(out _TMP_3);
+                            _TMP_7 = dec.DecodeLength(out isLastFragment);
                         }
 
                         _TMP_6 = dec.Input;
-                        if(!_TMP_3)
+                        if(!isLastFragment)
                         {
                             dec.Input = new ArrayBitInput(dec.DecodeOctetStringFrag(_TMP_7));
-                            _TMP_3 = false;
+                            isLastFragment = false;
                         }
 
                         // Records the bit position so the rest of a known extension's octet
@@ -611,7 +611,7 @@ namespace ITS_Application
                                     break;
                                 }
                         }
-                        if(_TMP_3 && _TMP_2)
+                        if(isLastFragment && _TMP_2)
                         {
                             // Skips the unread part of the extension's octets. For example, with
                             // length 2 and 9 bits consumed, 16 - 9 = 7 bits are skipped.

@@ -725,14 +725,14 @@ public class SellingPoint : BaseType
 
                     int __dec__i = 0;
                     int __dec__il = 0;
-                    bool _moreItems = false;
+                    bool isLastFragment = false;
                     do
                     {
-                        // DecodeLength reports through _moreItems when this length is the last
+                        // DecodeLength reports through isLastFragment when this length is the last
                         // one. The loop keeps reading chunks and appending to the same list until
                         // that happens. __dec__i restarts at zero each chunk, so error context
                         // gives the index within the chunk.
-                        __dec__il = dec.DecodeLength(out _moreItems);
+                        __dec__il = dec.DecodeLength(out isLastFragment);
                         __dec__i = 0;
                         for (; __dec__i < __dec__il; __dec__i++)
                         {
@@ -750,7 +750,7 @@ public class SellingPoint : BaseType
                                 throw;
                             }
                         }
-                    } while (!_moreItems);
+                    } while (!isLastFragment);
 
                     // The property is set only after the whole list decodes. If any item fails,
                     // the previous value of sellingPointLocation is left as it was.
@@ -775,12 +775,12 @@ public class SellingPoint : BaseType
 
                     int __dec__i = 0;
                     int __dec__il = 0;
-                    bool _moreItems = false;
+                    bool isLastFragment = false;
                     do
                     {
                         // Chunked the same way as the location list. All chunks are added to one
                         // list, and the property is only assigned once every chunk has decoded.
-                        __dec__il = dec.DecodeLength(out _moreItems);
+                        __dec__il = dec.DecodeLength(out isLastFragment);
                         __dec__i = 0;
                         for (; __dec__i < __dec__il; __dec__i++)
                         {
@@ -798,7 +798,7 @@ public class SellingPoint : BaseType
                                 throw;
                             }
                         }
-                    } while (!_moreItems);
+                    } while (!isLastFragment);
 
                     // Assigned after full success, so a failing item leaves the old
                     // sellingPointMethods value in place.

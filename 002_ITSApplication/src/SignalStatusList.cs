@@ -170,14 +170,14 @@ namespace ITS_Application
         try
         {
           int count0;
-          bool tmp000001;
+          bool isLastFragment;
           {
             // A single chunk is read when the decoder reports the length as final. Otherwise each
             // chunk's items are appended and another length is read, so the list grows across
             // passes without being cleared first.
             do
             {
-              count0 = dec.DecodeConstrainedLength(1, 32, out tmp000001);
+              count0 = dec.DecodeConstrainedLength(1, 32, out isLastFragment);
               for (int item0 = 0; item0 < count0; item0++)
               {
                 try
@@ -200,7 +200,7 @@ namespace ITS_Application
                   throw;
                 }
               }
-            } while (!tmp000001);
+            } while (!isLastFragment);
           }
         }
         catch (Exception sx)

@@ -529,7 +529,7 @@ public class VehicleCharacteristicsRanges : Lanviria.Asn1.BasePdu
                // The first bit tells whether the alternative is an extension; it decides both the
                // index width and whether an open-type length follows.
                bool heapOpened_limits = dec.DecodeBool();
-               bool heapFragmented_limits = true;
+               bool isLastFragment = true;
                Lanviria.Asn1.Internal.IBitInput heapInput_limits;
                int heapLength_limits = 0;
                if (heapOpened_limits)
@@ -544,17 +544,17 @@ public class VehicleCharacteristicsRanges : Lanviria.Asn1.BasePdu
                        throw new Asn1InvalidEncodingException(ExceptionDescriptor._bad_choice);
                }
                if (heapOpened_limits)
-                   heapLength_limits = dec.DecodeLength(out heapFragmented_limits);
+                   heapLength_limits = dec.DecodeLength(out isLastFragment);
                heapInput_limits = dec.Input;
-               if (! heapFragmented_limits)
+               if (! isLastFragment)
                {
-                   // For an unfragmented open type the bytes are read whole and the alternative is
+                   // For a fragmented open type the bytes are read whole and the alternative is
                    // decoded from this private input, which is then dropped so the outer stream is
                    // already past it.
                    dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(heapLength_limits));
-                   heapFragmented_limits = false;
+                   isLastFragment = false;
                }
-               // The bit position is taken so a fragmented extension can later be skipped by its
+               // The bit position is taken so an unfragmented extension can later be skipped by its
                // full byte length less what was consumed.
                int heapPos_limits = dec.Input.BitsRead();
                switch ((limitsType.Id)index)
@@ -673,7 +673,7 @@ public class VehicleCharacteristicsRanges : Lanviria.Asn1.BasePdu
                }
                // For a fragmented extension the remaining bits are skipped: heapLength_limits * 8
                // minus bits already read, e.g. 4 bytes with 10 bits consumed skips 22.
-               if (heapFragmented_limits & heapOpened_limits)
+               if (isLastFragment & heapOpened_limits)
                    dec.Input.SkipBits(heapLength_limits * 8 - (dec.Input.BitsRead() - heapPos_limits));
                // The outer input is restored whether or not a private buffer was used, so the next
                // component reads from the right stream.

@@ -596,15 +596,15 @@ namespace ITS_Application.AddGrpC
 			try
 			{
 				int i = 0, reclen = 0;
-				bool _keepDecoding;
+				bool isLastFragment;
 
 				// decode length fragments until all items are decoded
 				do
 				{
-					// DecodeConstrainedLength reports through _keepDecoding whether more length
+					// DecodeConstrainedLength sets isLastFragment once no more length
 					// fragments follow; items are appended across fragments, so the list is not
 					// cleared between them.
-					reclen = (int)dec.DecodeConstrainedLength(1, 10, out _keepDecoding);
+					reclen = (int)dec.DecodeConstrainedLength(1, 10, out isLastFragment);
 					// decode the items one-by-one
 					for (i = 0; i < reclen; i++)
 					{
@@ -621,7 +621,7 @@ namespace ITS_Application.AddGrpC
 						}
 
 					}
-				} while (!_keepDecoding);
+				} while (!isLastFragment);
 			}
 			catch (Exception e_)
 			{

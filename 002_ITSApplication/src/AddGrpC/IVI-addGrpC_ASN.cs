@@ -1105,13 +1105,13 @@ namespace ITS_Application.AddGrpC
             {
                 int i = 0;
                 int countValue = 0;
-                bool extensionBit = false;
+                bool isLastFragment = false;
                 // Elements are appended to this list rather than replacing it. The loop repeats
-                // while the decoder reports more length fragments via extensionBit, and stops once
-                // it returns true.
+                // while isLastFragment is false, as more length fragments follow, and stops once
+                // it is true.
                 do
                 {
-                    countValue = dec.DecodeConstrainedLength(1, 5, out extensionBit);
+                    countValue = dec.DecodeConstrainedLength(1, 5, out isLastFragment);
                     for (i = 0; (i < countValue); i = (i + 1))
                     {
                         try
@@ -1129,7 +1129,7 @@ namespace ITS_Application.AddGrpC
                         }
                     }
                 }
-                while ((extensionBit == false));
+                while ((isLastFragment == false));
             }
             catch (System.Exception _ex1)
             {

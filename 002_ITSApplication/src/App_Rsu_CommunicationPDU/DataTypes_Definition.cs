@@ -748,7 +748,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
             {
                 int index = 0;
                 bool extension = dec.DecodeBool();
-                bool unknownInfoAvail = true;
+                bool isLastFragment = true;
                 int unknownInfoExpCount = 0;
                 if ((extension == true))
                 {
@@ -770,16 +770,16 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
                 if ((extension == true))
                 {
                     // For an extension, the length counts octets of the wrapped value.
-                    // unknownInfoAvail comes back false when the length is fragmented.
-                    unknownInfoExpCount = dec.DecodeLength(out unknownInfoAvail);
+                    // isLastFragment comes back false when the length is fragmented.
+                    unknownInfoExpCount = dec.DecodeLength(out isLastFragment);
                 }
                 global::Lanviria.Asn1.Internal.IBitInput input = dec.Input;
                 // When the length is fragmented, the fragments are gathered into a separate input.
                 // Decoding then reads from that copy, and no trailing skip is needed afterwards.
-                if ((unknownInfoAvail == false))
+                if ((isLastFragment == false))
                 {
                     dec.Input = new global::Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(unknownInfoExpCount));
-                    unknownInfoAvail = false;
+                    isLastFragment = false;
                 }
                 // The bit position is recorded so the skip below can work out how much of the
                 // declared octet length the alternative did not use.
@@ -838,7 +838,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
                         this.Clear();
                         break;
                 }
-                if ((unknownInfoAvail
+                if ((isLastFragment
                             && extension))
                 {
                     // This skips the rest of the open type. For example, a 3-octet extension with

@@ -304,12 +304,12 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
 			{
 				int i_0 = 0;
 				int total_length = 0;
-				bool fragmented_0 = false;
+				bool isLastFragment = false;
 				do
 				{
-					// The loop repeats while fragmented_0 is false, so this decoder's end signal
+					// The loop repeats while isLastFragment is false, so this decoder's end signal
 					// must be read from DecodeLength's out value as it is given.
-					total_length = dec.DecodeLength(out fragmented_0);
+					total_length = dec.DecodeLength(out isLastFragment);
 					for (i_0 = 0; i_0 < total_length; i_0++)
 					{
 						try
@@ -345,7 +345,7 @@ namespace ITS_Application.App_Rsu_CommunicationPDU
 						}
 					}
 				}
-				while (!fragmented_0);
+				while (!isLastFragment);
 			}
 			catch (Exception e_)
 			{

@@ -755,12 +755,12 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU {
             anon = (new App_TLC_FIQ_CommunicationPDU.ApplicationInformation.applicationLocationsType ());
             int m0 = 0;
             int l0;
-            bool _decfrag;
+            bool isLastFragment;
             do {
-              // DecodeLength reports through _decfrag whether this was the final chunk; items from
+              // DecodeLength reports through isLastFragment whether this was the final chunk; items from
               // every chunk go into one list, and an empty list yields an empty list rather than
               // null.
-              l0 = dec.DecodeLength (out _decfrag);
+              l0 = dec.DecodeLength (out isLastFragment);
               for (m0 = 0; (m0 < l0); m0++) {
                 try {
                   anon.Add (dec.DecodeKMCString (_InternalMetadata.CommonMetaData.S0));
@@ -770,7 +770,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU {
                   throw ;
                 }
               }
-            } while (!_decfrag);
+            } while (!isLastFragment);
             applicationLocations = ((App_TLC_FIQ_CommunicationPDU.ApplicationInformation.applicationLocationsType)(anon));
           }
           catch (Exception e) {

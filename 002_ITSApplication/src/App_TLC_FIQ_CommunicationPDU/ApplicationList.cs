@@ -209,7 +209,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
             {
                 int elemCount = 0;
                 int length = 0;
-                bool isFragmented = false;
+                bool isLastFragment = false;
                 // A fragmented length means more length-prefixed chunks follow, so the loop keeps
                 // appending until a chunk arrives that is not fragmented; items from all chunks
                 // accumulate in this list.
@@ -217,7 +217,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                 {
                     // Decoded items are appended to whatever the list already holds, so decode
                     // into an empty instance or earlier contents stay in front.
-                    length = dec.DecodeConstrainedLength(0, 127, out isFragmented);
+                    length = dec.DecodeConstrainedLength(0, 127, out isLastFragment);
                     for (elemCount = 0; elemCount < length; elemCount++)
                     {
                         try
@@ -236,7 +236,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                         }
                     }
                     ;
-                } while (!isFragmented);
+                } while (!isLastFragment);
             }
             catch (System.Exception __e)
             {

@@ -486,14 +486,14 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                         ControllerConfiguration.signalGroupsType m__signalGroups = new ControllerConfiguration.signalGroupsType();
                         int i1 = (0);
                         int length = (0);
-                        bool num = false;
+                        bool isLastFragment = false;
                         do
                         {
-                            // DecodeLength sets num to true on the final fragment. Items from all
+                            // DecodeLength sets isLastFragment to true on the final fragment. Items from all
                             // fragments are appended to one list, so i1 restarts at zero for each
                             // fragment and counts only within it. Indexes in error context are
                             // therefore fragment-relative.
-                            length = dec.DecodeLength(out num);
+                            length = dec.DecodeLength(out isLastFragment);
                             for (i1 = 0; (i1 < length); i1++)
                             {
                                 try
@@ -509,7 +509,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                                     throw;
                                 }
                             }
-                        } while ((num == false));
+                        } while ((isLastFragment == false));
 
                         this.signalGroups = m__signalGroups;
                     }
@@ -536,13 +536,13 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                             ControllerConfiguration.outputNamesType m__outputNames = new ControllerConfiguration.outputNamesType();
                             int i3 = (0);
                             int length = (0);
-                            bool num = false;
+                            bool isLastFragment = false;
                             do
                             {
                                 // Same fragment loop as for signalGroups. The optional list is
                                 // only read when its presence bit was set, so an encoded empty
                                 // list decodes as an empty list, not null.
-                                length = dec.DecodeLength(out num);
+                                length = dec.DecodeLength(out isLastFragment);
                                 for (i3 = 0; (i3 < length); i3++)
                                 {
                                     try
@@ -556,7 +556,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                                         throw;
                                     }
                                 }
-                            } while ((num == false));
+                            } while ((isLastFragment == false));
 
                             this.outputNames = m__outputNames;
                         }

@@ -143,12 +143,12 @@ public void DecodePer(PerDecoder dec)
    try {
       int i = 0;
       int iCnt = 0;
-      bool extended;
+      bool isLastFragment;
       do
       {
          // The out flag reports whether this length was the final fragment; decoding repeats while
          // more fragments follow.
-         iCnt = dec.DecodeLength(out extended);
+         iCnt = dec.DecodeLength(out isLastFragment);
          for (i = 0; i < iCnt;++i) {
          try {
             var item = new DSI();
@@ -161,7 +161,7 @@ public void DecodePer(PerDecoder dec)
             throw;
          }
          }
-      }while (!extended);
+      }while (!isLastFragment);
 
    }
    catch (Exception e) {

@@ -1225,9 +1225,9 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
 				// extension index followed by a length-wrapped payload.
 				int idx = 0;
 				bool extension = dec.DecodeBool();
-				// Root alternatives have no outer length, so finite starts true and is changed
+				// Root alternatives have no outer length, so isLastFragment starts true and is changed
 				// only by the length read.
-				bool finite = true;
+				bool isLastFragment = true;
 				Lanviria.Asn1.Internal.IBitInput backup;
 				int length = 0;
 				// Extension indices have no upper bound here, since unknown ones are skipped
@@ -1243,18 +1243,18 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
 				}
 				// Only extension alternatives carry an outer length. Root alternatives are read
 				// straight from the stream with no wrapper.
-				if (extension) length = dec.DecodeLength(out finite);
+				if (extension) length = dec.DecodeLength(out isLastFragment);
 				backup = dec.Input;
-				// A non-finite length means the open type arrived in fragments. They are gathered
+				// A length that is not the last fragment means the open type arrived in fragments. They are gathered
 				// into one array first and the payload is decoded from that array.
-				if (!finite)
+				if (!isLastFragment)
 				{
 					// The fragment buffer replaces the input only while the payload is decoded.
 					// The outer input is restored after the switch.
 					dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(length));
-					// finite stays false so that the bit skip below is not applied to a fragment
+					// isLastFragment stays false so that the bit skip below is not applied to a fragment
 					// buffer, which holds exactly the payload.
-					finite = false;
+					isLastFragment = false;
 				}
 				// The bit position is recorded so that the bits left unread in an extension
 				// payload can be worked out afterwards.
@@ -1541,7 +1541,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
 					// tolerated: the value is left Unselected and its bytes are skipped below.
 					default: if (!extension) throw new Asn1InvalidEncodingException(Lanviria.Asn1.Internal.ExceptionDescriptor._bad_choice); this.Clear(); break;
 				}
-				if (finite && extension)
+				if (isLastFragment && extension)
 				{
 					// This skips whatever of the declared extension length the payload did not
 					// use. For example, a length of 4 octets with 27 bits read skips 5 bits, so

@@ -261,7 +261,7 @@ public class RequestData : BasePdu
                 isExtended = dec.DecodeBool();
                 // This starts as true so that a root alternative never takes the fragment or skip
                 // paths below.
-                bool extensionDetected = true;
+                bool isLastFragment = true;
                 int length = 0;
                 if (isExtended)
                     choiceVal = dec.DecodeNormSmallNonNegativeInteger() + 3;
@@ -274,15 +274,15 @@ public class RequestData : BasePdu
                         throw new Asn1InvalidEncodingException(ExceptionDescriptor._bad_choice);
                 }
                 if (isExtended)
-                    length = dec.DecodeLength(out extensionDetected);
+                    length = dec.DecodeLength(out isLastFragment);
                 IBitInput savedInput = dec.Input;
-                // When the decoded length is not fragmented, the open type's bytes are read into a
+                // When the decoded length is fragmented, the open type's bytes are read into a
                 // separate input. The choice is then decoded from those bytes, and the decoder's
                 // own position is left after the whole fragment.
-                if (!extensionDetected)
+                if (!isLastFragment)
                 {
                     dec.Input = new ArrayBitInput(dec.DecodeOctetStringFrag(length));
-                    extensionDetected=false;
+                    isLastFragment=false;
                 }
                 // This recorded position lets the skip below discard any bytes of the open type
                 // that the alternative did not consume.
@@ -323,7 +323,7 @@ public class RequestData : BasePdu
                     mem1.Clear();
                     break;
                 }
-                if (extensionDetected && isExtended)
+                if (isLastFragment && isExtended)
                     dec.Input.SkipBits(length * 8 -
                     (dec.Input.BitsRead() - savedInputBitsRead));
                 // The input is restored on every path, including the path where the open type was

@@ -517,11 +517,11 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
             try {
                 int numDecoded = 0;
                 int lengthInFragment = 0;
-                bool beyondFragment = false;
+                bool isLastFragment = false;
                 do {
-                    // Each call reads one length determinant. beyondFragment comes from
+                    // Each call reads one length determinant. isLastFragment comes from
                     // DecodeLength and decides whether another fragment follows.
-                    lengthInFragment = dec.DecodeLength(out beyondFragment);
+                    lengthInFragment = dec.DecodeLength(out isLastFragment);
                     for(int j_ = numDecoded; j_ < numDecoded + lengthInFragment; j_++) {
                         try {
                             // Decoded elements are appended to this list. Items already in it are
@@ -531,7 +531,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                             this.Add(tmpElement);
                         } catch(Exception ex) { Asn1Exception.AppendContext(ex, "[" + j_.ToString() + "]", "OutputState", "#" + j_.ToString(), "OutputState", false); throw; }
                     } // End of array/list "for" loop
-                } while(!beyondFragment);
+                } while(!isLastFragment);
             } catch(Exception ex) { Asn1Exception.AppendContext(ex, "", "OutputStateList", null, "OutputStateList", false); throw; }
         }
         public void EncodeXer(Lanviria.Asn1.Internal.XerEncoder enc, bool encodeContentOnly) {

@@ -247,7 +247,7 @@ namespace ITS_Application.CAM_PDU_Descriptions
             {
                 int nextChoiceID = 0;
                 bool extended = dec.DecodeBool();
-                bool lengthDecoded = true;
+                bool isLastFragment = true;
                 Lanviria.Asn1.Internal.IBitInput actualInput;
                 int length = 0;
                 if ((extended == true))
@@ -260,13 +260,13 @@ namespace ITS_Application.CAM_PDU_Descriptions
                 }
                 if ((extended == true))
                 {
-                    length = dec.DecodeLength(out lengthDecoded);
+                    length = dec.DecodeLength(out isLastFragment);
                 }
                 actualInput = dec.Input;
-                if ((lengthDecoded == false))
+                if ((isLastFragment == false))
                 {
                     dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(length));
-                    lengthDecoded = false;
+                    isLastFragment = false;
                 }
                 int beforeBitPos = dec.Input.BitsRead();
                 switch (((Id)(nextChoiceID)))
@@ -294,7 +294,7 @@ namespace ITS_Application.CAM_PDU_Descriptions
                         Clear();
                         break;
                 }
-                if (((lengthDecoded == true)
+                if (((isLastFragment == true)
                             && (extended == true)))
                 {
                     dec.Input.SkipBits((((length * 8) - (dec.Input.BitsRead() - beforeBitPos))));

@@ -165,12 +165,12 @@ namespace ITS_Application.DSRC
             {
                 int orderIndex = 0;
                 int iterLength;
-                bool notDecremented = false;
+                bool isLastFragment = false;
                 // Each pass reads a length and then that many items. The loop repeats until the
-                // decoder reports through notDecremented that the last length has been read.
+                // decoder reports through isLastFragment that the last length has been read.
                 do
                 {
-                    iterLength = dec.DecodeConstrainedLength(1, 16, out notDecremented);
+                    iterLength = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                     for (int i = orderIndex; i < iterLength; i++)
                     {
                         try
@@ -186,7 +186,7 @@ namespace ITS_Application.DSRC
                         }
                     }
                 }
-                while (!notDecremented);
+                while (!isLastFragment);
             }
             catch (Exception e)
             {

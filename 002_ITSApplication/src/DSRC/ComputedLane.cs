@@ -1462,10 +1462,10 @@ namespace ITS_Application.DSRC
 						DSRC.ComputedLane.regionalType var_regional = new DSRC.ComputedLane.regionalType();
 						int elementIndex = 0;
 						int length = 0;
-						bool tmp_Extended = false;
+						bool isLastFragment = false;
 						do
 						{
-							length = dec.DecodeConstrainedLength(1, 4, out tmp_Extended);
+							length = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 							for (elementIndex = 0; elementIndex < length; elementIndex++)
 							{
 								try
@@ -1515,7 +1515,7 @@ namespace ITS_Application.DSRC
 									throw;
 								}
 							}
-						} while (!tmp_Extended);
+						} while (!isLastFragment);
 						this.regional = var_regional;
 					}
 					else

@@ -802,14 +802,14 @@ namespace ITS_Application.DSRC
                         ConnectionManeuverAssist.regionalType regionalSeqOfTmp16 = new ConnectionManeuverAssist.regionalType();
                         int i_2 =  0;
                         int regionalSeqOfLength17 =  0;
-                        bool regionalSeqOfFragmentation18 =  false;
-                        // The loop repeats while the fragmentation flag is false and ends once it
+                        bool isLastFragment =  false;
+                        // The loop repeats while isLastFragment is false and ends once it
                         // reads true; with a 1..4 count a single pass is expected.
                         do
                         {
                             // Counts outside 1..4 cannot come back here, since the two-bit field
                             // maps to 1..4 by adding the lower bound.
-                            regionalSeqOfLength17 = dec.DecodeConstrainedLength(1, 4, out regionalSeqOfFragmentation18);
+                            regionalSeqOfLength17 = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (i_2 = 0; i_2 < regionalSeqOfLength17; ++i_2)
                             {
                                 try
@@ -871,7 +871,7 @@ namespace ITS_Application.DSRC
                                 }
                             }
                         }
-                        while (!regionalSeqOfFragmentation18);
+                        while (!isLastFragment);
                         this.regional = regionalSeqOfTmp16;
                     }
                     catch (Exception e)

@@ -841,12 +841,12 @@ namespace ITS_Application.DSRC // asnNamespace
 						var val = new regionalType();
 						int item_regional = 0;
 						int dec_len_regional = 0;
-						bool decrementItem_regional;
+						bool isLastFragment;
 						// The loop repeats until DecodeConstrainedLength reports the final
 						// fragment. With a 1..4 bound that normally means a single pass.
 						do  
 						{
-							dec_len_regional = dec.DecodeConstrainedLength(1, 4, out decrementItem_regional);
+							dec_len_regional = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 							for(item_regional = 0; item_regional < dec_len_regional; item_regional++)
 							{
 								try {
@@ -886,7 +886,7 @@ namespace ITS_Application.DSRC // asnNamespace
 								} catch(Exception ex_item_regional) { Lanviria.Asn1.Asn1Exception.AppendContext(ex_item_regional, string.Format("[{0}]",item_regional), "regionalType.Element", "#"+item_regional.ToString(), "SEQUENCE", false); throw; } 
 							}
 
-						} while(!decrementItem_regional);
+						} while(!isLastFragment);
 						regional = val;
 					} catch(Exception ex_regional) { Lanviria.Asn1.Asn1Exception.AppendContext(ex_regional, "regional", "regionalType", "regional", "SEQUENCE OF", false); throw; } 
 

@@ -218,14 +218,14 @@ namespace ITS_Application.DSRC
                 // Decoding appends to whatever the list already holds. Start from an empty list if
                 // the result should hold only the decoded items.
                 int length = 0;
-                bool moreData;
+                bool isLastFragment;
 
                 do
                 {
                     // Each pass reads one length and then that many items. The loop repeats while
                     // the decoder reports that more fragments follow, so items from every fragment
                     // are appended to this list in order.
-                    length = dec.DecodeConstrainedLength(1, 16, out moreData);
+                    length = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
 
                     for (i = 0; i < length; i++)
                     {
@@ -242,7 +242,7 @@ namespace ITS_Application.DSRC
                             throw;
                         }
                     }
-                } while (!moreData);
+                } while (!isLastFragment);
 
             }
             catch (Exception e)
@@ -552,14 +552,14 @@ namespace ITS_Application.DSRC
                 // Decoding appends to whatever the list already holds. Start from an empty list if
                 // the result should hold only the decoded lanes.
                 int length = 0;
-                bool moreData;
+                bool isLastFragment;
 
                 do
                 {
                     // Each pass reads one length and then that many items. The loop repeats while
                     // the decoder reports that more fragments follow, so lanes from every fragment
                     // are appended to this list in order.
-                    length = dec.DecodeConstrainedLength(1, 255, out moreData);
+                    length = dec.DecodeConstrainedLength(1, 255, out isLastFragment);
 
                     for (i = 0; i < length; i++)
                     {
@@ -576,7 +576,7 @@ namespace ITS_Application.DSRC
                             throw;
                         }
                     }
-                } while (!moreData);
+                } while (!isLastFragment);
 
             }
             catch (Exception e)

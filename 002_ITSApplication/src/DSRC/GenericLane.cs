@@ -1292,14 +1292,14 @@ namespace ITS_Application.DSRC
 						DSRC.GenericLane.regionalType var_regional = new DSRC.GenericLane.regionalType();
 						int elementIndex = 0;
 						int length = 0;
-						bool tmp_Extended = false;
+						bool isLastFragment = false;
 
 						do
 						{
 							// Each pass reads one length in 1..4 and that many elements. The loop
-							// repeats until the decoder reports the length as not extended, so all
+							// repeats until the decoder reports the last fragment, so all
 							// chunks are appended to the same list.
-							length = dec.DecodeConstrainedLength(1, 4, out tmp_Extended);
+							length = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 							for (elementIndex = 0; elementIndex < length; elementIndex++)
 							{
 								try
@@ -1356,7 +1356,7 @@ namespace ITS_Application.DSRC
 									throw;
 								}
 							}
-						} while (!tmp_Extended);
+						} while (!isLastFragment);
 						this.regional = var_regional;
 					}
 					else

@@ -151,11 +151,11 @@ namespace ITS_Application.DSRC {
             try {
                 int i = 0;
                 int length = 0;
-                bool isExtensionTag = false;
+                bool isLastFragment = false;
 
                 // Get vector length
                 do {
-                    length = dec.DecodeConstrainedLength(2, 63, out isExtensionTag);
+                    length = dec.DecodeConstrainedLength(2, 63, out isLastFragment);
                     for (i = 0; i < length; ++i) {
                         try {
                             NodeXY element = new NodeXY();
@@ -168,7 +168,7 @@ namespace ITS_Application.DSRC {
                             throw;
                         }
                     }
-                } while (!isExtensionTag);
+                } while (!isLastFragment);
             } catch (Exception ex) {
                 Asn1Exception.AppendContext(ex, "", "NodeSetXY", null, "NodeSetXY");
                 throw;

@@ -299,7 +299,7 @@ namespace ITS_Application.DSRC
             {
                 int idx = 0;
                 bool hasExtMarker = dec.DecodeBool();
-                bool fragmented = true;
+                bool isLastFragment = true;
                 Internal.IBitInput origBitIn;
                 int extLen = 0;
                 if (hasExtMarker)
@@ -312,12 +312,12 @@ namespace ITS_Application.DSRC
                     if (idx > 3) throw new Asn1InvalidEncodingException(Internal.ExceptionDescriptor._bad_choice);
                 }
                 if (hasExtMarker)
-                    extLen = dec.DecodeLength(out fragmented);
+                    extLen = dec.DecodeLength(out isLastFragment);
                 origBitIn = dec.Input;
-                if (!fragmented)
+                if (!isLastFragment)
                 {
                     dec.Input = new Internal.ArrayBitInput(dec.DecodeOctetStringFrag(extLen));
-                    fragmented = false;
+                    isLastFragment = false;
                 }
                 int pos_ = dec.Input.BitsRead();
                 switch ((Id)idx)
@@ -365,7 +365,7 @@ namespace ITS_Application.DSRC
                         Clear();
                         break;
                 }
-                if ((fragmented && hasExtMarker) == true)
+                if ((isLastFragment && hasExtMarker) == true)
                     dec.Input.SkipBits(extLen * 8 - (dec.Input.BitsRead() - pos_));
 
                 dec.Input = origBitIn;

@@ -223,13 +223,13 @@ namespace ITS_Application.DSRC{
 			try {
 				int len = 0;
 				int nc = 0;
-				bool fm = false;
-				// The decoder reports through fm whether the length it just read was the final
+				bool isLastFragment = false;
+				// The decoder reports through isLastFragment whether the length it just read was the final
 				// fragment, and the loop keeps appending until it is. Items are added to the
 				// existing contents, so a reused instance keeps its old items.
 				do {
 					/* base list */
-					len = dec.DecodeConstrainedLength(1, 32, out fm);
+					len = dec.DecodeConstrainedLength(1, 32, out isLastFragment);
 					for (nc = 0; nc < len; nc++) {
 						try {
 							ITS_Application.DSRC.IntersectionGeometry item = new IntersectionGeometry();
@@ -241,7 +241,7 @@ namespace ITS_Application.DSRC{
 							throw;
 						}
 					}
-				} while (!fm);
+				} while (!isLastFragment);
 			}
 			catch (System.Exception ex) {
 				Asn1Exception.AppendContext(ex, "", "IntersectionGeometryList", null, "IntersectionGeometryList", false);

@@ -1015,13 +1015,13 @@ namespace ITS_Application.DSRC
                         regionalType v_4 = new regionalType();
                         int v_1_1 = 0;
                         int v_3_1 = 0;
-                        bool v_5 = false;
+                        bool isLastFragment = false;
                         do
                         {
                             // The out flag reports whether this was the last chunk of the length;
                             // the loop keeps reading chunks until it is set, adding every element
                             // to the same list.
-                            v_3_1 = (int)dec.DecodeConstrainedLength(1, 4, out v_5);
+                            v_3_1 = (int)dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (v_1_1 = 0; v_1_1 < v_3_1; ++v_1_1)
                             {
                                 try
@@ -1078,7 +1078,7 @@ namespace ITS_Application.DSRC
                                     throw;
                                 }
                             }
-                        } while (!v_5);
+                        } while (!isLastFragment);
                         this.regional = v_4;
                     }
                     catch (Exception __e__)

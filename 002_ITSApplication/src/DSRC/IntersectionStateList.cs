@@ -183,13 +183,13 @@ namespace ITS_Application.DSRC
             try
             {
                 int i__ = 0, length__ = 0;
-                bool recLenValid__;
+                bool isLastFragment;
                 do
                 {
-                    // The loop runs until the decoder reports a valid record length, so the items
+                    // The loop runs until the decoder reports the last fragment, so the items
                     // are read in one or more chunks. The decoded items are appended to what the
                     // list already holds.
-                    length__ = dec.DecodeConstrainedLength(1, 32, out recLenValid__);
+                    length__ = dec.DecodeConstrainedLength(1, 32, out isLastFragment);
                     for (i__ = 0; i__ < length__; ++i__)
                     {
                         try
@@ -207,7 +207,7 @@ namespace ITS_Application.DSRC
                         }
                     }
                 }
-                while (!recLenValid__);
+                while (!isLastFragment);
             }
             catch (Exception e__)
             {

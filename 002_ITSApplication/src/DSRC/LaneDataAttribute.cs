@@ -1033,7 +1033,7 @@ public class LaneDataAttribute : BaseType
     {
       int chosen = 0;
       bool bExtendable = dec.DecodeBool();
-      bool bAligned = true;
+      bool isLastFragment = true;
       if (bExtendable)
       {
          chosen = dec.DecodeNormSmallNonNegativeInteger() + 8;
@@ -1049,16 +1049,16 @@ public class LaneDataAttribute : BaseType
       int extLength = 0; 
       if (bExtendable)
       {
-        extLength = dec.DecodeLength(out bAligned);
+        extLength = dec.DecodeLength(out isLastFragment);
       }
       Lanviria.Asn1.Internal.IBitInput saveInput = dec.Input;
-      // If the extension length came back as not aligned, the whole extension is read as octets
+      // If the extension length came back as not the last fragment, the whole extension is read as octets
       // and decoded from its own buffer. Bits read there never advance the main input past the
       // fragment.
-      if (bAligned == false)
+      if (isLastFragment == false)
       {
         dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(extLength));
-        bAligned = false;
+        isLastFragment = false;
       }
       // The bit position taken here lets the code after the switch work out how much of an in-line
       // extension was actually read.
@@ -1268,7 +1268,7 @@ public class LaneDataAttribute : BaseType
       }
       // Skips whatever part of an in-line extension the switch did not read, so the next field
       // starts on time. Example: extLength 3 with 10 bits read skips 14 bits.
-      if (bAligned && bExtendable)
+      if (isLastFragment && bExtendable)
       {
         dec.Input.SkipBits((extLength * 8) - (dec.Input.BitsRead() - extPos));
       }

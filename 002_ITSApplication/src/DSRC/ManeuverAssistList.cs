@@ -161,14 +161,14 @@ namespace ITS_Application.DSRC
             try
             {
                 int i = 0, k_0 = 0;
-                bool val_000 = false;
+                bool isLastFragment = false;
                 do
                 {
                     // Length is read in fragments: each call yields a count of 1 to 16 and sets
-                    // val_000 once the last fragment is reached. Items from every fragment are
+                    // isLastFragment once the last fragment is reached. Items from every fragment are
                     // appended to this list, so decoding into a list that already holds items
                     // keeps the old ones in front.
-                    k_0 = dec.DecodeConstrainedLength(1, 16, out val_000);
+                    k_0 = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                     for (i = 0; i < k_0; i++)
                     {
                         try
@@ -183,7 +183,7 @@ namespace ITS_Application.DSRC
                             throw;
                         }
                     }
-                } while (!val_000); // while more fragments
+                } while (!isLastFragment); // while more fragments
             }
             catch (Exception ex)
             {

@@ -877,13 +877,13 @@ namespace ITS_Application.DSRC
                         regionalType _regional = new regionalType();
                         int _ix0 = 0;
                         int _cnt0 = 0;
-                        bool _rc0 = false;
+                        bool isLastFragment = false;
                         // DecodeConstrainedLength can report that more length blocks follow
-                        // through _rc0. Entries from every block are appended to one list until
+                        // through isLastFragment. Entries from every block are appended to one list until
                         // the last block is read.
                         do
                         {
-                            _cnt0 = dec.DecodeConstrainedLength(1, 4, out _rc0);
+                            _cnt0 = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (_ix0 = 0; _ix0 < _cnt0; _ix0++)
                             {
                                 try
@@ -948,7 +948,7 @@ namespace ITS_Application.DSRC
                                     throw;
                                 }
                             }
-                        } while (!_rc0);
+                        } while (!isLastFragment);
                         this.regional = _regional;
                     }
                     catch (global::System.Exception ex)

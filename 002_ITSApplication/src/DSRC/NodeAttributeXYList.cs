@@ -187,11 +187,11 @@ namespace ITS_Application.DSRC {
             try {
                 int i = 0;
                 int n = 0;
-                bool extended = false;
+                bool isLastFragment = false;
                 // Loops while the length decoder reports more fragments; with a 1..8 bound a
                 // single pass is the usual case.
                 do {
-                    n = dec.DecodeConstrainedLength(1, 8, out extended);
+                    n = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                     for (i = 0; (i < n); i = (i + 1)) {
                         try {
                             // Unrecognized extension values decode to the UnknownExtensionEnum22
@@ -208,7 +208,7 @@ namespace ITS_Application.DSRC {
                         }
                     }
                 }
-                while (!(extended));
+                while (!(isLastFragment));
             }
             catch (Exception e3) {
                 Asn1Exception.AppendContext(e3, "", "NodeAttributeXYList", null, "NodeAttributeXYList");

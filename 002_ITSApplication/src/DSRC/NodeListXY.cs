@@ -346,7 +346,7 @@ namespace ITS_Application.DSRC
             {
                 int nextChoiceID = 0;
                 bool extended = dec.DecodeBool();
-                bool lengthDecoded = true;
+                bool isLastFragment = true;
                 Lanviria.Asn1.Internal.IBitInput actualInput;
                 int length = 0;
                 if ((extended == true))
@@ -366,17 +366,17 @@ namespace ITS_Application.DSRC
                 }
                 if ((extended == true))
                 {
-                    // Extension content is preceded by its byte length; lengthDecoded false means
+                    // Extension content is preceded by its byte length; isLastFragment false means
                     // the value is fragmented.
-                    length = dec.DecodeLength(out lengthDecoded);
+                    length = dec.DecodeLength(out isLastFragment);
                 }
                 actualInput = dec.Input;
-                if ((lengthDecoded == false))
+                if ((isLastFragment == false))
                 {
                     // Fragmented content is reassembled into a separate buffer and decoded from
                     // there.
                     dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(length));
-                    lengthDecoded = false;
+                    isLastFragment = false;
                 }
                 // Start position recorded so that after decoding, any unread part of the declared
                 // length can be skipped.
@@ -419,7 +419,7 @@ namespace ITS_Application.DSRC
                         Clear();
                         break;
                 }
-                if (((lengthDecoded == true)
+                if (((isLastFragment == true)
                             && (extended == true)))
                 {
                     // Skips what was declared but not consumed, e.g. a 4-byte extension of which

@@ -179,12 +179,12 @@ namespace ITS_Application.DSRC
       {
          int index = 0;
          int i = 0;
-         bool encIndefinite = false;
+         bool isLastFragment = false;
          do
          {
             // Decoding loops while the length is marked as a fragment, and each chunk is appended
             // to the list. With SIZE(1..5) one pass is expected.
-            i = dec.DecodeConstrainedLength(1, 5, out encIndefinite);
+            i = dec.DecodeConstrainedLength(1, 5, out isLastFragment);
             index = 0;
             while (index < i)
             {
@@ -205,7 +205,7 @@ namespace ITS_Application.DSRC
                }
                index++;
             }
-         } while (!encIndefinite);
+         } while (!isLastFragment);
       }
       catch (Exception e)
       {

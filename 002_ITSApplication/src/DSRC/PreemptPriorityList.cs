@@ -173,10 +173,10 @@ namespace ITS_Application.DSRC
             {
                 int i = 0;
                 int len = 0;
-                bool extbit;
+                bool isLastFragment;
                 do
                 {
-                    len = dec.DecodeConstrainedLength(1, 32, out extbit);
+                    len = dec.DecodeConstrainedLength(1, 32, out isLastFragment);
                     for (i = 0; i < len; i++)
                     {
                         try
@@ -193,7 +193,7 @@ namespace ITS_Application.DSRC
                             throw;
                         }
                     }
-                } while (!extbit);
+                } while (!isLastFragment);
             }
             catch (Exception e0)
             {

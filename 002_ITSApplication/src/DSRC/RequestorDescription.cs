@@ -1037,13 +1037,13 @@ namespace ITS_Application.DSRC
                         regionalType v99 = new regionalType();
                         int i = 0;
                         int bi = 0;
-                        bool cont = false;
+                        bool isLastFragment = false;
                         // The loop repeats while the length decoder reports a fragment
                         // continuation. With a 1..4 bound, one pass is expected. The elements are
                         // appended to the same list across passes.
                         do
                         {
-                            bi = dec.DecodeConstrainedLength(1, 4, out cont);
+                            bi = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (i = 0; i < bi; ++i)
                             {
                                 try
@@ -1102,7 +1102,7 @@ namespace ITS_Application.DSRC
                                     throw;
                                 }
                             }
-                        } while (!cont);
+                        } while (!isLastFragment);
                         regional = v99;
                     }
                     catch(Exception e)

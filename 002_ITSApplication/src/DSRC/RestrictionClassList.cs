@@ -145,11 +145,11 @@ namespace ITS_Application.DSRC {
         int i = 0;
         int sequenceCount;
 
-        bool s0;
-        // The length is read in a loop until s0 reports the last block; each block's elements are
+        bool isLastFragment;
+        // The length is read in a loop until isLastFragment reports the last block; each block's elements are
         // added to any already in the list.
         do {
-          sequenceCount = dec.DecodeConstrainedLength(1, 254, out s0);
+          sequenceCount = dec.DecodeConstrainedLength(1, 254, out isLastFragment);
           for (i = 0; i < sequenceCount; i++) {
             try {
               // A new assignment per element, so no decoded entries share one object.
@@ -162,7 +162,7 @@ namespace ITS_Application.DSRC {
               throw;
             }
           } // for i
-        } while (!s0);
+        } while (!isLastFragment);
 
       }
       catch (Exception e) {

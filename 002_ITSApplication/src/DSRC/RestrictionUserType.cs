@@ -523,7 +523,7 @@ catch (Exception e) {
 			// bit. A root bit giving index 2, which is regional, is accepted, and anything above
 			// that is rejected.
 			bool _ext_bit = dec.DecodeBool();
-			bool more_frag = true;
+			bool isLastFragment = true;
 			Lanviria.Asn1.Internal.IBitInput currInput;
 			int size = 0;
 			if (_ext_bit) {
@@ -535,18 +535,18 @@ catch (Exception e) {
 					throw new Asn1InvalidEncodingException(Lanviria.Asn1.Internal.ExceptionDescriptor._bad_choice);
 				}
 			}
-			// Only extension alternatives carry a length. For root alternatives more_frag keeps
+			// Only extension alternatives carry a length. For root alternatives isLastFragment keeps
 			// its initial true, so neither the sub-input wrap nor the trailing skip applies to
 			// them.
 			if (_ext_bit) {
-				size = dec.DecodeLength(out more_frag);
+				size = dec.DecodeLength(out isLastFragment);
 			}
 			currInput = dec.Input;
-			// When the extension content fits in one fragment, it is read from its own buffer.
+			// When the extension content spans fragments, it is read from its own buffer.
 			// dec.Input is restored to currInput at the end either way.
-			if (more_frag == false) {
+			if (isLastFragment == false) {
 				dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(size));;
-				more_frag = false;
+				isLastFragment = false;
 			}
 			// The bit position is recorded so that unread bits of an extension can be skipped
 			// afterwards.
@@ -661,7 +661,7 @@ catch (Exception e) {
 			}
 			// Skipped bits are the declared size in bits minus what the alternative consumed. For
 			// example, size 3 with 10 bits read skips 14.
-			if (more_frag && _ext_bit)
+			if (isLastFragment && _ext_bit)
 				dec.Input.SkipBits(size * 8 - (dec.Input.BitsRead() - actualBitCount));
 			dec.Input = currInput;
 		}

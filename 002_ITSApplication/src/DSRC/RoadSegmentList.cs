@@ -175,12 +175,12 @@ namespace ITS_Application.DSRC
             {
                 int i = 0;
                 Int32 count = 0;
-                bool _uflow = false;
+                bool isLastFragment = false;
                 // Loops until the decoder reports no more fragments in the length; items are
                 // appended to whatever the list already holds.
                 do
                 {
-                    count = dec.DecodeConstrainedLength(1, 32, out _uflow);
+                    count = dec.DecodeConstrainedLength(1, 32, out isLastFragment);
                     for (i = 0; i < count; i++)
                     {
                         try
@@ -198,7 +198,7 @@ namespace ITS_Application.DSRC
                         }
                     }
                 }
-                while (!_uflow);
+                while (!isLastFragment);
             }
             catch (Exception ex)
             {

@@ -608,13 +608,13 @@ namespace ITS_Application.DSRC {
                         ITS_Application.DSRC.SPAT.regionalType decVal_0 = new ITS_Application.DSRC.SPAT.regionalType();
                         int Length_ = 0;
                         int SeqOfLength_ = 0;
-                        bool fragmented_ = false;
+                        bool isLastFragment = false;
                         #pragma warning restore
                         // The loop repeats while the decoder reports a fragment. With bounds of
                         // 1..4 one pass normally holds every entry, but all fragments are appended
                         // to the same list.
                         do {
-                            SeqOfLength_ = dec.DecodeConstrainedLength(1, 4, out fragmented_);
+                            SeqOfLength_ = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             Length_ = 0;
                             for (; (Length_ < SeqOfLength_); Length_ = (Length_ + 1)) {
                                 try {
@@ -676,7 +676,7 @@ namespace ITS_Application.DSRC {
                                 }
                             }
                         }
-                        while (!fragmented_);
+                        while (!isLastFragment);
                         this.regional = decVal_0;
                         #pragma warning restore
                     }

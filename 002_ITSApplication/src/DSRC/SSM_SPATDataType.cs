@@ -187,14 +187,14 @@ namespace ITS_Application.DSRC
             {
                 int _listCount = 0;
                 int _i = 0;
-                bool _fragmented = false;
+                bool isLastFragment = false;
                 do
                 {
                     // Each pass reads one length in the range 1 to 16 and the loop repeats while
                     // the decoder reports the length as fragmented, so items from every pass are
                     // appended to the same list. The index used for error context restarts at zero
                     // on each pass.
-                    _listCount = dec.DecodeConstrainedLength(1, 16, out _fragmented);
+                    _listCount = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                     _i = 0;
                     while (_i < _listCount)
                     {
@@ -211,7 +211,7 @@ namespace ITS_Application.DSRC
                         }
                         _i++;
                     }
-                } while (!_fragmented);
+                } while (!isLastFragment);
             }
             catch (Exception e)
             {
@@ -482,14 +482,14 @@ namespace ITS_Application.DSRC
             {
                 int _listCount = 0;
                 int _i = 0;
-                bool _fragmented = false;
+                bool isLastFragment = false;
                 do
                 {
                     // Each pass reads one length in the range 1 to 255 and the loop repeats while
                     // the decoder reports the length as fragmented, so items from every pass are
                     // appended to the same list. The index used for error context restarts at zero
                     // on each pass.
-                    _listCount = dec.DecodeConstrainedLength(1, 255, out _fragmented);
+                    _listCount = dec.DecodeConstrainedLength(1, 255, out isLastFragment);
                     _i = 0;
                     while (_i < _listCount)
                     {
@@ -506,7 +506,7 @@ namespace ITS_Application.DSRC
                         }
                         _i++;
                     }
-                } while (!_fragmented);
+                } while (!isLastFragment);
             }
             catch (Exception e)
             {

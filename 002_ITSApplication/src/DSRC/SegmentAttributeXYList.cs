@@ -289,12 +289,12 @@ namespace ITS_Application.DSRC {
             try {
                 int number = 0;
                 int blockSize = 0;
-                bool fragmented = false;
+                bool isLastFragment = false;
                 do {
-                    // PER length is constrained to 1..8; when the decoder reports the length as
-                    // fragmented the loop reads another block, and it stops once a block comes
+                    // PER length is constrained to 1..8; while isLastFragment comes back false
+                    // the loop reads another block, and it stops once a block comes
                     // back unfragmented.
-                    blockSize = dec.DecodeConstrainedLength(1, 8, out fragmented);
+                    blockSize = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                     for (number = 0; (number < blockSize); number = (number + 1)) {
                         try {
                             // A value from the enum's extension range that this code does not know
@@ -313,7 +313,7 @@ namespace ITS_Application.DSRC {
                         }
                     }
                 }
-                while ((fragmented == false));
+                while ((isLastFragment == false));
             }
             catch (Exception ex) {
                 Asn1Exception.AppendContext(ex, "", "SegmentAttributeXYList", null, "SegmentAttributeXYList", false);

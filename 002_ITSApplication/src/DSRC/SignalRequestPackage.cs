@@ -662,12 +662,12 @@ namespace ITS_Application.DSRC
                         ITS_Application.DSRC.SignalRequestPackage.regionalType _val5 = new ITS_Application.DSRC.SignalRequestPackage.regionalType();
                         int _iter5 = 0;
                         int _it5_0 = 0;
-                        bool _it5_1 = false;
+                        bool isLastFragment = false;
                         // Reads length-prefixed blocks of entries until the decoder reports the
-                        // final block through _it5_1. All blocks are added to the same list.
+                        // final block through isLastFragment. All blocks are added to the same list.
                         do
                         {
-                            _it5_0 = dec.DecodeConstrainedLength(1, 4, out _it5_1);
+                            _it5_0 = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (_iter5 = 0; _iter5 < _it5_0; ++_iter5)
                             {
                                 try
@@ -723,7 +723,7 @@ namespace ITS_Application.DSRC
                                 }
                             }
                         }
-                        while (_it5_1 == false);
+                        while (isLastFragment == false);
                         this.regional = _val5;
                     }
                     catch (Exception ex)

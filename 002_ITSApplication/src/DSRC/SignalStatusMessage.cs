@@ -462,11 +462,11 @@ namespace ITS_Application.DSRC {
 					try {
 						regionalType __if_regional = new regionalType();
 						int i___if_regional = 0, i___if_regional_limit = 0;
-						bool __if_regional_hasEncLength = false;
+						bool isLastFragment = false;
 						do {
 							// The loop repeats until the decoder reports that the final length
 							// chunk has been read; each pass adds its elements to the same list.
-							i___if_regional_limit = dec.DecodeConstrainedLength(1, 4, out __if_regional_hasEncLength);
+							i___if_regional_limit = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 							for (i___if_regional = 0; i___if_regional < i___if_regional_limit; i___if_regional += 1) {
 								try {
 									regionalType.Element __if_regional_pos__ie = new regionalType.Element();
@@ -506,7 +506,7 @@ namespace ITS_Application.DSRC {
 									throw;
 								}
 							}
-						} while (!__if_regional_hasEncLength);
+						} while (!isLastFragment);
 						regional = __if_regional;
 					} catch (Exception e_) {
 						Asn1Exception.AppendContext(e_, "regional", "regionalType", "regional", "SEQUENCE OF", false);

@@ -471,13 +471,13 @@ namespace ITS_Application.ITS_Container
             {
                 int i = 0;
                 int ber_num = 0;
-                bool ber_bContinue = false;
+                bool isLastFragment = false;
                 do
                 {
                     // The decoder returns each chunk's element count, and the elements are
                     // appended to this list. Decoding into a list that is not empty therefore
                     // keeps its existing items in front of the decoded ones.
-                    ber_num = dec.DecodeConstrainedLength(0, 40, out ber_bContinue);
+                    ber_num = dec.DecodeConstrainedLength(0, 40, out isLastFragment);
                     for (i = 0; i < ber_num; ++i)
                     {
                         try
@@ -495,7 +495,7 @@ namespace ITS_Application.ITS_Container
                         }
                     }
                 }
-                while (!ber_bContinue);
+                while (!isLastFragment);
             }
             catch (Exception ber_ex)
             {

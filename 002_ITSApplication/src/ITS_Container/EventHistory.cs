@@ -155,12 +155,12 @@ namespace ITS_Application.ITS_Container
 			{
 				int i = 0;
 				int partLen = 0;
-				bool fFragmented;
+				bool isLastFragment;
 				do
 				{
 					// Decoded elements are appended, so the list should be empty at the start or
 					// the old items stay in front.
-					partLen = dec.DecodeConstrainedLength(1, 23, out fFragmented);
+					partLen = dec.DecodeConstrainedLength(1, 23, out isLastFragment);
             	
 					// Decoded items are not checked for their own ranges here; call Validate after
 					// decoding.
@@ -179,7 +179,7 @@ namespace ITS_Application.ITS_Container
 						}
 					}
 				}
-				while (!fFragmented);
+				while (!isLastFragment);
 			}
 			catch (Exception e)
 			{

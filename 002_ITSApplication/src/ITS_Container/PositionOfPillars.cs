@@ -173,10 +173,10 @@ namespace ITS_Application.ITS_Container {
         public void DecodePer(Asn1.Internal.PerDecoder dec) {
             try {
                 int len;
-                bool extensionBitValue;
+                bool isLastFragment;
                 if (dec.DecodeBool()) {
                     do {
-                        len = dec.DecodeLength(out extensionBitValue);
+                        len = dec.DecodeLength(out isLastFragment);
                         for (int ii = 0; (ii < len); ii = (ii + 1)) {
                             try {
                                 this.Add((1 + dec.Input.Read5BitInt()));
@@ -187,11 +187,11 @@ namespace ITS_Application.ITS_Container {
                             }
                         }
                     }
-                    while ((extensionBitValue == false));
+                    while ((isLastFragment == false));
                 }
                 else {
                     do {
-                        len = dec.DecodeConstrainedLength(1, 3, out extensionBitValue);
+                        len = dec.DecodeConstrainedLength(1, 3, out isLastFragment);
                         for (int ii = 0; (ii < len); ii = (ii + 1)) {
                             try {
                                 this.Add((1 + dec.Input.Read5BitInt()));
@@ -202,7 +202,7 @@ namespace ITS_Application.ITS_Container {
                             }
                         }
                     }
-                    while ((extensionBitValue == false));
+                    while ((isLastFragment == false));
                 }
             }
             catch (Exception eX8) {

@@ -289,14 +289,14 @@ namespace ITS_Application.ITS_Container
                 // Decode SEQUENCE RestrictedTypes
 				int index1 = 0;
 				int itemCount1 = 0;
-				bool fragmented1 = false;
+				bool isLastFragment = false;
 				// Mirrors the encoder flag: true means a general length, possibly fragmented,
 				// follows.
 				if (dec.DecodeBool()) {
 					do {
-					// fragmented1 drives the loop: decoding continues while the length reports
+					// isLastFragment drives the loop: decoding continues while the length reports
 					// more fragments follow.
-					itemCount1 = dec.DecodeLength(out fragmented1);
+					itemCount1 = dec.DecodeLength(out isLastFragment);
 					for (index1 = 0; index1 < itemCount1; ++index1) {
                 		try
                 		{
@@ -311,11 +311,11 @@ namespace ITS_Application.ITS_Container
                     		throw;
                 		}
 					}
-					} while (!fragmented1);
+					} while (!isLastFragment);
 				} else {
 					do {
 					// Constrained length within 1 to 3 when the flag bit was clear.
-					itemCount1 = dec.DecodeConstrainedLength(1, 3, out fragmented1);
+					itemCount1 = dec.DecodeConstrainedLength(1, 3, out isLastFragment);
 					for (index1 = 0; index1 < itemCount1; ++index1)
 						{
                 		try
@@ -330,7 +330,7 @@ namespace ITS_Application.ITS_Container
                     		throw;
                 		}
 				}
-				} while (!fragmented1);
+				} while (!isLastFragment);
 				}
             }
             catch (System.Exception ex)

@@ -176,13 +176,13 @@ namespace ITS_Application.ITS_Container
             {
                 int _len_ = 0;
                 System.Int64 _llen_ = 0;
-                System.Boolean _more_;
+                System.Boolean isLastFragment;
                 // The loop follows the PER chunked-length pattern and keeps reading chunks until
                 // the decoder reports the last one. Decoded items are appended to any that already
                 // exist.
                 do
                 {
-                    _llen_ = dec.DecodeConstrainedLength(1, 7, out _more_);
+                    _llen_ = dec.DecodeConstrainedLength(1, 7, out isLastFragment);
                     for (_len_ = 0; _len_ < _llen_; _len_++)
                     {
                         try
@@ -200,7 +200,7 @@ namespace ITS_Application.ITS_Container
                         };
                     }
                 }
-                while (! _more_);
+                while (! isLastFragment);
             }
             catch (System.Exception ex_)
             {

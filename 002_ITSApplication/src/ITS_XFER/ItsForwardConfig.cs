@@ -205,12 +205,12 @@ namespace ITS_Application.ITS_XFER
                 int idx = 0;
                 int itemIdx = 0;
                 int numbits = 0;
-                bool lenDeterminant = false;
+                bool isLastFragment = false;
                 do
                 {
-                   // lenDeterminant becomes true on the final fragment, which ends the loop. A
+                   // isLastFragment becomes true on the final fragment, which ends the loop. A
                    // zero-length final fragment adds no items.
-                   numbits = dec.DecodeLength(out lenDeterminant);
+                   numbits = dec.DecodeLength(out isLastFragment);
                    // idx restarts in each fragment, so error context shows the position within the
                    // fragment, not within the list.
                    for (idx = 0;idx < numbits; idx++)
@@ -227,7 +227,7 @@ namespace ITS_Application.ITS_XFER
                             throw;
                        }
                    }
-                } while (!lenDeterminant);
+                } while (!isLastFragment);
             } catch (Exception e) {
                 Asn1Exception.AppendContext(e, "", "ItsForwardConfig", null, "ItsForwardConfig");
                 throw;

@@ -214,13 +214,13 @@ namespace ITS_Application.ITS_XFER
             {
                 int i = 0;
                 int expLen = 0;
-                bool more = false;
+                bool isLastFragment = false;
 
                 do
                 {
                     // Each length determinant gives how many items follow, and the returned flag
                     // decides whether another determinant is read.
-                    expLen = dec.DecodeLength(out more);
+                    expLen = dec.DecodeLength(out isLastFragment);
                     for (i = 0; i < expLen; i++)
                     {
                         try
@@ -241,7 +241,7 @@ namespace ITS_Application.ITS_XFER
                         finally { }
                     }
                 }
-                while (!more);
+                while (!isLastFragment);
 
             }
             catch (Exception e)

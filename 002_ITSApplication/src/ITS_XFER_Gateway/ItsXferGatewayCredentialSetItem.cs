@@ -432,14 +432,14 @@ namespace ITS_Application.ITS_XFER_Gateway
 				{
 					caType v = new caType();
 					int sequenceLength = 0;
-					bool fragmented = false;
+					bool isLastFragment = false;
 					
 					// Items are read chunk by chunk until DecodeLength reports a chunk that is not
 					// a fragment, so items from every chunk are added to the same list in order.
 					// An empty list decodes as one zero-length chunk.
 					do
 					{
-						sequenceLength = dec.DecodeLength(out fragmented);
+						sequenceLength = dec.DecodeLength(out isLastFragment);
 						for (int cntr = 0; cntr < sequenceLength; cntr++)
 						{
 							try
@@ -455,7 +455,7 @@ namespace ITS_Application.ITS_XFER_Gateway
 							}
 						}
 					}
-					while (!fragmented);
+					while (!isLastFragment);
 					
 					// The property is set only after every item has decoded, so a failure partway
 					// leaves the previous list in place rather than a partial one.
@@ -473,11 +473,11 @@ namespace ITS_Application.ITS_XFER_Gateway
 				{
 					psType v = new psType();
 					int sequenceLength = 0;
-					bool fragmented = false;
+					bool isLastFragment = false;
 					
 					do
 					{
-						sequenceLength = dec.DecodeLength(out fragmented);
+						sequenceLength = dec.DecodeLength(out isLastFragment);
 						for (int cntr = 0; cntr < sequenceLength; cntr++)
 						{
 							try
@@ -493,7 +493,7 @@ namespace ITS_Application.ITS_XFER_Gateway
 							}
 						}
 					}
-					while (!fragmented);
+					while (!isLastFragment);
 					
 					this.ps = v;
 				}

@@ -870,13 +870,13 @@ namespace ITS_Application.ITSldm
       try
       {
 		int count = 0, itemsToDec = 0;
-        bool tmpExtEncFlag = false;
+        bool isLastFragment = false;
         // Reads fragments until the decoder reports the last length. Items from every fragment are
         // appended to this list, so decoding into a list that already holds items keeps the old
         // items in front.
         do
         {
-          itemsToDec = dec.DecodeLength(out tmpExtEncFlag);
+          itemsToDec = dec.DecodeLength(out isLastFragment);
           // The loop index restarts at 0 for each fragment, so the position added to error context
           // is relative to the current fragment, not the whole list.
           for (count = 0; count < itemsToDec; count++)
@@ -895,7 +895,7 @@ namespace ITS_Application.ITSldm
 			  throw;
 			}
 		  }
-        } while (tmpExtEncFlag == false);
+        } while (isLastFragment == false);
 	  }
       catch (System.Exception ex)
       {

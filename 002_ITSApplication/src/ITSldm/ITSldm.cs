@@ -436,7 +436,7 @@ namespace ITS_Application.ITSldm {
       try {
         var selector = default(Id);
         var IsExtended = dec.DecodeBool();
-        var LAST_INDEX_FLAG = true;
+        var isLastFragment = true;
         var SEQUENCE_EXTENSION_LENGTH = 0;
         Lanviria.Asn1.Internal.IBitInput __originalInput;
         if(IsExtended) {
@@ -452,16 +452,16 @@ namespace ITS_Application.ITSldm {
         }
 
         if(IsExtended) {
-          SEQUENCE_EXTENSION_LENGTH = dec.DecodeLength(out LAST_INDEX_FLAG);
+          SEQUENCE_EXTENSION_LENGTH = dec.DecodeLength(out isLastFragment);
         }
         __originalInput = dec.Input;
         
         // Reached only when the extension length came in fragments. The whole fragmented octet
         // string is then gathered into its own input, so the alternative's decoder reads its
         // contents instead of the fragment headers.
-        if(!LAST_INDEX_FLAG) {
+        if(!isLastFragment) {
           dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(SEQUENCE_EXTENSION_LENGTH));
-          LAST_INDEX_FLAG = false;
+          isLastFragment = false;
         }
         // Marks the bit position before the chosen alternative is decoded. The skip after it
         // measures how much of the extension field that alternative used.
@@ -500,7 +500,7 @@ namespace ITS_Application.ITSldm {
         // Only a fully read extension field skips its padding: the bits still unread are the
         // announced length times 8 minus what the decoder used. A length of 4 octets with 27 bits
         // read skips 5, so the next field starts on the right bit.
-        if (LAST_INDEX_FLAG && IsExtended) {
+        if (isLastFragment && IsExtended) {
           dec.Input.SkipBits(SEQUENCE_EXTENSION_LENGTH * 8 - (dec.Input.BitsRead() - __tmp13));
         }
         // Restores the outer input whether or not it was swapped, so the next field of the

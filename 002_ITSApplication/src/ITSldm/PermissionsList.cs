@@ -153,12 +153,12 @@ namespace ITS_Application.ITSldm {
 			try {
 				int step = 0;
 				int sofarSetCount = 0;
-				bool incomplete = false;
+				bool isLastFragment = false;
 				{
 					do {
 						// This keeps reading chunks while the decoder reports the length as
 						// fragmented, mirroring the chunked writing in EncodePer.
-						sofarSetCount = dec.DecodeLength(out incomplete);
+						sofarSetCount = dec.DecodeLength(out isLastFragment);
 						for(step = 0; step < sofarSetCount; step ++) {
 							try {
 								// An extension value this code does not know decodes to the
@@ -171,7 +171,7 @@ namespace ITS_Application.ITSldm {
 								throw;
 							}
 						}
-					} while(!incomplete);
+					} while(!isLastFragment);
 				}
 			}
 			catch(System.Exception e) {

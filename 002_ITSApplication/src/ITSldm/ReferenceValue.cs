@@ -827,7 +827,7 @@ namespace ITS_Application.ITSldm
                 // decode choice index
                 Boolean ext = dec.DecodeBool();
                 int index = 0;
-                bool isExtDecAligned = true;
+                bool isLastFragment = true;
                 int extensionBodyLength = 0;
                 
                 if ( ext )
@@ -848,9 +848,9 @@ namespace ITS_Application.ITSldm
                 
                 if (ext)
                 {
-                    // The octet length of an extension body comes before the body. isExtDecAligned
+                    // The octet length of an extension body comes before the body. isLastFragment
                     // reports whether the body can be read in place from the outer input.
-                    extensionBodyLength = dec.DecodeLength( out isExtDecAligned );
+                    extensionBodyLength = dec.DecodeLength( out isLastFragment );
                 }
                 
                 // The outer input is kept so it can be restored at the end, including after
@@ -859,10 +859,10 @@ namespace ITS_Application.ITSldm
                 // When the body cannot be read in place, it is gathered into its own buffer and
                 // decoded from there. The outer input has then already moved past the whole body,
                 // so no skip is needed afterwards.
-                if (!isExtDecAligned)
+                if (!isLastFragment)
                 {
                     dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput( dec.DecodeOctetStringFrag( extensionBodyLength ) );
-                    isExtDecAligned = false;
+                    isLastFragment = false;
                 }
                 
                 // The bit position before the value is decoded. It is used below to work out how
@@ -1030,7 +1030,7 @@ namespace ITS_Application.ITSldm
                         break;
                 }
                 // Skip whatever is left of the extension body
-                if (isExtDecAligned && ext)
+                if (isLastFragment && ext)
                     dec.Input.SkipBits((extensionBodyLength * 8) - 
                                        (dec.Input.BitsRead() - bitCount));
                 // The input is always restored, so the caller continues reading after this value

@@ -179,12 +179,12 @@ namespace ITS_Application.IVI
             {
                 int i = 0;
                 int decodedCount = 0;
-                bool extensionMarkerFound = false;
+                bool isLastFragment = false;
                 if (dec.DecodeBool())
                 {
                     do
                     {
-                        decodedCount = dec.DecodeLength(out extensionMarkerFound);
+                        decodedCount = dec.DecodeLength(out isLastFragment);
                         for (i = 0; i < decodedCount; ++i)
                         {
                             try
@@ -200,13 +200,13 @@ namespace ITS_Application.IVI
                             }
                         }
                     }
-                    while (!extensionMarkerFound);
+                    while (!isLastFragment);
                 }
                 else
                 {
                     do
                     {
-                        decodedCount = dec.DecodeConstrainedLength(1, 16, out extensionMarkerFound);
+                        decodedCount = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                         for (i = 0; i < decodedCount; ++i)
                         {
                             try
@@ -222,7 +222,7 @@ namespace ITS_Application.IVI
                             }
                         }
                     }
-                    while (!extensionMarkerFound);
+                    while (!isLastFragment);
                 }
             }
             catch (Exception e)

@@ -450,10 +450,10 @@ public class GeographicLocationContainer : Lanviria.Asn1.BasePdu
                 partsType lparts = new partsType();
                 int consumed = 0;
                 int consume = 0;
-                bool isFragment = false;
+                bool isLastFragment = false;
                 if (dec.DecodeBool()) {
                     do {
-                        consume = dec.DecodeLength(out isFragment);
+                        consume = dec.DecodeLength(out isLastFragment);
                         for (int i = consumed; i < (consumed + consume); ++i) {
                             try {
                                 GlcPart o = new GlcPart();
@@ -466,11 +466,11 @@ public class GeographicLocationContainer : Lanviria.Asn1.BasePdu
                             }
                         }
                     }
-                    while (!isFragment);
+                    while (!isLastFragment);
                 }
                 else {
                     do {
-                        consume = dec.DecodeConstrainedLength(1, 16, out isFragment);
+                        consume = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                         for (int i = consumed; i < (consumed + consume); ++i) {
                             try {
                                 GlcPart o = new GlcPart();
@@ -483,7 +483,7 @@ public class GeographicLocationContainer : Lanviria.Asn1.BasePdu
                             }
                         }
                     }
-                    while (!isFragment);
+                    while (!isLastFragment);
                 }
                 this.parts = lparts;
             }

@@ -2122,7 +2122,7 @@ namespace ITS_Application.IVI
                         detectionZoneIdsType detectionZoneIds_constructed = new detectionZoneIdsType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         // A set flag bit means the list size was outside 1 to 8 and follows as a
                         // general, possibly fragmented length.
                         bool var_flag = dec.DecodeBool();
@@ -2130,7 +2130,7 @@ namespace ITS_Application.IVI
                             // Repeats until DecodeLength reports the final fragment, appending
                             // each fragment's items to one list.
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew;
@@ -2151,13 +2151,13 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
                                 // The constrained path always has exactly one pass. The loop shape
                                 // is shared with the fragmented path.
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew1;
@@ -2176,7 +2176,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         // The finished list is assigned only after every item decodes, so a
                         // failure never leaves a partly filled list in the field.
@@ -2211,11 +2211,11 @@ namespace ITS_Application.IVI
                         relevanceZoneIdsType relevanceZoneIds_constructed = new relevanceZoneIdsType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         bool var_flag3 = dec.DecodeBool();
                         if ((var_flag3 == true)) {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew2;
@@ -2234,11 +2234,11 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew3;
@@ -2257,7 +2257,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         this.relevanceZoneIds = relevanceZoneIds_constructed;
                     }
@@ -2289,11 +2289,11 @@ namespace ITS_Application.IVI
                         driverAwarenessZoneIdsType driverAwarenessZoneIds_constructed = new driverAwarenessZoneIdsType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         bool var_flag6 = dec.DecodeBool();
                         if ((var_flag6 == true)) {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew4;
@@ -2312,11 +2312,11 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         long zid_var_compNew5;
@@ -2335,7 +2335,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         this.driverAwarenessZoneIds = driverAwarenessZoneIds_constructed;
                     }
@@ -2371,11 +2371,11 @@ namespace ITS_Application.IVI
                         applicableLanesType applicableLanes_constructed = new applicableLanesType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         bool var_flag9 = dec.DecodeBool();
                         if ((var_flag9 == true)) {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         // Adds back the -1 offset: a 4-bit value of 0 decodes to
@@ -2388,11 +2388,11 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         applicableLanes_constructed.Add((-1 + dec.Input.Read4BitInt()));
@@ -2403,7 +2403,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         this.applicableLanes = applicableLanes_constructed;
                     }
@@ -2466,11 +2466,11 @@ namespace ITS_Application.IVI
                         vehicleCharacteristicsType vehicleCharacteristics_constructed = new vehicleCharacteristicsType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         bool var_flag11 = dec.DecodeBool();
                         if ((var_flag11 == true)) {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         CompleteVehicleCharacteristics temp = new CompleteVehicleCharacteristics();
@@ -2483,11 +2483,11 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         CompleteVehicleCharacteristics temp1 = new CompleteVehicleCharacteristics();
@@ -2500,7 +2500,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         this.vehicleCharacteristics = vehicleCharacteristics_constructed;
                     }
@@ -2575,11 +2575,11 @@ namespace ITS_Application.IVI
                     roadSignCodesType roadSignCodes_constructed = new roadSignCodesType();
                     int var_sizeBlockIdx = 0;
                     int lengthOfAllDataBlocks = 0;
-                    bool fragmentationFlag = false;
+                    bool isLastFragment = false;
                     bool var_flag14 = dec.DecodeBool();
                     if ((var_flag14 == true)) {
                         do {
-                            lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                            lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                             for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                 try {
                                     RSCode temp = new RSCode();
@@ -2592,11 +2592,11 @@ namespace ITS_Application.IVI
                                 }
                             }
                         }
-                        while (fragmentationFlag == false);
+                        while (isLastFragment == false);
                     }
                     else {
                         do {
-                            lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 4, out fragmentationFlag);
+                            lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                 try {
                                     RSCode temp1 = new RSCode();
@@ -2609,7 +2609,7 @@ namespace ITS_Application.IVI
                                 }
                             }
                         }
-                        while (fragmentationFlag == false);
+                        while (isLastFragment == false);
                     }
                     this.roadSignCodes = roadSignCodes_constructed;
                 }
@@ -2623,11 +2623,11 @@ namespace ITS_Application.IVI
                         extraTextType extraText_constructed = new extraTextType();
                         int var_sizeBlockIdx = 0;
                         int lengthOfAllDataBlocks = 0;
-                        bool fragmentationFlag = false;
+                        bool isLastFragment = false;
                         bool var_flag15 = dec.DecodeBool();
                         if ((var_flag15 == true)) {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeLength(out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeLength(out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         Text temp = new Text();
@@ -2640,11 +2640,11 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         else {
                             do {
-                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 4, out fragmentationFlag);
+                                lengthOfAllDataBlocks = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                                 for (var_sizeBlockIdx = 0; (var_sizeBlockIdx < lengthOfAllDataBlocks); var_sizeBlockIdx = (var_sizeBlockIdx + 1)) {
                                     try {
                                         Text temp1 = new Text();
@@ -2657,7 +2657,7 @@ namespace ITS_Application.IVI
                                     }
                                 }
                             }
-                            while (fragmentationFlag == false);
+                            while (isLastFragment == false);
                         }
                         this.extraText = extraText_constructed;
                     }

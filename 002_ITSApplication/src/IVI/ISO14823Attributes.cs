@@ -809,12 +809,12 @@
                     if (__C_extended__)
                     {
                         // extended item
-                        bool __C_more__;
+                        bool isLastFragment;
                         do
                         {
                             // Each pass reads one length segment and decodes that many items. The
                             // loop repeats until the decoder reports the out flag as true.
-                            __C_segment_count__ = dec.DecodeLength(out __C_more__);
+                            __C_segment_count__ = dec.DecodeLength(out isLastFragment);
                             for (__C_index__ = 0; __C_index__ < __C_segment_count__; ++__C_index__)
                             {
                                 try
@@ -930,7 +930,7 @@
                                     throw;
                                 }
                             }
-                        } while (!__C_more__);
+                        } while (!isLastFragment);
                     }
                     else
                     {

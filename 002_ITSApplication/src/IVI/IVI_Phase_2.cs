@@ -839,7 +839,7 @@ namespace ITS_Application.IVI
             {
                 bool extensionPresent = dec.DecodeBool();
                 int tag = 0 ;
-                bool unaligned = true ;
+                bool isLastFragment = true ;
                 int length = 0 ;
                 IBitInput inStream;
                 
@@ -853,15 +853,15 @@ namespace ITS_Application.IVI
 
                 if ( extensionPresent )
                 {
-                    length = dec.DecodeLength(out unaligned);
+                    length = dec.DecodeLength(out isLastFragment);
                 }
                 
                 inStream = dec.Input;
                 
-                if ( !unaligned )
+                if ( !isLastFragment )
                 {
                     dec.Input = new ArrayBitInput (dec.DecodeOctetStringFrag(length));
-                    unaligned = false;
+                    isLastFragment = false;
                 }
                 
                 int startPos = dec.Input.BitsRead ();
@@ -914,7 +914,7 @@ namespace ITS_Application.IVI
                             break;
                     }
 
-                if (unaligned && extensionPresent)
+                if (isLastFragment && extensionPresent)
                     dec.Input.SkipBits(length*8 - (dec.Input.BitsRead() - startPos));
                 
                 dec.Input = inStream;

@@ -310,7 +310,7 @@ public class IviContainerChoice:BasePdu {
    protected override void DecodePer(PerDecoder dec) {
 	try {
 	int tag_ = 0;
-	bool open__type; int container__length = 0; bool fresh_ = true;
+	bool open__type; int container__length = 0; bool isLastFragment = true;
 	open__type = dec.DecodeBool();
 	if (open__type) { /* extendable version */
 	   // Extension indexes start after the five root alternatives, so index 0 maps to id 6. No
@@ -325,13 +325,13 @@ public class IviContainerChoice:BasePdu {
 	if (open__type) { /* Read length */
 	   // An extension value is preceded by its length in octets. The out flag reports whether that
 	   // length arrived in a single fragment.
-	   container__length = dec.DecodeLength(out fresh_);
+	   container__length = dec.DecodeLength(out isLastFragment);
 	}int begpos_=0; IBitInput orig_in_ = dec.Input;
 	// A fragmented open type is gathered into one array and decoded from that. A single fragment
 	// is read in place, and its start position is remembered for skipping.
-	if (!fresh_) {
+	if (!isLastFragment) {
 	   dec.Input = new ArrayBitInput(dec.DecodeOctetStringFrag(container__length));
-	   fresh_ = false;
+	   isLastFragment = false;
 	} else begpos_ = dec.Input.BitsRead();
 	switch((Id)tag_) {
 	   case Id.glcChosen: /* ITS_Application.IVI.GeographicLocationContainer glc CHOICE alternative */
@@ -394,7 +394,7 @@ public class IviContainerChoice:BasePdu {
 	}
 	// Skips whatever of the declared open-type length was not consumed. This keeps the stream
 	// aligned for the next field. For example, a 4-octet value whose decode read 20 bits skips 12.
-	if (fresh_&open__type)
+	if (isLastFragment&open__type)
 	   dec.Input.SkipBits(container__length*8 - (dec.Input.BitsRead()-begpos_));
 	// The caller's input is restored in every path, including after a swap to the fragment buffer.
 	dec.Input = orig_in_;

@@ -391,12 +391,12 @@ namespace ITS_Application.IVI
 				int _i0 = 0;
 				{
 					int _expectedItems = 0;
-					bool _fragment = false;
+					bool isLastFragment = false;
 					if (dec.DecodeBool()) {
 						{ //Semi-constrained or above 0x4000
 							do
 							{
-								_expectedItems = dec.DecodeLength(out _fragment);
+								_expectedItems = dec.DecodeLength(out isLastFragment);
 								for (_i0 = 0; _i0 < _expectedItems; _i0++)
 								{
 									try
@@ -410,13 +410,13 @@ namespace ITS_Application.IVI
 									}
 								}
 							}
-							while (!_fragment);
+							while (!isLastFragment);
 						}
 					}
 					else {
 						do
 						{
-							_expectedItems = dec.DecodeConstrainedLength(1, 4, out _fragment);
+							_expectedItems = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 							for (_i0 = 0; _i0 < _expectedItems; _i0++)
 							{
 								try
@@ -430,7 +430,7 @@ namespace ITS_Application.IVI
 								}
 							}
 						}
-						while (!_fragment);
+						while (!isLastFragment);
 					}
 				}
 				this.layoutComponents = layoutComponents;

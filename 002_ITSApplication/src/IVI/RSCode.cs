@@ -714,7 +714,7 @@ namespace ITS_Application.IVI
                     codeType tmp_code = new codeType();
                     int tmp_code_choice_id = 0;
                     bool tmp_code_is_extended = dec.DecodeBool();
-                    bool tmp_code_ext_no_decode = true;
+                    bool isLastFragment = true;
                     global::Lanviria.Asn1.Internal.IBitInput tmp_code_save_input = null;
                     int tmp_code_ext_bit_pos = 0;
                     if (tmp_code_is_extended)
@@ -736,17 +736,17 @@ namespace ITS_Application.IVI
                     if (tmp_code_is_extended)
                     {
                         // Reads the octet length of the wrapped extension value. The flag set here
-                        // says whether the content is fragmented and must be gathered before
+                        // is false when the content is fragmented and must be gathered before
                         // decoding.
-                        tmp_code_ext_bit_pos = dec.DecodeLength(out tmp_code_ext_no_decode);
+                        tmp_code_ext_bit_pos = dec.DecodeLength(out isLastFragment);
                     }
                     tmp_code_save_input = dec.Input;
-                    if (!tmp_code_ext_no_decode)
+                    if (!isLastFragment)
                     {
                         // The extension content is gathered into its own bit input. Decoding of
                         // the alternative then cannot read past its own length.
                         dec.Input = new global::Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(tmp_code_ext_bit_pos));
-                        tmp_code_ext_no_decode = false;
+                        isLastFragment = false;
                     }
                     long tmp_code_ext_start_bit_pos = dec.Input.BitsRead();
                     switch((RSCode.codeType.Id)tmp_code_choice_id)
@@ -823,7 +823,7 @@ namespace ITS_Application.IVI
                             tmp_code.Clear();
                         } break;
                     }  // end switch tmp_code_choice_id
-                    if (tmp_code_ext_no_decode && tmp_code_is_extended)
+                    if (isLastFragment && tmp_code_is_extended)
                     {
                         {
                             // Skips whatever the unknown alternative left unread. The length is in

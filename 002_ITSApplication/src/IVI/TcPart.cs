@@ -1584,13 +1584,13 @@ else { prt.Write(this.direction.Value); }
 				this.detectionZoneIds = new detectionZoneIdsType();
 				int size = 0;
 				int length = 0;
-				bool extension = false;
+				bool isLastFragment = false;
 
 				if (dec.DecodeBool())
 				{
 					do
 					{
-						length = dec.DecodeLength(out extension);
+						length = dec.DecodeLength(out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1613,13 +1613,13 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 				else
 				{
 					do
 					{
-						length = dec.DecodeConstrainedLength(1, 8, out extension);
+						length = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1642,7 +1642,7 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 
 			}
@@ -1666,13 +1666,13 @@ else { prt.Write(this.direction.Value); }
 			this.relevanceZoneIds = new relevanceZoneIdsType();
 			int size = 0;
 			int length = 0;
-			bool extension = false;
+			bool isLastFragment = false;
 
 			if (dec.DecodeBool())
 			{
 				do
 				{
-					length = dec.DecodeLength(out extension);
+					length = dec.DecodeLength(out isLastFragment);
 					for (size = 0; size < length; size++)
 					{
 						try
@@ -1695,13 +1695,13 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 					}
-				} while (!extension);
+				} while (!isLastFragment);
 			}
 			else
 			{
 				do
 				{
-					length = dec.DecodeConstrainedLength(1, 8, out extension);
+					length = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
 					for (size = 0; size < length; size++)
 					{
 						try
@@ -1724,7 +1724,7 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 					}
-				} while (!extension);
+				} while (!isLastFragment);
 			}
 
 		}
@@ -1763,13 +1763,13 @@ else { prt.Write(this.direction.Value); }
 				this.driverAwarenessZoneIds = new driverAwarenessZoneIdsType();
 				int size = 0;
 				int length = 0;
-				bool extension = false;
+				bool isLastFragment = false;
 
 				if (dec.DecodeBool())
 				{
 					do
 					{
-						length = dec.DecodeLength(out extension);
+						length = dec.DecodeLength(out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1792,13 +1792,13 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 				else
 				{
 					do
 					{
-						length = dec.DecodeConstrainedLength(1, 8, out extension);
+						length = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1821,7 +1821,7 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 
 			}
@@ -1869,13 +1869,13 @@ else { prt.Write(this.direction.Value); }
 				this.applicableLanes = new applicableLanesType();
 				int size = 0;
 				int length = 0;
-				bool extension = false;
+				bool isLastFragment = false;
 
 				if (dec.DecodeBool())
 				{
 					do
 					{
-						length = dec.DecodeLength(out extension);
+						length = dec.DecodeLength(out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1890,13 +1890,13 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 				else
 				{
 					do
 					{
-						length = dec.DecodeConstrainedLength(1, 8, out extension);
+						length = dec.DecodeConstrainedLength(1, 8, out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -1911,7 +1911,7 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 
 			}
@@ -1997,13 +1997,13 @@ else { prt.Write(this.direction.Value); }
 				this.text = new textType();
 				int size = 0;
 				int length = 0;
-				bool extension = false;
+				bool isLastFragment = false;
 
 				if (dec.DecodeBool())
 				{
 					do
 					{
-						length = dec.DecodeLength(out extension);
+						length = dec.DecodeLength(out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -2018,13 +2018,13 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 				else
 				{
 					do
 					{
-						length = dec.DecodeConstrainedLength(1, 4, out extension);
+						length = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
 						for (size = 0; size < length; size++)
 						{
 							try
@@ -2039,7 +2039,7 @@ else { prt.Write(this.direction.Value); }
 							throw;
 						}
 						}
-					} while (!extension);
+					} while (!isLastFragment);
 				}
 
 			}

@@ -201,12 +201,12 @@ namespace ITS_Application.IVI
 			{
 				int num = 0;
 				int num2 = 0;
-				bool isFragmented = false;
+				bool isLastFragment = false;
 				if (dec.DecodeBool())
 				{
 					do
 					{
-						num2 = dec.DecodeLength(out isFragmented);
+						num2 = dec.DecodeLength(out isLastFragment);
 						for (num = 0; num < num2; num++)
 						{
 							try
@@ -222,13 +222,13 @@ namespace ITS_Application.IVI
 							}
 						}
 					}
-					while (!isFragmented);
+					while (!isLastFragment);
 				}
 				else
 				{
 					do
 					{
-						num2 = dec.DecodeConstrainedLength(1, 16, out isFragmented);
+						num2 = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
 						for (num = 0; num < num2; num++)
 						{
 							try
@@ -244,7 +244,7 @@ namespace ITS_Application.IVI
 							}
 						}
 					}
-					while (!isFragmented);
+					while (!isLastFragment);
 				}
 			}
 			catch (Exception innerException3)

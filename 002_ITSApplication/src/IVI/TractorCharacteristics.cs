@@ -515,14 +515,14 @@ namespace ITS_Application.IVI
                 try {
                     equalToType items_equalTo = new equalToType();
                     int i0 = 0, i0blk = 0;
-                    bool i0Frag = false;
+                    bool isLastFragment = false;
                     // The flag written by the encoder: true selects the general fragmented length,
                     // false selects the 1 to 4 constrained length.
                     if (dec.DecodeBool()) {
                         do {
                             // Each pass reads one block length and that many items. The loop ends
                             // when the decoder sets the out flag.
-                            i0blk = dec.DecodeLength(out i0Frag);
+                            i0blk = dec.DecodeLength(out isLastFragment);
                             // The index restarts at 0 for each block, so in error context it is
                             // the position within the current block.
                             for (i0 = 0; i0 < i0blk; i0++) {
@@ -535,10 +535,10 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i0Frag);
+                        } while (!isLastFragment);
                     } else {
                         do {
-                            i0blk = dec.DecodeConstrainedLength(1, 4, out i0Frag);
+                            i0blk = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (i0 = 0; i0 < i0blk; i0++) {
                                 try {
                                     VehicleCharacteristicsFixValues o = new VehicleCharacteristicsFixValues();
@@ -549,7 +549,7 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i0Frag);
+                        } while (!isLastFragment);
                     }
                     // The field is assigned only after every item has been decoded. If decoding
                     // fails, the field keeps the value it had before this call.
@@ -569,10 +569,10 @@ namespace ITS_Application.IVI
                 try {
                     notEqualToType items_notEqualTo = new notEqualToType();
                     int i1 = 0, i1blk = 0;
-                    bool i1Frag = false;
+                    bool isLastFragment = false;
                     if (dec.DecodeBool()) {
                         do {
-                            i1blk = dec.DecodeLength(out i1Frag);
+                            i1blk = dec.DecodeLength(out isLastFragment);
                             for (i1 = 0; i1 < i1blk; i1++) {
                                 try {
                                     VehicleCharacteristicsFixValues o = new VehicleCharacteristicsFixValues();
@@ -583,10 +583,10 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i1Frag);
+                        } while (!isLastFragment);
                     } else {
                         do {
-                            i1blk = dec.DecodeConstrainedLength(1, 4, out i1Frag);
+                            i1blk = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (i1 = 0; i1 < i1blk; i1++) {
                                 try {
                                     VehicleCharacteristicsFixValues o = new VehicleCharacteristicsFixValues();
@@ -597,7 +597,7 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i1Frag);
+                        } while (!isLastFragment);
                     }
                     this._notEqualTo = items_notEqualTo;
                 } catch (Exception ex) {
@@ -613,10 +613,10 @@ namespace ITS_Application.IVI
                 try {
                     rangesType items_ranges = new rangesType();
                     int i2 = 0, i2blk = 0;
-                    bool i2Frag = false;
+                    bool isLastFragment = false;
                     if (dec.DecodeBool()) {
                         do {
-                            i2blk = dec.DecodeLength(out i2Frag);
+                            i2blk = dec.DecodeLength(out isLastFragment);
                             for (i2 = 0; i2 < i2blk; i2++) {
                                 try {
                                     VehicleCharacteristicsRanges o = new VehicleCharacteristicsRanges();
@@ -627,10 +627,10 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i2Frag);
+                        } while (!isLastFragment);
                     } else {
                         do {
-                            i2blk = dec.DecodeConstrainedLength(1, 4, out i2Frag);
+                            i2blk = dec.DecodeConstrainedLength(1, 4, out isLastFragment);
                             for (i2 = 0; i2 < i2blk; i2++) {
                                 try {
                                     VehicleCharacteristicsRanges o = new VehicleCharacteristicsRanges();
@@ -641,7 +641,7 @@ namespace ITS_Application.IVI
                                     throw;
                                 }
                             }
-                        } while (!i2Frag);
+                        } while (!isLastFragment);
                     }
                     this._ranges = items_ranges;
                 } catch (Exception ex) {

@@ -860,7 +860,7 @@ namespace ITS_Application.IVI
 			{
 				int choice_index = 0;
 				bool isOversized;
-				bool isUnavailable = true;
+				bool isLastFragment = true;
 				Lanviria.Asn1.Internal.IBitInput outerInput;
 				int octets_oversized = 0;
 
@@ -881,14 +881,14 @@ namespace ITS_Application.IVI
 						throw new Asn1InvalidEncodingException(Lanviria.Asn1.Internal.ExceptionDescriptor._bad_choice);
 				}
 				if(isOversized)
-					octets_oversized = dec.DecodeLength(out isUnavailable);
+					octets_oversized = dec.DecodeLength(out isLastFragment);
 				outerInput = dec.Input;
-				// When the length is available, the extension's octets are read into their own
+				// When the length is fragmented, the extension's octets are read into their own
 				// input, and its content is decoded from there.
-				if(!isUnavailable)
+				if(!isLastFragment)
 				{
 					dec.Input = new Lanviria.Asn1.Internal.ArrayBitInput(dec.DecodeOctetStringFrag(octets_oversized));
-					isUnavailable = false;
+					isLastFragment = false;
 				}
 				// The starting position lets the code work out how many bits of an extension's
 				// content were consumed, so that the rest can be skipped.
@@ -999,7 +999,7 @@ namespace ITS_Application.IVI
 				// The rest of the extension's octets are skipped so that the next field starts at
 				// the correct bit. For example, with a length of 2 and 5 bits consumed, 11 bits
 				// are skipped.
-				if (isOversized & isUnavailable)
+				if (isOversized & isLastFragment)
 					dec.Input.SkipBits(octets_oversized*8 - (dec.Input.BitsRead() - curpos));
 				// The outer input is restored in every case, so the caller continues after this
 				// choice.

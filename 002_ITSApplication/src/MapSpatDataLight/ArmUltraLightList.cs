@@ -189,11 +189,11 @@ namespace ITS_Application.MapSpatDataLight
 			try
 			{
 				int _i = 0, _count = 0;
-				bool _segmented = false;
+				bool isLastFragment = false;
 
 				do
 				{
-					_count = dec.DecodeLength(out _segmented);
+					_count = dec.DecodeLength(out isLastFragment);
 
 					for (_i = 0; _i < _count; _i++)
 					{
@@ -210,7 +210,7 @@ namespace ITS_Application.MapSpatDataLight
 						}
 					}
 					
-				} while (!_segmented);
+				} while (!isLastFragment);
 				
 			}
 			catch (Exception _e)

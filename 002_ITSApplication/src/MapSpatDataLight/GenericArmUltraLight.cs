@@ -390,11 +390,11 @@ namespace ITS_Application.MapSpatDataLight
 				{
 					GenericArmUltraLight.signalGroupsType _list = new GenericArmUltraLight.signalGroupsType();
 					int _i = 0, _count = 0;
-					bool _segmented = false;
+					bool isLastFragment = false;
 
 					do
 					{
-						_count = dec.DecodeLength(out _segmented);
+						_count = dec.DecodeLength(out isLastFragment);
 
 						for (_i = 0; _i < _count; _i++)
 						{
@@ -414,7 +414,7 @@ namespace ITS_Application.MapSpatDataLight
 							}
 						}
 						
-					} while (!_segmented);
+					} while (!isLastFragment);
 					
 					this.signalGroups = _list;
 				}

@@ -727,7 +727,7 @@ namespace ITS_Application.MapSpatDataLight
                 // --- Sequence Of constraints
                 int i;
                 int segmentCount;
-                bool segmentFragment;
+                bool isLastFragment;
                 segmentCount = 0;
                 // Lengths are read in a loop for as long as the decoder flags the segment as a
                 // fragment. Each pass adds segmentCount more items, and the loop ends on the first
@@ -736,7 +736,7 @@ namespace ITS_Application.MapSpatDataLight
                 {
                     // ------------------------
                     // --- LaneLightList[]
-                    segmentCount = dec.DecodeConstrainedLength(1, 255, out segmentFragment);
+                    segmentCount = dec.DecodeConstrainedLength(1, 255, out isLastFragment);
                     for (i = 0; i < segmentCount; i = (i + 1))
                     {
                         try
@@ -758,7 +758,7 @@ namespace ITS_Application.MapSpatDataLight
                         }
                     }
                 }
-                while ((segmentFragment == false));
+                while ((isLastFragment == false));
             }
             catch (System.Exception StructuredExceptionLocal)
             {

@@ -392,11 +392,11 @@ namespace ITS_Application.MapSpatDataLight
                     {
                         SignalGroupType.headingListType value = new SignalGroupType.headingListType();
                         int i_0;
-                        bool _containsNamed = false;
+                        bool isLastFragment = false;
                         int count_;
                         do
                         {
-                            count_ = dec.DecodeConstrainedLength(1, 16, out _containsNamed);
+                            count_ = dec.DecodeConstrainedLength(1, 16, out isLastFragment);
                             for (i_0 = 0; i_0 < count_; i_0++)
                             {
                                 try
@@ -410,7 +410,7 @@ namespace ITS_Application.MapSpatDataLight
                                 }
                             }
                         }
-                        while (!_containsNamed);
+                        while (!isLastFragment);
                         this.headingList = value;
                     }
                     catch(Exception ex2)

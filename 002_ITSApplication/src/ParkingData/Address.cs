@@ -768,12 +768,12 @@ namespace ITS_Application.ParkingData
                         // been read. A failure partway leaves the field as it was before the call.
                         emailAddressesType o = new emailAddressesType();
                         int i = 0, n = 0;
-                        bool t;
+                        bool isLastFragment;
                         do
                         {
-                            // t is set on the last fragment. The loop keeps reading fragments and
+                            // isLastFragment is set on the last fragment. The loop keeps reading fragments and
                             // adds each fragment's items after the ones already read.
-                            n = dec.DecodeLength(out t);
+                            n = dec.DecodeLength(out isLastFragment);
                             for (i = 0; i < n; ++i)
                             {
                                 try
@@ -789,7 +789,7 @@ namespace ITS_Application.ParkingData
                                 }
                             }
                         }
-                        while (!t);
+                        while (!isLastFragment);
                         this.emailAddresses = o;
                     }
                     catch (Exception ___ex)
@@ -873,10 +873,10 @@ namespace ITS_Application.ParkingData
                         // success.
                         phoneNumbersType o = new phoneNumbersType();
                         int i = 0, n = 0;
-                        bool t;
+                        bool isLastFragment;
                         do
                         {
-                            n = dec.DecodeLength(out t);
+                            n = dec.DecodeLength(out isLastFragment);
                             for (i = 0; i < n; ++i)
                             {
                                 try
@@ -890,7 +890,7 @@ namespace ITS_Application.ParkingData
                                 }
                             }
                         }
-                        while (!t);
+                        while (!isLastFragment);
                         this.phoneNumbers = o;
                     }
                     catch (Exception ___ex)

@@ -411,10 +411,10 @@ namespace ITS_Application.ParkingData
                     dayNamesType __dayNames = new dayNamesType();
                     int __i = 0;
                     int ___dayNames_sublen;
-                    bool ___dayNames_fragmented;
+                    bool isLastFragment;
                     do
                     {
-                        ___dayNames_sublen = dec.DecodeLength(out ___dayNames_fragmented);
+                        ___dayNames_sublen = dec.DecodeLength(out isLastFragment);
                         for (__i = 0; __i < ___dayNames_sublen; __i++)
                         {
                             try
@@ -427,7 +427,7 @@ namespace ITS_Application.ParkingData
                                 throw;
                             }
                         }
-                    } while (!___dayNames_fragmented);
+                    } while (!isLastFragment);
                     this.dayNames = __dayNames;
                 }
                 catch (Exception _ex)

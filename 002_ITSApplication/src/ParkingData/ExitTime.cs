@@ -605,12 +605,12 @@ namespace ITS_Application.ParkingData
                     ExitTime.dayNamesType seq34 = new ExitTime.dayNamesType();
                     int offset34 = 0;
                     int len34 = 0;
-                    bool beyond34 = false;
+                    bool isLastFragment = false;
                     // Reads fragment after fragment until the decoder reports that no further
                     // fragment follows. Items from every fragment are appended to the one list.
                     do
                     {
-                        len34 = dec.DecodeLength(out beyond34);
+                        len34 = dec.DecodeLength(out isLastFragment);
                         // The offset restarts with every fragment, so the index in an element's
                         // error context counts from the start of the current fragment, not from
                         // the start of the list.
@@ -629,7 +629,7 @@ namespace ITS_Application.ParkingData
                             offset34 += 1;
                         }
                     }
-                    while ((beyond34 != true));
+                    while ((isLastFragment != true));
                     this.dayNames = seq34;
                 }
                 catch (Exception ex35)

@@ -717,12 +717,12 @@ namespace ITS_Application.ParkingData
                         exitTimesType tmp1 = new exitTimesType();
                         
                         int __j=0, __i=0;
-                        bool __empty = false;
+                        bool isLastFragment = false;
                         do {
                             // Each call yields one fragment's item count; the loop continues until
                             // the decoder reports the closing, non-fragmented length, so a list
                             // split over several fragments is joined into one.
-                            __i = dec.DecodeLength(out __empty);
+                            __i = dec.DecodeLength(out isLastFragment);
                             for (__j=0; __j < __i; __j++)
                             {
                                 try {
@@ -736,7 +736,7 @@ namespace ITS_Application.ParkingData
                                 throw;
                                 }
                             }
-                        } while (!__empty);
+                        } while (!isLastFragment);
                         // The list is assigned only after all items are decoded, so a failure
                         // partway leaves the previous value of exitTimes in place.
                         exitTimes = tmp1;
@@ -754,10 +754,10 @@ namespace ITS_Application.ParkingData
                         entryTimesType tmp2 = new entryTimesType();
                         
                         int __j=0, __i=0;
-                        bool __empty = false;
+                        bool isLastFragment = false;
                         do {
                             // Fragment reading as for exitTimes.
-                            __i = dec.DecodeLength(out __empty);
+                            __i = dec.DecodeLength(out isLastFragment);
                             for (__j=0; __j < __i; __j++)
                             {
                                 try {
@@ -769,7 +769,7 @@ namespace ITS_Application.ParkingData
                                 throw;
                                 }
                             }
-                        } while (!__empty);
+                        } while (!isLastFragment);
                         // Assigned only after a complete decode, as for exitTimes.
                         entryTimes = tmp2;
                     }

@@ -106,12 +106,12 @@ namespace ITS_Application.ParkingData
 		{
 			try
 			{
-				int i = 0, k = 0; bool f = false;
+				int i = 0, k = 0; bool isLastFragment = false;
 				do
 				{
-					// f becomes true on the final length fragment. Decoded items are appended to
+					// isLastFragment becomes true on the final length fragment. Decoded items are appended to
 					// whatever the list already holds, so decode into an empty instance.
-					k = dec.DecodeLength(out f);
+					k = dec.DecodeLength(out isLastFragment);
 					i = 0;
 					for (; i < k; i++)
 					{
@@ -119,7 +119,7 @@ namespace ITS_Application.ParkingData
 						catch (Exception exc) { Asn1Exception.AppendContext(exc, "[" + i + "]", "CoordinateType", "#" + i, "CoordinateType", false); throw; }
 					}
 				}
-				while (!f);
+				while (!isLastFragment);
 			}
 			catch (Exception exc) { Asn1Exception.AppendContext(exc, "", "CoordinateList", null, "CoordinateList", false); throw; }
 		}

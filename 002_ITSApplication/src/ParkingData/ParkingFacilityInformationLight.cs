@@ -1123,12 +1123,12 @@ namespace ITS_Application.ParkingData
 						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						// Items from each length chunk are appended to one list, so a fragmented
 						// list decodes as a single collection.
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1146,7 +1146,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						// The field is assigned only after the whole list decodes. If an item
 						// fails, the exception leaves the property as it was before this field.
 						specifications = coll;
@@ -1170,10 +1170,10 @@ namespace ITS_Application.ParkingData
 						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1191,7 +1191,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						accessPoints = coll;
 					}
 					catch (Exception _ex_)
@@ -1213,10 +1213,10 @@ namespace ITS_Application.ParkingData
 						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1234,7 +1234,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						openingTimes = coll;
 					}
 					catch (Exception _ex_)
@@ -1256,10 +1256,10 @@ namespace ITS_Application.ParkingData
 						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1277,7 +1277,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						tariffs = coll;
 					}
 					catch (Exception _ex_)

@@ -974,13 +974,13 @@ namespace ITS_Application.ParkingData
                         validityDaysType var_item_5 = new validityDaysType();
                         int idx = 0;
                         int enc_ValidityDaysTypeCount = 0;
-                        bool moreFragments = false;
+                        bool isLastFragment = false;
                         do
                         {
                             // Each pass reads one length and then that many items. The items are
                             // appended to one list, so items from successive blocks end up in wire
                             // order.
-                            enc_ValidityDaysTypeCount = dec.DecodeLength(out moreFragments);
+                            enc_ValidityDaysTypeCount = dec.DecodeLength(out isLastFragment);
                             // idx restarts at zero for each block. Error context here therefore
                             // gives the position within the current block, not within the whole
                             // list.
@@ -998,7 +998,7 @@ namespace ITS_Application.ParkingData
                                 }
                             }
                         }
-                        while (!moreFragments);
+                        while (!isLastFragment);
                         // The list is assigned only once every block has been decoded. A failure
                         // partway through leaves the previous validityDays value in place.
                         validityDays = var_item_5;
@@ -1020,12 +1020,12 @@ namespace ITS_Application.ParkingData
                         intervalRatesType var_item_6 = new intervalRatesType();
                         int idx_1 = 0;
                         int enc_IntervalRatesTypeCount = 0;
-                        bool moreFragments_1 = false;
+                        bool isLastFragment = false;
                         do
                         {
                             // As with validityDays, each block's items are appended in order. The
                             // index in error context is relative to the current block.
-                            enc_IntervalRatesTypeCount = dec.DecodeLength(out moreFragments_1);
+                            enc_IntervalRatesTypeCount = dec.DecodeLength(out isLastFragment);
                             for (idx_1 = 0; idx_1 < enc_IntervalRatesTypeCount; idx_1++)
                             {
                                 try
@@ -1041,7 +1041,7 @@ namespace ITS_Application.ParkingData
                                 }
                             }
                         }
-                        while (!moreFragments_1);
+                        while (!isLastFragment);
                         // The list is assigned only after every block has decoded. A failure
                         // partway through leaves the earlier intervalRates value unchanged.
                         intervalRates = var_item_6;

@@ -384,12 +384,12 @@ namespace ITS_Application.ParkingData {
 						// SEQUENCE OF
 						i = 0;
 						j = 0;
-						bool len_c;
+						bool isLastFragment;
 						// Fragments are read until DecodeLength reports the final one, and the
 						// names are appended in order. An empty list decodes as a present list
 						// with no items, not as null.
 						do {
-							j = dec.DecodeLength(out len_c);
+							j = dec.DecodeLength(out isLastFragment);
 							for (i=0; i<j; ++i) {
 								try {
 									restrictionDayNames1.Add(dec.DecodeKMCString(_InternalMetadata.CommonMetaData.S0));
@@ -400,7 +400,7 @@ namespace ITS_Application.ParkingData {
 								}
 							}
 						}
-						while (! len_c);
+						while (! isLastFragment);
 					this.restrictionDayNames = restrictionDayNames1;
 
             	}

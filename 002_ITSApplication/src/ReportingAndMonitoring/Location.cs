@@ -442,7 +442,7 @@ namespace ITS_Application.ReportingAndMonitoring
             {
                 int i = 0;
                 bool moreThanOne = dec.DecodeBool();
-                bool aligned = true;
+                bool isLastFragment = true;
                 int frag_len = 0;
                 if (moreThanOne)
                 {
@@ -459,16 +459,16 @@ namespace ITS_Application.ReportingAndMonitoring
                 IBitInput old_bitinput = dec.Input;
                 if (moreThanOne)
                 {
-                    // Only extension alternatives carry an open-type length; for point, aligned
+                    // Only extension alternatives carry an open-type length; for point, isLastFragment
                     // stays true and frag_len stays 0.
-                    frag_len = dec.DecodeLength(out aligned);
+                    frag_len = dec.DecodeLength(out isLastFragment);
                 }
-                if (!aligned)
+                if (!isLastFragment)
                 {
                     // A fragmented open type is gathered into one buffer and decoded from there
                     // instead of from the stream.
                     dec.Input = new ArrayBitInput(dec.DecodeOctetStringFrag(frag_len));
-                    aligned = false;
+                    isLastFragment = false;
                 }
                 // The bit position is recorded so that any unread part of an extension's open type
                 // can be skipped afterwards.
@@ -525,7 +525,7 @@ namespace ITS_Application.ReportingAndMonitoring
                     }
                 }
 
-                if (aligned && moreThanOne)
+                if (isLastFragment && moreThanOne)
                 {
                     // Skips whatever remains of the open type. Example: frag_len 3 with 10 bits
                     // consumed skips 24 - 10 = 14 bits.
