@@ -94,18 +94,18 @@ namespace ITS_Application
                         }
                         location.Validate();
                     }
-                    catch (System.Exception e__985)
+                    catch (System.Exception e)
                     {
                         // Each level adds its own field context before rethrowing, so a failure
                         // deep inside Location reports the path down through location and
                         // SearchParameters.
-                        Asn1Exception.AppendContext(e__985, "location", "ParkingData.Location", "location", "Location", false);
+                        Asn1Exception.AppendContext(e, "location", "ParkingData.Location", "location", "Location", false);
                         throw;
                     }
                 }
-                catch (System.Exception e__990)
+                catch (System.Exception e)
                 {
-                    Asn1Exception.AppendContext(e__990, "", "SearchParameters", null, "SearchParameters", false);
+                    Asn1Exception.AppendContext(e, "", "SearchParameters", null, "SearchParameters", false);
                     throw;
                 }
             }
@@ -164,9 +164,9 @@ namespace ITS_Application
                     {
                         enc.EncodeType(location);
                     }
-                    catch (System.Exception e__985)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__985, "location", "ParkingData.Location", "location", "Location", false);
+                        Asn1Exception.AppendContext(e, "location", "ParkingData.Location", "location", "Location", false);
                         throw;
                     }
                     try
@@ -175,24 +175,24 @@ namespace ITS_Application
                         // negatives and zero, is accepted with no range check.
                         enc.EncodeUnconstrainedInteger(radius);
                     }
-                    catch (System.Exception e__990)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__990, "radius", "int", "radius", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "radius", "int", "radius", "INTEGER", false);
                         throw;
                     }
                     try
                     {
                         enc.EncodeUnconstrainedInteger(numberOfResult);
                     }
-                    catch (System.Exception e__995)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__995, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
                         throw;
                     }
                 }
-                catch (System.Exception e__1000)
+                catch (System.Exception e)
                 {
-                    Asn1Exception.AppendContext(e__1000, "", "SearchParameters", null, "SearchParameters", false);
+                    Asn1Exception.AppendContext(e, "", "SearchParameters", null, "SearchParameters", false);
                     throw;
                 }
             }
@@ -204,37 +204,37 @@ namespace ITS_Application
                     {
                         // Decodes into a fresh Location and assigns it only on success, so a
                         // failed decode never leaves a partly filled object in the location field.
-                        var var__985 = new ITS_Application.ParkingData.Location();
-                        dec.DecodeType(var__985);
-                        location = var__985;
+                        var newLocation = new ITS_Application.ParkingData.Location();
+                        dec.DecodeType(newLocation);
+                        location = newLocation;
                     }
-                    catch (System.Exception e__990)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__990, "location", "ParkingData.Location", "location", "Location", false);
+                        Asn1Exception.AppendContext(e, "location", "ParkingData.Location", "location", "Location", false);
                         throw;
                     }
                     try
                     {
                         radius = dec.DecodeUnconstrainedInteger();
                     }
-                    catch (System.Exception e__995)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__995, "radius", "int", "radius", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "radius", "int", "radius", "INTEGER", false);
                         throw;
                     }
                     try
                     {
                         numberOfResult = dec.DecodeUnconstrainedInteger();
                     }
-                    catch (System.Exception e__1000)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__1000, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
                         throw;
                     }
                 }
-                catch (System.Exception e__1005)
+                catch (System.Exception e)
                 {
-                    Asn1Exception.AppendContext(e__1005, "", "SearchParameters", null, "SearchParameters", false);
+                    Asn1Exception.AppendContext(e, "", "SearchParameters", null, "SearchParameters", false);
                     throw;
                 }
             }
@@ -257,9 +257,9 @@ namespace ITS_Application
                         enc.EncodeType(location, true);
                         enc.EndTag("location");
                     }
-                    catch (System.Exception e__985)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__985, "location", "ParkingData.Location", "location", "Location", false);
+                        Asn1Exception.AppendContext(e, "location", "ParkingData.Location", "location", "Location", false);
                         throw;
                     }
                     try
@@ -268,9 +268,9 @@ namespace ITS_Application
                         enc.EncodeInteger(radius);
                         enc.EndTag("radius");
                     }
-                    catch (System.Exception e__990)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__990, "radius", "int", "radius", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "radius", "int", "radius", "INTEGER", false);
                         throw;
                     }
                     try
@@ -279,9 +279,9 @@ namespace ITS_Application
                         enc.EncodeInteger(numberOfResult);
                         enc.EndTag("numberOfResult");
                     }
-                    catch (System.Exception e__995)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__995, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
                         throw;
                     }
                     if (!encodeContentOnly)
@@ -289,9 +289,9 @@ namespace ITS_Application
                         enc.EndTag("SearchParameters");
                     }
                 }
-                catch (System.Exception e__1000)
+                catch (System.Exception e)
                 {
-                    Asn1Exception.AppendContext(e__1000, "", "SearchParameters", null, "SearchParameters", false);
+                    Asn1Exception.AppendContext(e, "", "SearchParameters", null, "SearchParameters", false);
                     throw;
                 }
             }
@@ -311,13 +311,13 @@ namespace ITS_Application
                     dec.StartTag("location");
                     try
                     {
-                        var var__985 = new ITS_Application.ParkingData.Location();
-                        dec.DecodeType(var__985, true);
-                        location = var__985;
+                        var newLocation = new ITS_Application.ParkingData.Location();
+                        dec.DecodeType(newLocation, true);
+                        location = newLocation;
                     }
-                    catch (System.Exception e__990)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__990, "location", "ParkingData.Location", "location", "Location", false);
+                        Asn1Exception.AppendContext(e, "location", "ParkingData.Location", "location", "Location", false);
                         throw;
                     }
                     dec.EndTag("location");
@@ -328,9 +328,9 @@ namespace ITS_Application
                     {
                         radius = dec.DecodeInt();
                     }
-                    catch (System.Exception e__995)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__995, "radius", "int", "radius", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "radius", "int", "radius", "INTEGER", false);
                         throw;
                     }
                     dec.EndTag("radius");
@@ -339,9 +339,9 @@ namespace ITS_Application
                     {
                         numberOfResult = dec.DecodeInt();
                     }
-                    catch (System.Exception e__1000)
+                    catch (System.Exception e)
                     {
-                        Asn1Exception.AppendContext(e__1000, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
+                        Asn1Exception.AppendContext(e, "numberOfResult", "int", "numberOfResult", "INTEGER", false);
                         throw;
                     }
                     dec.EndTag("numberOfResult");
@@ -357,9 +357,9 @@ namespace ITS_Application
                         dec.EndTag("SearchParameters");
                     }
                 }
-                catch (Asn1Exception e__1005)
+                catch (Asn1Exception e)
                 {
-                    Asn1Exception.AppendContext(e__1005, "", "SearchParameters", null, "SearchParameters", false);
+                    Asn1Exception.AppendContext(e, "", "SearchParameters", null, "SearchParameters", false);
                     throw;
                 }
             }

@@ -215,25 +215,25 @@ namespace ITS_Application.DSRC {
 			// The copy is deep: status and each extension element are duplicated, so changing the
 			// copy leaves the source unchanged.
 			copy.status = (status == null) ? null : (SignalStatusList)status.Copy();
-			regionalType __31 = regional;
-			regionalType __regional_copy29340d4c = null;
-			if (__31 != null) {
-				__regional_copy29340d4c = new regionalType();
-				for (int i___regional_copy29340d4c = 0; i___regional_copy29340d4c < __31.Count; i___regional_copy29340d4c += 1) {
-					regionalType.Element le__14 = null;
-					regionalType.Element __regional_copy29340d4c_le = null;
-					le__14 = __31[i___regional_copy29340d4c];
+			regionalType source = regional;
+			regionalType regionalCopy = null;
+			if (source != null) {
+				regionalCopy = new regionalType();
+				for (int i = 0; i < source.Count; i += 1) {
+					regionalType.Element element = null;
+					regionalType.Element elementCopy = null;
+					element = source[i];
 					// Null elements are preserved as nulls in the copy, keeping positions aligned
 					// with the source.
-					if (le__14 != null) {
-						__regional_copy29340d4c_le = new regionalType.Element();
-						__regional_copy29340d4c_le.regionId = le__14.regionId;
-						__regional_copy29340d4c_le.regExtValue = Asn1.Internal.CopyUtil.CopyOpenType(le__14.regExtValue);
+					if (element != null) {
+						elementCopy = new regionalType.Element();
+						elementCopy.regionId = element.regionId;
+						elementCopy.regExtValue = Asn1.Internal.CopyUtil.CopyOpenType(element.regExtValue);
 					}
-					__regional_copy29340d4c.Add(__regional_copy29340d4c_le);
+					regionalCopy.Add(elementCopy);
 				}
 			}
-			copy.regional = __regional_copy29340d4c;
+			copy.regional = regionalCopy;
 			return copy;
 		}
 		
@@ -487,14 +487,14 @@ namespace ITS_Application.DSRC {
 										if (regExtValueTypeVar == null || !dec.Options.AutoDecode)
 											 __if_regional_pos__ie.regExtValue = new Asn1.OpenType(regExtValueVar);
 										else  {
-											Internal.IBitInput prevInput__multipart_3a10b0b9 = dec.Input;
+											Internal.IBitInput savedInput = dec.Input;
 											// The open-type bytes are decoded from their own
 											// buffer, and the outer input is restored afterwards.
 											// If decoding throws, the restore is skipped, but the
 											// exception still propagates.
 											dec.Input = new Internal.ArrayBitInput(regExtValueVar);
 											__if_regional_pos__ie.regExtValue = (OpenType)dec.DecodeOpenType(regExtValueTypeVar.Type.CreateInstance());
-											dec.Input = prevInput__multipart_3a10b0b9;
+											dec.Input = savedInput;
 										}
 									} catch (Exception e_) {
 										Asn1Exception.AppendContext(e_, "regExtValue", "Lanviria.Asn1.OpenType", "regExtValue", "OpenType", true);

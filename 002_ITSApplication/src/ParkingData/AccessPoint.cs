@@ -464,21 +464,21 @@ namespace ITS_Application.ParkingData
                     prt.WriteLine(",");
                     prt.Write("accessPointLocation ");
                     prt.BeginConstructedValue();
-                    for (int i__5=0; i__5 < _item5.Count; i__5++)
+                    for (int i=0; i < _item5.Count; i++)
                     {
-                        if (i__5 != 0)
+                        if (i != 0)
                         {
                             prt.Write(",");
                         }
                         // A null element is printed as a marker instead of throwing, so a list
                         // containing nulls can still be shown.
-                        if (_item5[i__5] == null) 
+                        if (_item5[i] == null) 
                         { 
                             prt.Write("<<<NULL>>>"); 
                         }
                         else 
                         { 
-                            prt.PrintContent(_item5[i__5]); 
+                            prt.PrintContent(_item5[i]); 
                         }
                     }
                     prt.EndConstructedValue();

@@ -200,33 +200,33 @@ namespace ITS_Application.ParkingData {
             copy.type = (type);
 
 
-            coordinatesType temp__1 = null;
+            coordinatesType coordinatesCopy = null;
             if (coordinates != null) {
-                temp__1 = new coordinatesType ();
+                coordinatesCopy = new coordinatesType ();
 
-                coordinatesType.Id temp__2 = coordinates.Selected;
-                switch (temp__2) {
+                coordinatesType.Id selected = coordinates.Selected;
+                switch (selected) {
                     case coordinatesType.Id.polygonChosen:
                         // The setter of the chosen alternative is what restores Selected on the
                         // copy.
-                        temp__1.polygon = ((coordinates.polygon == null) ? (null) : ((Polygon) coordinates.polygon.Copy ()));
+                        coordinatesCopy.polygon = ((coordinates.polygon == null) ? (null) : ((Polygon) coordinates.polygon.Copy ()));
 
                         break;
 
                     case coordinatesType.Id.multiPolygonChosen:
-                        coordinatesType.multiPolygonType temp__3 = coordinates.multiPolygon;
-                        coordinatesType.multiPolygonType temp__4 = null;
+                        coordinatesType.multiPolygonType source = coordinates.multiPolygon;
+                        coordinatesType.multiPolygonType multiPolygonCopy = null;
 
-                        if (temp__3 != null) {
-                            temp__4 = new coordinatesType.multiPolygonType ();
-                            for (int i__ = 0; i__ < temp__3.Count; i__++) {
+                        if (source != null) {
+                            multiPolygonCopy = new coordinatesType.multiPolygonType ();
+                            for (int i__ = 0; i__ < source.Count; i__++) {
                                 // Null items are kept as nulls, so the copy has the same length
                                 // and order.
-                                temp__4.Add ((temp__3[i__] == null) ? (null) : ((Polygon) temp__3[i__].Copy ()));
+                                multiPolygonCopy.Add ((source[i__] == null) ? (null) : ((Polygon) source[i__].Copy ()));
                             } //for i__ 
                         }
 
-                        temp__1.multiPolygon =(temp__4);
+                        coordinatesCopy.multiPolygon =(multiPolygonCopy);
 
 
                         break;
@@ -238,7 +238,7 @@ namespace ITS_Application.ParkingData {
 
             }
 
-            copy.coordinates =(temp__1);
+            copy.coordinates =(coordinatesCopy);
 
             return copy;
         }
@@ -280,20 +280,20 @@ namespace ITS_Application.ParkingData {
 
 
                         case coordinatesType.Id.multiPolygonChosen:
-                            coordinatesType.multiPolygonType temp_sequenceof__6 = temp_choice__.multiPolygon;
+                            coordinatesType.multiPolygonType multiPolygon = temp_choice__.multiPolygon;
                             prt.Write ("multiPolygon : ");
-                            if (temp_sequenceof__6 == null)
+                            if (multiPolygon == null)
                                 prt.Write ("<<<NULL>>>");
                             else {
                                 prt.BeginConstructedValue ();
-                                for (int i__ = 0; i__ < temp_sequenceof__6.Count; i__++) {
+                                for (int i__ = 0; i__ < multiPolygon.Count; i__++) {
                                     if (i__ != 0)
                                         prt.Write (",");
 
-                                    if (temp_sequenceof__6[i__] == null)
+                                    if (multiPolygon[i__] == null)
                                         prt.Write ("<<<NULL>>>");
                                     else {
-                                        temp_sequenceof__6[i__].PrintAsn1ValueNotation (prt);
+                                        multiPolygon[i__].PrintAsn1ValueNotation (prt);
                                     }
 
                                 } //for i__ 

@@ -221,7 +221,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.capacity.HasValue)
                     {
-                        bool temp__0000 = this.capacity.HasValue;
+                        bool hasCapacity = this.capacity.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -233,7 +233,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.chargingPointCapacity.HasValue)
                     {
-                        bool temp__0001 = this.chargingPointCapacity.HasValue;
+                        bool hasChargingPointCapacity = this.chargingPointCapacity.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -245,7 +245,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.disabledAccess.HasValue)
                     {
-                        bool temp__0002 = this.disabledAccess.HasValue;
+                        bool hasDisabledAccess = this.disabledAccess.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -257,7 +257,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.minimumHeightInMeters.HasValue)
                     {
-                        bool temp__0003 = this.minimumHeightInMeters.HasValue;
+                        bool hasMinimumHeightInMeters = this.minimumHeightInMeters.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -284,7 +284,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.validityStartOfPeriod.HasValue)
                     {
-                        bool temp__0004 = this.validityStartOfPeriod.HasValue;
+                        bool hasValidityStartOfPeriod = this.validityStartOfPeriod.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -296,7 +296,7 @@ namespace ITS_Application.ParkingData
                 {
                     if (this.validityEndOfPeriod.HasValue)
                     {
-                        bool temp__0005 = this.validityEndOfPeriod.HasValue;
+                        bool hasValidityEndOfPeriod = this.validityEndOfPeriod.HasValue;
                     }
                 }
                 catch (Exception _e)
@@ -340,76 +340,76 @@ namespace ITS_Application.ParkingData
                 // after a comma.
                 bool _written = true;
                 prt.BeginConstructedValue();
-                ITS_Application.ParkingData.AreaGeometryType temp__0006 = this.areaGeometry;
-                if (temp__0006 != null)
+                ITS_Application.ParkingData.AreaGeometryType areaGeometry = this.areaGeometry;
+                if (areaGeometry != null)
                 {
                     // areaGeometry is always first when present, so it never needs a leading
                     // comma.
                     prt.WriteLine();
                     _written = false;
                     prt.Write("areaGeometry ");
-                    prt.PrintContent(temp__0006);
+                    prt.PrintContent(areaGeometry);
                 }
-                int? temp__0007 = this.capacity;
-                if (temp__0007.HasValue)
+                int? capacity = this.capacity;
+                if (capacity.HasValue)
                 {
                     // When this is the first present field, an empty string ends the opening line.
                     // Otherwise a comma separates it from the field before.
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("capacity ");
-                    prt.Write(temp__0007.Value);
+                    prt.Write(capacity.Value);
                 }
-                int? temp__0008 = this.chargingPointCapacity;
-                if (temp__0008.HasValue)
+                int? chargingPointCapacity = this.chargingPointCapacity;
+                if (chargingPointCapacity.HasValue)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("chargingPointCapacity ");
-                    prt.Write(temp__0008.Value);
+                    prt.Write(chargingPointCapacity.Value);
                 }
-                bool? temp__0009 = this.disabledAccess;
-                if (temp__0009.HasValue)
+                bool? disabledAccess = this.disabledAccess;
+                if (disabledAccess.HasValue)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("disabledAccess ");
                     // Booleans are printed as the ASN.1 keywords TRUE and FALSE.
-                    prt.Write(temp__0009.Value?"TRUE":"FALSE");
+                    prt.Write(disabledAccess.Value?"TRUE":"FALSE");
                 }
-                double? temp__0010 = this.minimumHeightInMeters;
-                if (temp__0010.HasValue)
+                double? minimumHeightInMeters = this.minimumHeightInMeters;
+                if (minimumHeightInMeters.HasValue)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("minimumHeightInMeters ");
-                    prt.PrintDouble(temp__0010.Value);
+                    prt.PrintDouble(minimumHeightInMeters.Value);
                 }
-                string temp__0011 = this.usage;
-                if (temp__0011 != null)
+                string usage = this.usage;
+                if (usage != null)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("usage ");
-                    prt.PrintString(temp__0011);
+                    prt.PrintString(usage);
                 }
-                double? temp__0012 = this.validityStartOfPeriod;
-                if (temp__0012.HasValue)
+                double? validityStartOfPeriod = this.validityStartOfPeriod;
+                if (validityStartOfPeriod.HasValue)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("validityStartOfPeriod ");
                     // The validity bounds are stored as double values and printed as reals, the
                     // same way as the height.
-                    prt.PrintDouble(temp__0012.Value);
+                    prt.PrintDouble(validityStartOfPeriod.Value);
                 }
-                double? temp__0013 = this.validityEndOfPeriod;
-                if (temp__0013.HasValue)
+                double? validityEndOfPeriod = this.validityEndOfPeriod;
+                if (validityEndOfPeriod.HasValue)
                 {
                     prt.WriteLine(_written ? "" : ",");
                     _written = false;
                     prt.Write("validityEndOfPeriod ");
-                    prt.PrintDouble(temp__0013.Value);
+                    prt.PrintDouble(validityEndOfPeriod.Value);
                 }
                 prt.EndConstructedValue();
             }
@@ -572,12 +572,12 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        ITS_Application.ParkingData.AreaGeometryType temp__0014 = new ITS_Application.ParkingData.AreaGeometryType();
+                        ITS_Application.ParkingData.AreaGeometryType areaGeometry = new ITS_Application.ParkingData.AreaGeometryType();
                         // The nested value is decoded into a new instance and assigned only after
                         // it succeeds. If decoding fails, areaGeometry keeps its earlier value,
                         // because the exception is rethrown before the assignment.
-                        dec.DecodeType(temp__0014);
-                        this.areaGeometry = temp__0014;
+                        dec.DecodeType(areaGeometry);
+                        this.areaGeometry = areaGeometry;
                     }
                     catch (Exception _e)
                     {
@@ -727,11 +727,11 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        ITS_Application.ParkingData.AreaGeometryType temp__0015 = this.areaGeometry;
+                        ITS_Application.ParkingData.AreaGeometryType areaGeometry = this.areaGeometry;
                         enc.StartTag("areaGeometry");
                         // The nested type is encoded content-only because the areaGeometry element
                         // wrapping it is written just above.
-                        enc.EncodeType(temp__0015, true);
+                        enc.EncodeType(areaGeometry, true);
                         enc.EndTag("areaGeometry");
                     }
                     catch (Exception _e)
@@ -744,9 +744,9 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        int temp__0016 = this.capacity.Value;
+                        int capacity = this.capacity.Value;
                         enc.StartTag("capacity");
-                        enc.EncodeInteger(temp__0016);
+                        enc.EncodeInteger(capacity);
                         enc.EndTag("capacity");
                     }
                     catch (Exception _e)
@@ -759,9 +759,9 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        int temp__0017 = this.chargingPointCapacity.Value;
+                        int chargingPointCapacity = this.chargingPointCapacity.Value;
                         enc.StartTag("chargingPointCapacity");
-                        enc.EncodeInteger(temp__0017);
+                        enc.EncodeInteger(chargingPointCapacity);
                         enc.EndTag("chargingPointCapacity");
                     }
                     catch (Exception _e)
@@ -774,11 +774,11 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        bool temp__0018 = this.disabledAccess.Value;
+                        bool disabledAccess = this.disabledAccess.Value;
                         enc.StartTag("disabledAccess");
                         // The boolean is written inside the disabledAccess element, which the
                         // encoder opens and closes around it.
-                        enc.EncodeBoolean(temp__0018, false);
+                        enc.EncodeBoolean(disabledAccess, false);
                         enc.EndTag("disabledAccess");
                     }
                     catch (Exception _e)
@@ -791,9 +791,9 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0019 = this.minimumHeightInMeters.Value;
+                        double minimumHeightInMeters = this.minimumHeightInMeters.Value;
                         enc.StartTag("minimumHeightInMeters");
-                        enc.EncodeDouble(temp__0019);
+                        enc.EncodeDouble(minimumHeightInMeters);
                         enc.EndTag("minimumHeightInMeters");
                     }
                     catch (Exception _e)
@@ -806,10 +806,10 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        string temp__0020 = this.usage;
+                        string usage = this.usage;
                         enc.StartTag("usage");
                         // Usage is written as element text, and the XER encoder handles escaping.
-                        enc.EncodeString(temp__0020);
+                        enc.EncodeString(usage);
                         enc.EndTag("usage");
                     }
                     catch (Exception _e)
@@ -822,9 +822,9 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0021 = this.validityStartOfPeriod.Value;
+                        double validityStartOfPeriod = this.validityStartOfPeriod.Value;
                         enc.StartTag("validityStartOfPeriod");
-                        enc.EncodeDouble(temp__0021);
+                        enc.EncodeDouble(validityStartOfPeriod);
                         enc.EndTag("validityStartOfPeriod");
                     }
                     catch (Exception _e)
@@ -837,9 +837,9 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0022 = this.validityEndOfPeriod.Value;
+                        double validityEndOfPeriod = this.validityEndOfPeriod.Value;
                         enc.StartTag("validityEndOfPeriod");
-                        enc.EncodeDouble(temp__0022);
+                        enc.EncodeDouble(validityEndOfPeriod);
                         enc.EndTag("validityEndOfPeriod");
                     }
                     catch (Exception _e)
@@ -876,11 +876,11 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        ITS_Application.ParkingData.AreaGeometryType temp__0023 = new ITS_Application.ParkingData.AreaGeometryType();
+                        ITS_Application.ParkingData.AreaGeometryType areaGeometry = new ITS_Application.ParkingData.AreaGeometryType();
                         // The nested value is decoded content-only because the areaGeometry tag
                         // has already been matched by HasStartTag.
-                        dec.DecodeType(temp__0023, true);
-                        this.areaGeometry = temp__0023;
+                        dec.DecodeType(areaGeometry, true);
+                        this.areaGeometry = areaGeometry;
                     }
                     catch (Exception _e)
                     {
@@ -901,8 +901,8 @@ namespace ITS_Application.ParkingData
                     {
                         // The XER integer is read directly as int, unlike PER, which decodes to
                         // long first.
-                        int temp__0024 = dec.DecodeInt();
-                        this.capacity = temp__0024;
+                        int capacity = dec.DecodeInt();
+                        this.capacity = capacity;
                     }
                     catch (Exception _e)
                     {
@@ -919,8 +919,8 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        int temp__0025 = dec.DecodeInt();
-                        this.chargingPointCapacity = temp__0025;
+                        int chargingPointCapacity = dec.DecodeInt();
+                        this.chargingPointCapacity = chargingPointCapacity;
                     }
                     catch (Exception _e)
                     {
@@ -937,8 +937,8 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        bool temp__0026 = dec.DecodeBoolean();
-                        this.disabledAccess = temp__0026;
+                        bool disabledAccess = dec.DecodeBoolean();
+                        this.disabledAccess = disabledAccess;
                     }
                     catch (Exception _e)
                     {
@@ -955,8 +955,8 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0027 = dec.DecodeDouble();
-                        this.minimumHeightInMeters = temp__0027;
+                        double minimumHeightInMeters = dec.DecodeDouble();
+                        this.minimumHeightInMeters = minimumHeightInMeters;
                     }
                     catch (Exception _e)
                     {
@@ -975,8 +975,8 @@ namespace ITS_Application.ParkingData
                     {
                         // The XER path reads usage as a plain string without the S0 alphabet
                         // metadata. Call Validate if the characters need to be checked.
-                        string temp__0028 = dec.DecodeString();
-                        this.usage = temp__0028;
+                        string usage = dec.DecodeString();
+                        this.usage = usage;
                     }
                     catch (Exception _e)
                     {
@@ -993,8 +993,8 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0029 = dec.DecodeDouble();
-                        this.validityStartOfPeriod = temp__0029;
+                        double validityStartOfPeriod = dec.DecodeDouble();
+                        this.validityStartOfPeriod = validityStartOfPeriod;
                     }
                     catch (Exception _e)
                     {
@@ -1011,8 +1011,8 @@ namespace ITS_Application.ParkingData
                 {
                     try
                     {
-                        double temp__0030 = dec.DecodeDouble();
-                        this.validityEndOfPeriod = temp__0030;
+                        double validityEndOfPeriod = dec.DecodeDouble();
+                        this.validityEndOfPeriod = validityEndOfPeriod;
                     }
                     catch (Exception _e)
                     {
