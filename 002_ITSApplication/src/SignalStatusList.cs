@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using LanviriaAsn1InternalComparer = Lanviria.Asn1.Internal.Comparer;
-using LanviriaAsn1InternalCopyUtil = Lanviria.Asn1.Internal.CopyUtil;
-using LanviriaAsn1Asn1Exception = Lanviria.Asn1.Asn1Exception;
-using LanviriaAsn1Asn1ConstraintException = Lanviria.Asn1.Asn1ConstraintException;
-using LanviriaAsn1InternalExceptionDescriptor = Lanviria.Asn1.Internal.ExceptionDescriptor;
-using LanviriaAsn1InternalValueNotationHelper = Lanviria.Asn1.Internal.ValueNotationHelper;
-using LanviriaAsn1InternalPerEncoder = Lanviria.Asn1.Internal.PerEncoder;
-using LanviriaAsn1InternalPerDecoder = Lanviria.Asn1.Internal.PerDecoder;
-using LanviriaAsn1InternalXerEncoder = Lanviria.Asn1.Internal.XerEncoder;
-using LanviriaAsn1InternalXerDecoder = Lanviria.Asn1.Internal.XerDecoder;
+using Lanviria.Asn1;
+using Lanviria.Asn1.Internal;
 
 namespace ITS_Application
 {
@@ -38,14 +30,14 @@ namespace ITS_Application
         if (GetType() != right.GetType()) return false;
 
         SignalStatusList casted_right = right as SignalStatusList;
-        return LanviriaAsn1InternalComparer.CompareSeqOf(this, casted_right);
+        return Comparer.CompareSeqOf(this, casted_right);
       }
 
       //-----------------------------------------------------------------------
       public override int GetHashCode()
       {
         return GetType().GetHashCode() ^
-               LanviriaAsn1InternalComparer.HashSeqOf(this);
+               Comparer.HashSeqOf(this);
       }
 
       //-----------------------------------------------------------------------
@@ -71,7 +63,7 @@ namespace ITS_Application
             {
               // The index is added at this level and the list name at the outer catch, so the
               // error path for entry 3 reads as SignalStatusList then [3].
-              LanviriaAsn1Asn1Exception.AppendContext(sx
+              Asn1Exception.AppendContext(sx
                                                      , string.Format("[{0}]", i)
                                                      , "SignalStatus"
                                                      , "#" + i.ToString()
@@ -81,12 +73,12 @@ namespace ITS_Application
           }
           // The size limit is 1 to 32 entries. An empty list fails Validate and EncodePer.
           if (Count < 1)
-            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint);
+            throw new Asn1ConstraintException(ExceptionDescriptor._sizeConstraint);
           if (Count > 32)
-            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint);
+            throw new Asn1ConstraintException(ExceptionDescriptor._sizeConstraint);
         }
         catch (Exception sx)
-        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+        { Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
       }
 
       //-----------------------------------------------------------------------
@@ -96,12 +88,12 @@ namespace ITS_Application
         // Each entry is copied through CopyType instead of sharing references, so changing an
         // element in the copy leaves this list unaffected.
         for (int i = 0; i < Count; i++)
-          item.Add(LanviriaAsn1InternalCopyUtil.CopyType<SignalStatus>(this[i]));
+          item.Add(CopyUtil.CopyType<SignalStatus>(this[i]));
         return item;
       }
 
       //-----------------------------------------------------------------------
-      public void PrintAsn1ValueNotation(LanviriaAsn1InternalValueNotationHelper prt)
+      public void PrintAsn1ValueNotation(ValueNotationHelper prt)
       {
         try
         {
@@ -131,14 +123,14 @@ namespace ITS_Application
       }
 
       //-----------------------------------------------------------------------
-      public void EncodePer(LanviriaAsn1InternalPerEncoder enc)
+      public void EncodePer(PerEncoder enc)
       {
         try
         {
           // The count is checked before any bits are written, so an out-of-range list leaves
           // nothing from this list in the encoder.
           if (Count < 1 || Count > 32)
-            throw new LanviriaAsn1Asn1ConstraintException(LanviriaAsn1InternalExceptionDescriptor._sizeConstraint,
+            throw new Asn1ConstraintException(ExceptionDescriptor._sizeConstraint,
                                                       ", length of value = " + Count.ToString());
           // The length is written relative to the lower bound of 1, so 32 possible counts fit a
           // fixed-width field. For example, a count of 5 is sent as the offset 4.
@@ -151,7 +143,7 @@ namespace ITS_Application
             }
             catch (Exception sx)
             {
-              LanviriaAsn1Asn1Exception.AppendContext(sx
+              Asn1Exception.AppendContext(sx
                                                      , string.Format("[{0}]", item0)
                                                      , "SignalStatus"
                                                      , "#" + item0.ToString()
@@ -161,11 +153,11 @@ namespace ITS_Application
           }
         }
         catch (Exception sx)
-        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+        { Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
       }
 
       //-----------------------------------------------------------------------
-      public void DecodePer(LanviriaAsn1InternalPerDecoder dec)
+      public void DecodePer(PerDecoder dec)
       {
         try
         {
@@ -192,7 +184,7 @@ namespace ITS_Application
                 {
                   // item0 restarts at zero for each chunk, so in a multi-chunk decode the reported
                   // index is relative to the current chunk, not the whole list.
-                  LanviriaAsn1Asn1Exception.AppendContext(sx
+                  Asn1Exception.AppendContext(sx
                                                          , string.Format("[{0}]", item0)
                                                          , "SignalStatus"
                                                          , "#" + item0.ToString()
@@ -204,11 +196,11 @@ namespace ITS_Application
           }
         }
         catch (Exception sx)
-        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+        { Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
       }
 
       //-----------------------------------------------------------------------
-      public void EncodeXer(LanviriaAsn1InternalXerEncoder enc, bool encodeContentOnly)
+      public void EncodeXer(XerEncoder enc, bool encodeContentOnly)
       {
         try
         {
@@ -226,7 +218,7 @@ namespace ITS_Application
             }
             catch (Exception sx)
             {
-              LanviriaAsn1Asn1Exception.AppendContext(sx
+              Asn1Exception.AppendContext(sx
                                                      , string.Format("[{0}]", item0)
                                                      , "SignalStatus"
                                                      , "#" + item0.ToString()
@@ -238,11 +230,11 @@ namespace ITS_Application
             enc.EndTag("SignalStatusList");
         }
         catch (Exception sx)
-        { LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
+        { Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList"); throw; }
       }
 
       //-----------------------------------------------------------------------
-      public void DecodeXer(LanviriaAsn1InternalXerDecoder dec, bool decodeContentOnly)
+      public void DecodeXer(XerDecoder dec, bool decodeContentOnly)
       {
         try
         {
@@ -268,7 +260,7 @@ namespace ITS_Application
           {
             // Count is the number of items already added, so it is the index of the item that
             // failed. Unlike the PER path, no separate counter is needed.
-            LanviriaAsn1Asn1Exception.AppendContext(sx
+            Asn1Exception.AppendContext(sx
                                                    , string.Format("[{0}]", Count)
                                                    , "SignalStatus"
                                                    , "#" + Count.ToString()
@@ -278,9 +270,9 @@ namespace ITS_Application
           if (!decodeContentOnly)
             dec.EndTag("SignalStatusList");
         }
-        catch (LanviriaAsn1Asn1Exception sx)
+        catch (Asn1Exception sx)
         {
-          LanviriaAsn1Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList");
+          Asn1Exception.AppendContext(sx, "", "SignalStatusList", null, "SignalStatusList");
           throw;
         }
       }
