@@ -399,9 +399,7 @@ namespace ITS_Application.CAM_PDU_Descriptions
 			ITS_Application.ITS_Container.TrafficRule? trafficRule2 = safetyCarContainer.trafficRule;
 			if ((trafficRule.GetValueOrDefault() == trafficRule2.GetValueOrDefault()) & trafficRule.HasValue == trafficRule2.HasValue)
 			{
-				int? num = speedLimit;
-				int? num2 = safetyCarContainer.speedLimit;
-				if ((num.GetValueOrDefault() == num2.GetValueOrDefault()) & num.HasValue == num2.HasValue)
+				if ((speedLimit.GetValueOrDefault() == safetyCarContainer.speedLimit.GetValueOrDefault()) & speedLimit.HasValue == safetyCarContainer.speedLimit.HasValue)
 				{
 					return true;
 				}

@@ -31,11 +31,9 @@ namespace ITS_Application.FloatingCarData
       if (this.GetType() != right.GetType())
         return false;
       RoadWorksInformation roadWorksInformation = right as RoadWorksInformation;
-      int? worksSubCauseCode1 = this.roadworksSubCauseCode;
-      int? worksSubCauseCode2 = roadWorksInformation.roadworksSubCauseCode;
       // Two nulls are equal. A null and 0 differ, because HasValue is compared as well as the
       // value.
-      if (!(worksSubCauseCode1.GetValueOrDefault() == worksSubCauseCode2.GetValueOrDefault() & worksSubCauseCode1.HasValue == worksSubCauseCode2.HasValue))
+      if (!(this.roadworksSubCauseCode.GetValueOrDefault() == roadWorksInformation.roadworksSubCauseCode.GetValueOrDefault() & this.roadworksSubCauseCode.HasValue == roadWorksInformation.roadworksSubCauseCode.HasValue))
         return false;
       if (this.lightBarSirenInUse != null)
       {
