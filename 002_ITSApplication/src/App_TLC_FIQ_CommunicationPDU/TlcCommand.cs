@@ -67,7 +67,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                 prt.Write(this.command);
                 prt.EndConstructedValue();
             }
-            catch (System.Exception ex) {
+            catch (System.Exception) {
                 prt.ResetIndent();
                 throw;
             }

@@ -86,7 +86,7 @@ namespace ITS_Application.App_TLC_FIQ_CommunicationPDU
                 }
                 prt.EndConstructedValue();
             }
-            catch (System.Exception ex) {
+            catch (System.Exception) {
                 prt.ResetIndent();
                 throw;
             }

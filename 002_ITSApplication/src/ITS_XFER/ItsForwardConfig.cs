@@ -203,7 +203,6 @@ namespace ITS_Application.ITS_XFER
             try
             {
                 int idx = 0;
-                int itemIdx = 0;
                 int numbits = 0;
                 bool isLastFragment = false;
                 do

@@ -139,7 +139,7 @@ namespace ITS_Application.ITS_XFER
                 }
                 prt.EndConstructedValue();
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // Indentation is reset before rethrowing, so output printed after a failure does
                 // not start inside this value's indentation.

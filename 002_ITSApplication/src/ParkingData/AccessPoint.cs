@@ -833,7 +833,6 @@ namespace ITS_Application.ParkingData
                         // A present but empty list decodes to an empty collection, not to null, so
                         // it keeps its presence bit on re-encoding.
                         accessPointLocationType _item6 = new accessPointLocationType();
-                        int _len = 0;
                         int i=0, m=0;
                         bool eoc=false;
                         

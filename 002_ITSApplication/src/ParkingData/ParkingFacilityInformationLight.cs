@@ -1120,7 +1120,6 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.specificationsType coll = new ParkingFacilityInformationLight.specificationsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
 						bool isLastFragment = false;
@@ -1167,7 +1166,6 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.accessPointsType coll = new ParkingFacilityInformationLight.accessPointsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
 						bool isLastFragment = false;
@@ -1210,7 +1208,6 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.openingTimesType coll = new ParkingFacilityInformationLight.openingTimesType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
 						bool isLastFragment = false;
@@ -1253,7 +1250,6 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.tariffsType coll = new ParkingFacilityInformationLight.tariffsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
 						bool isLastFragment = false;
