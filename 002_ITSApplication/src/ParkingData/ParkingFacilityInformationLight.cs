@@ -1120,15 +1120,14 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.specificationsType coll = new ParkingFacilityInformationLight.specificationsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						// Items from each length chunk are appended to one list, so a fragmented
 						// list decodes as a single collection.
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1146,7 +1145,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						// The field is assigned only after the whole list decodes. If an item
 						// fails, the exception leaves the property as it was before this field.
 						specifications = coll;
@@ -1167,13 +1166,12 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.accessPointsType coll = new ParkingFacilityInformationLight.accessPointsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1191,7 +1189,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						accessPoints = coll;
 					}
 					catch (Exception _ex_)
@@ -1210,13 +1208,12 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.openingTimesType coll = new ParkingFacilityInformationLight.openingTimesType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1234,7 +1231,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						openingTimes = coll;
 					}
 					catch (Exception _ex_)
@@ -1253,13 +1250,12 @@ namespace ITS_Application.ParkingData
 						ParkingFacilityInformationLight.tariffsType coll = new ParkingFacilityInformationLight.tariffsType();
 
 						// Decoding of a Seq Of
-						int count = 0;
 
 						int repeats = 0;
-						bool more_fragments = false;
+						bool isLastFragment = false;
 						do
 						{
-							repeats = dec.DecodeLength(out more_fragments);
+							repeats = dec.DecodeLength(out isLastFragment);
 							for (int i = 0; i < repeats; i++)
 							{
 								try
@@ -1277,7 +1273,7 @@ namespace ITS_Application.ParkingData
 								}
 							}
 						}
-						while (!more_fragments); // multi-step decoding in the case of fragmentation
+						while (!isLastFragment); // multi-step decoding in the case of fragmentation
 						tariffs = coll;
 					}
 					catch (Exception _ex_)
