@@ -395,9 +395,7 @@ namespace ITS_Application.CAM_PDU_Descriptions
 			{
 				return false;
 			}
-			ITS_Application.ITS_Container.TrafficRule? trafficRule = this.trafficRule;
-			ITS_Application.ITS_Container.TrafficRule? trafficRule2 = safetyCarContainer.trafficRule;
-			if ((trafficRule.GetValueOrDefault() == trafficRule2.GetValueOrDefault()) & trafficRule.HasValue == trafficRule2.HasValue)
+			if ((trafficRule.GetValueOrDefault() == safetyCarContainer.trafficRule.GetValueOrDefault()) & trafficRule.HasValue == safetyCarContainer.trafficRule.HasValue)
 			{
 				if ((speedLimit.GetValueOrDefault() == safetyCarContainer.speedLimit.GetValueOrDefault()) & speedLimit.HasValue == safetyCarContainer.speedLimit.HasValue)
 				{
