@@ -90,6 +90,14 @@ public class LaneSegmentTests
 	}
 
 	[Fact]
+	public void TheEndOfTheExitMatchesWithinTheGivenTolerance()
+	{
+		var route = Route(-300, -200, -100, 0, 100);
+
+		Assert.Equal(400, LaneInformationHelper.GetDistanceToStartSegmentInMeters(route, Lane("OUT", 10, 0, 50, 100), Origin, 12).Value, 0.1);
+	}
+
+	[Fact]
 	public void LanesOffTheRouteGiveNoDistance()
 	{
 		var route = Route(-300, -200, -100, 0, 100);

@@ -164,6 +164,8 @@ public class SessionTests : IAsyncLifetime
         "wildlife crossing" => ([Event(ItsEventCode.WildlifeCrossing, Kind.New)], () => app.WildlifeCrossing.Active, () => !app.WildlifeCrossing.Active),
         "priority" => (Enumerable.Range(1, 7).Select(i => Event(ItsEventCode.Priority, Kind.New, second: i)).ToArray(),
             () => app.PriorityMessages.Count == 6 && app.PriorityMessages.Keys.First().Seconds == 1_800_000_002, null),
+        "priority update" => ([Event(ItsEventCode.Priority, Kind.New, text: "granted"), Event(ItsEventCode.Priority, Kind.Update, text: "granted, green in 5 s")],
+            () => app.PriorityMessages.Count == 1 && app.PriorityMessages.Values.First().EventText == "granted, green in 5 s", null),
         _ => throw new ArgumentException(kind)
     };
 
@@ -180,6 +182,7 @@ public class SessionTests : IAsyncLifetime
     [InlineData("traffic light info")]
     [InlineData("wildlife crossing")]
     [InlineData("priority")]
+    [InlineData("priority update")]
     public async Task EventChangesItsStateAndDeleteClearsIt(string kind)
     {
         var (set, isSet, isCleared) = Case(kind);
@@ -215,8 +218,7 @@ public class SessionTests : IAsyncLifetime
         Assert.Contains("<th>Maximum speed</th><td>0</td>", Html());
     }
 
-    [Fact]
-    public async Task SessionSendsLocationsAnswersTimestampAndFollowsChangedFrequency()
+    async Task StartPageOnTrack()
     {
         var track = Path.Combine(dir, "track.csv");
         File.WriteAllLines(track, Enumerable.Range(0, 30).Select(i => $"52.1, {5.1 + i * 0.0002:F4}, 13.9, 90, 4.5"));
@@ -225,6 +227,12 @@ public class SessionTests : IAsyncLifetime
         app.StartServicesAndroid();
         app.PageUpdater();
         await Until(() => app.LocationData.Latitude != 0, "the first fix on the page");
+    }
+
+    [Fact]
+    public async Task SessionSendsLocationsAnswersTimestampAndFollowsChangedFrequency()
+    {
+        await StartPageOnTrack();
 
         await Start(1200, Event(ItsEventCode.RestrictedAccess, Kind.New, Zone), Event(ItsEventCode.TrafficLightStatus, Kind.New, Light, "Traffic Light Status 1234.05", lon: 5.105),
             Event(ItsEventCode.ChangedFrequencyRequest, Kind.New));
@@ -251,6 +259,20 @@ public class SessionTests : IAsyncLifetime
         var gaps = sent.Zip(sent.Skip(1), (a, b) => (b - a).TotalSeconds).ToList();
         Assert.All(gaps.Take(3), g => Assert.InRange(g, 0.8, 1.2));
         Assert.All(gaps.TakeLast(2), g => Assert.InRange(g, 1.8, 2.2));
+    }
+
+    [Fact]
+    public async Task PageKeepsUpdatingAfterATickFails()
+    {
+        await StartPageOnTrack();
+        // A light without a location: each tick fails at its stop-line distance, after the position is taken.
+        var light = Event(ItsEventCode.TrafficLightStatus, Kind.New, Light, "Traffic Light Status 1234.05");
+        light.Container.ContentContainer.EventInfo.Location = null;
+        await Start(100, light);
+        await Until(() => app.TrafficLights.VRIID == " 1234", "the light");
+
+        var longitude = app.LocationData.Longitude;
+        await Until(() => app.LocationData.Longitude > longitude + 0.0003, "two more ticks");
     }
 }
 

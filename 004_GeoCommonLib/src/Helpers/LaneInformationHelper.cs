@@ -53,7 +53,7 @@ namespace Geo.Common.Lib.Helpers
             var egress = new GeoPoint(laneSegments.Last().P2.Longitude, laneSegments.Last().P2.Latitude,
                                       laneSegments.Last().Heading);
             (int matchingRoutIndex, double remainingLength, _, _) =
-                NodeHelper.GetMatchingNodeSegmentForGeoPoint(egress, remainingRouteSegments, 7);
+                NodeHelper.GetMatchingNodeSegmentForGeoPoint(egress, remainingRouteSegments, toleranceInMeters);
             // No match yields 0 rather than null, as stated in the summary.
             if (matchingRoutIndex < 0)
                 return 0;

@@ -297,10 +297,9 @@ namespace Priotalker.Data
         public async void PageUpdater()
         {
             PeriodicTimer _periodicTimer = new PeriodicTimer(TimeSpan.FromMilliseconds(1000));
-            try
+            while (await _periodicTimer.WaitForNextTickAsync())
             {
-
-                while (await _periodicTimer.WaitForNextTickAsync())
+                try
                 {
                     // Will update every 1000ms
                     LocationData.Speed = LocationService.Speed;
@@ -333,10 +332,10 @@ namespace Priotalker.Data
 
                     Update?.Invoke();
                 }
-            }
-            catch (NullReferenceException nrex)
-            {}
-            catch (Exception ex){
+                catch (NullReferenceException nrex)
+                {}
+                catch (Exception ex){
+                }
             }
         }
 
@@ -478,7 +477,7 @@ namespace Priotalker.Data
                         {
 
                             var prioMessage = eventContainer.ContentContainer.EventInfo;
-                            PriorityMessages.Add(eventContainer.InfoContainer.CreationTime, prioMessage);
+                            PriorityMessages[eventContainer.InfoContainer.CreationTime] = prioMessage;
 
                             if (PriorityMessages.Count > 6)
                             {
